@@ -1,0 +1,46 @@
+using System.Windows.Forms;
+using PELDEBEX;
+using PELDEBEX.ServerCluster.Module;
+using PELDEBEX.Library.FormLibrary;
+using PELDEBEX.Library.Framework;
+using PELDEBEX.Library.Framework.Constants;
+using PELDEBEX.Client.Framework;
+using PELDEBEX.Client.Framework.Default;
+using PELDEBEX.Client.Framework.Default.EventArgs;
+using PELDEBEX.Client.Framework.Object;
+using PELDEBEX.Client.Framework.Object.EventArgs;
+using PELDEBEX.Client.Icon;
+using PELDEBEX.Client.Process;
+using PELDEBEX.Client.Registry;
+using PELDEBEX.Client.Relation;
+using PELDEBEX.Client.Language;
+
+namespace PELDEBEX.Client.Main.Shell
+{
+    public class SMSAlerter : Alerter<SMSMainListView>
+    {
+        public SMSAlerter(Form form, SMSMainListView args, string caption, string text) : base(form, args, caption, text) { }
+
+        public SMSAlerter(Form form, int itemCount) : base(form, itemCount) { }
+
+        protected override void Open()
+        {
+            Actions.PerformAction(Actions.OPEN_PERFORM, nameof(ObjectAction.OBJECT_EDITOR), this, new IdEventArgs(m_args.Id));
+        }
+
+        protected override string Text
+        {
+            get { return m_text; }
+        }
+
+        protected override string Caption
+        {
+            get { return m_caption; }
+        }
+
+        protected override System.Drawing.Image Image
+        {
+            get { return m_imageList.Images[Control32IconList.SMS]; }
+        }
+    }
+}
