@@ -1,0 +1,6 @@
+namespace PELDEBEX.Client.Global
+{
+    public static class Global
+    {
+    }
+}
