@@ -67,7 +67,7 @@ public class FrmSyncLog : XtraForm
 
     private void AddMessagesInBasicThread(IList<string> messages)
     {
-        if (!Created)
+        if (IsDisposed)
         {
             return;
         }

@@ -1,0 +1,14 @@
+// Stand-in for DevExpress.Utils.AppearanceOptions: which parts of an appearance are in use.
+namespace DevExpress.Utils
+{
+    public class AppearanceOptions
+    {
+        public bool UseFont { get; set; }
+
+        public bool UseForeColor { get; set; }
+
+        public bool UseBackColor { get; set; }
+
+        public bool UseTextOptions { get; set; }
+    }
+}

@@ -1,0 +1,16 @@
+// Stand-in for DevExpress.XtraEditors.Repository.RepositoryItemCollection.
+using System.Collections.ObjectModel;
+
+namespace DevExpress.XtraEditors.Repository
+{
+    public class RepositoryItemCollection : Collection<RepositoryItem>
+    {
+        public void AddRange(RepositoryItem[] items)
+        {
+            foreach (RepositoryItem item in items)
+            {
+                Add(item);
+            }
+        }
+    }
+}
