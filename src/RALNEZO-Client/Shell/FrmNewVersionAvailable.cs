@@ -8,8 +8,6 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using PELDEBEX.Client.Language;
 using PELDEBEX.Client.Main.Shell.Properties;
-using EditorConfig = PELDEBEX.Client.Config.EditorConfig;
-using Language = PELDEBEX.Client.Language.Language;
 
 #endregion
 
@@ -77,7 +75,6 @@ namespace PELDEBEX.Client.Main.Shell
         private void url_OpenLink(object sender, OpenLinkEventArgs e)
         {
             e.EditValue = LanguageService.ProductWebSite;
-            e.Handled = true;
         }
 
 
@@ -163,7 +160,7 @@ namespace PELDEBEX.Client.Main.Shell
             Controls.Add(url);
             Controls.Add(cmdOK);
             FormBorderStyle = FormBorderStyle.FixedSingle;
-            Icon = (Icon)resources.GetObject("$this.Icon");
+            Icon = (System.Drawing.Icon)resources.GetObject("$this.Icon");
             MaximizeBox = false;
             MinimizeBox = false;
             Name = "FrmNewVersionAvailable";

@@ -71,9 +71,9 @@ namespace PELDEBEX.Client.Main.Shell
             if (!e.IsSuccessful)
             {
                 //show the backup error
-                string vTitle = LanguageService.GetString(LanguageConstant.TIPS);
+                string vTitle = LanguageService.GetString(LanguageConstants.TIPS);
                 string vMessage = string.Format(
-                    LanguageService.GetString(LanguageConstant.BACKUP_ERROR),
+                    LanguageService.GetString(LanguageConstants.BACKUP_ERROR),
                     e.BackupTime.ToLocalTime());
 
                 PELDEBEXMessageBox.Show(

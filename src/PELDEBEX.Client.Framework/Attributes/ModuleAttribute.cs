@@ -1,0 +1,24 @@
+using System;
+
+namespace PELDEBEX.Client.Framework.Attributes
+{
+    /// <summary>
+    /// Registers a class as a module under a name, by which the program creates it and sends it actions.
+    /// </summary>
+    [AttributeUsage(AttributeTargets.Class, Inherited = false)]
+    public sealed class ModuleAttribute : Attribute
+    {
+        public ModuleAttribute(string moduleName)
+        {
+            ModuleName = moduleName;
+        }
+
+        public string ModuleName { get; }
+
+        /// <summary>Whether the workspace creates a new instance each time rather than reusing the one alive.</summary>
+        public bool AllowMultipleInstances { get; set; }
+
+        /// <summary>What the module shows when it serves as a dashboard gadget.</summary>
+        public string GadgetDescription { get; set; }
+    }
+}

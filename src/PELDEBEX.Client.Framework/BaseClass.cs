@@ -1,0 +1,67 @@
+using System;
+using System.Windows.Forms;
+
+namespace PELDEBEX.Client.Framework
+{
+    /// <summary>
+    /// A module without a user interface.
+    /// </summary>
+    public class BaseClass : IModule, IDisposable
+    {
+        private readonly ModuleCore _core;
+
+        public BaseClass()
+        {
+            _core = new ModuleCore(this);
+        }
+
+        public ModuleInfo ModuleInfo => _core.ModuleInfo;
+
+        public virtual void RegisterHandlers()
+        {
+        }
+
+        public EventArgs PerformAction(string key, object sender) => _core.PerformAction(key, sender, EventArgs.Empty);
+
+        public EventArgs PerformAction(string key, object sender, EventArgs e) => _core.PerformAction(key, sender, e);
+
+        public void AddSupportedEvent(string key, EventModuleHandler handler) => _core.AddEvent(key, handler, false);
+
+        public void AddSupportedEvent(string key, EventModuleHandler handler, bool invokeOnUIThread) => _core.AddEvent(key, handler, invokeOnUIThread);
+
+        public void AddSupportedEvent<TObject, TMessageType>(TMessageType messageType, EventModuleHandler handler) =>
+            _core.AddEvent(ModuleCore.TypedKey<TObject, TMessageType>(messageType), handler, false);
+
+        public void RemoveSupportedEvent(string key) => _core.RemoveEvent(key, null);
+
+        public void RemoveSupportedEvent(string key, EventModuleHandler handler) => _core.RemoveEvent(key, handler);
+
+        public void RaiseSupportedEvent(string key, object sender, EventArgs e) => _core.RaiseEvent(key, sender, e);
+
+        /// <summary>A module without a user interface has nothing to show.</summary>
+        public void ShowUI(bool modal, Control parent)
+        {
+        }
+
+        public void ShowUI(bool modal, Control parent, bool activate)
+        {
+        }
+
+        public void HideUI()
+        {
+        }
+
+        public void Dispose()
+        {
+            _core.Dispose(DisposeModule);
+        }
+
+        protected void AddSupportedAction(string key, ActionModuleHandler handler) => _core.AddAction(key, handler, false);
+
+        protected void AddSupportedAction(string key, ActionModuleHandler handler, bool invokeOnUIThread) => _core.AddAction(key, handler, invokeOnUIThread);
+
+        protected virtual void DisposeModule()
+        {
+        }
+    }
+}
