@@ -244,7 +244,7 @@ namespace PELDEBEX.Client.Main.Shell
             EmailListItem.Caption = PELDEBEX.Client.Language.LanguageService.GetString(StringLookup.StringLookup.Get(20478));
             TasksGroup.Caption = PELDEBEX.Client.Config.ItemName.TaskPlural;
             TaskItem.Caption = PELDEBEX.Client.Config.ItemName.TaskPlural;
-            wU8sA5COKA.Caption = PELDEBEX.Client.Config.ItemName.OpportunityPlural;
+            AdditionalGroup.Caption = PELDEBEX.Client.Config.ItemName.OpportunityPlural;
             HigsVJUdwr.Caption = PELDEBEX.Client.Config.ItemName.OpportunityPlural;
             LeadsGroup.Caption = PELDEBEX.Client.Language.LanguageService.GetString(StringLookup.StringLookup.Get(20530));
             LeadsListItem.Caption = PELDEBEX.Client.Language.LanguageService.GetString(StringLookup.StringLookup.Get(20530));
@@ -261,7 +261,7 @@ namespace PELDEBEX.Client.Main.Shell
             ReportItem4.Caption = StringLookup.StringLookup.Get(20866);
             ReminderListItem.Caption = StringLookup.StringLookup.Get(20902);
             ReportItem6.Caption = StringLookup.StringLookup.Get(20940);
-            AN9gvNunoJ.Caption = PELDEBEX.Client.Language.LanguageService.GetString(StringLookup.StringLookup.Get(20978));
+            NotesGroup.Caption = PELDEBEX.Client.Language.LanguageService.GetString(StringLookup.StringLookup.Get(20978));
             NotesArchiveItem.Caption = PELDEBEX.Client.Language.LanguageService.GetString(StringLookup.StringLookup.Get(20978));
             SavedSearchesGroup.Caption = PELDEBEX.Client.Language.LanguageService.GetString(StringLookup.StringLookup.Get(21022));
             SavedSearchesItem.Caption = PELDEBEX.Client.Language.LanguageService.GetString(StringLookup.StringLookup.Get(21022));

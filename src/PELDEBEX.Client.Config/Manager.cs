@@ -25,6 +25,24 @@ namespace PELDEBEX.Client.Config
             }
         }
 
+        // Reads T's section of the settings file again; InstanceOf() gives the new values from then on.
+        internal static void Reload<T>()
+        {
+            lock (Lock)
+            {
+                JToken saved = File.Exists(FilePath) ? JObject.Parse(File.ReadAllText(FilePath))[typeof(T).Name] : null;
+                if (saved != null)
+                {
+                    _settings[typeof(T).Name] = saved;
+                }
+                else
+                {
+                    _settings.Remove(typeof(T).Name);
+                }
+                Sections.Remove(typeof(T));
+            }
+        }
+
         internal static T Get<T>() where T : new()
         {
             lock (Lock)

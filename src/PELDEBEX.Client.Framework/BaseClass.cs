@@ -6,7 +6,7 @@ namespace PELDEBEX.Client.Framework
     /// <summary>
     /// A module without a user interface.
     /// </summary>
-    public class BaseClass : IModule, IDisposable
+    public class BaseClass : IModule, IDisposable, IModuleCoreOwner
     {
         private readonly ModuleCore _core;
 
@@ -16,6 +16,8 @@ namespace PELDEBEX.Client.Framework
         }
 
         public ModuleInfo ModuleInfo => _core.ModuleInfo;
+
+        ModuleCore IModuleCoreOwner.Core => _core;
 
         public virtual void RegisterHandlers()
         {

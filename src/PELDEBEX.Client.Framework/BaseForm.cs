@@ -7,7 +7,7 @@ namespace PELDEBEX.Client.Framework
     /// <summary>
     /// A module that is a window.
     /// </summary>
-    public class BaseForm : XtraForm, IModule
+    public class BaseForm : XtraForm, IModule, IModuleCoreOwner
     {
         private readonly ModuleCore _core;
         private bool _painted;
@@ -21,6 +21,8 @@ namespace PELDEBEX.Client.Framework
         public event EventHandler FullyPainted;
 
         public ModuleInfo ModuleInfo => _core.ModuleInfo;
+
+        ModuleCore IModuleCoreOwner.Core => _core;
 
         public virtual void RegisterHandlers()
         {

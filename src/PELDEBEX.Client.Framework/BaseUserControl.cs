@@ -7,7 +7,7 @@ namespace PELDEBEX.Client.Framework
     /// <summary>
     /// A module that is a control shown inside a window.
     /// </summary>
-    public class BaseUserControl : XtraUserControl, IModule
+    public class BaseUserControl : XtraUserControl, IModule, IModuleCoreOwner
     {
         private readonly ModuleCore _core;
 
@@ -17,6 +17,8 @@ namespace PELDEBEX.Client.Framework
         }
 
         public ModuleInfo ModuleInfo => _core.ModuleInfo;
+
+        ModuleCore IModuleCoreOwner.Core => _core;
 
         public virtual void RegisterHandlers()
         {

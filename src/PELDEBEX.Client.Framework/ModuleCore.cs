@@ -25,7 +25,8 @@ namespace PELDEBEX.Client.Framework
             ModuleInfo?.Register(module);
         }
 
-        public ModuleInfo ModuleInfo { get; }
+        /// <summary>The module's registration: found by its class, or given by ModuleInfo.CreateModule when the class serves several names.</summary>
+        public ModuleInfo ModuleInfo { get; set; }
 
         public bool Disposed { get; private set; }
 

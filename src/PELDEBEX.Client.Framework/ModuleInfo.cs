@@ -19,6 +19,7 @@ namespace PELDEBEX.Client.Framework
             Name = attribute.ModuleName;
             AllowMultipleInstances = attribute.AllowMultipleInstances;
             GadgetDescription = attribute.GadgetDescription;
+            Model = attribute.Model;
         }
 
         public string Name { get; }
@@ -28,6 +29,12 @@ namespace PELDEBEX.Client.Framework
         public bool AllowMultipleInstances { get; }
 
         public string GadgetDescription { get; }
+
+        /// <summary>The name under which the module's descriptor registers it.</summary>
+        public string Xml => Name;
+
+        /// <summary>The action the module performs when it is asked to do its job.</summary>
+        public string Model { get; }
 
         public int NumItems
         {
@@ -99,6 +106,10 @@ namespace PELDEBEX.Client.Framework
             catch (TargetInvocationException e)
             {
                 throw new InvalidOperationException($"Module {Name} could not be created: {e.InnerException?.Message}", e.InnerException);
+            }
+            if (module is IModuleCoreOwner coreOwner && coreOwner.Core.ModuleInfo == null)
+            {
+                coreOwner.Core.ModuleInfo = this;
             }
             Register(module);
             if (module is Form form && owner?.FindForm() is Form ownerForm && ownerForm != form)

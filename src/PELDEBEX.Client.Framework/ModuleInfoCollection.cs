@@ -133,15 +133,19 @@ namespace PELDEBEX.Client.Framework
             {
                 types = e.Types.Where(t => t != null).ToArray();
             }
-            foreach (Type type in types)
+            foreach (Type type in types.Where(t => typeof(IModule).IsAssignableFrom(t)))
             {
-                if (type.GetCustomAttribute<ModuleAttribute>() is ModuleAttribute attribute && typeof(IModule).IsAssignableFrom(type))
+                ModuleAttribute[] attributes = type.GetCustomAttributes<ModuleAttribute>().ToArray();
+                foreach (ModuleAttribute attribute in attributes)
                 {
                     var info = new ModuleInfo(type, attribute);
                     lock (_byName)
                     {
                         _byName[info.Name] = info;
-                        _byType[type] = info;
+                        if (attributes.Length == 1)
+                        {
+                            _byType[type] = info;
+                        }
                     }
                 }
             }

@@ -12,15 +12,12 @@ using Microsoft.Extensions.Logging;
 using OpenTabs;
 using PELDEBEX.Client.Access.Proxy;
 using PELDEBEX.Client.Framework;
-using PELDEBEX.Client.Framework.Default.DTOs;
 using PELDEBEX.Client.Framework.Default.EventArgs;
-using PELDEBEX.Client.Framework.Default.Interfaces;
 using PELDEBEX.Client.Framework.Search.EventArgs;
 using PELDEBEX.Client.Global;
 using PELDEBEX.Client.Icon;
 using PELDEBEX.Client.Language;
 using PELDEBEX.Client.Main.Shell.Properties;
-using PELDEBEX.Client.Main.Shell.UserControls;
 using PELDEBEX.ServerCluster.License;
 using PELDEBEX.ServerCluster.Module;
 using PELDEBEX.Utils.Common;
@@ -55,8 +52,8 @@ namespace PELDEBEX.Client.Main.Shell
                 }
 
                 // Progress
-                isssC7MhAh.Minimum = 0;
-                isssC7MhAh.Maximum = item.Total;
+                repositoryItemProgressBar1_ServerTask.Minimum = 0;
+                repositoryItemProgressBar1_ServerTask.Maximum = item.Total;
                 syncAllProgressItem.EditValue = item.Current;
             }
         }
@@ -282,7 +279,7 @@ namespace PELDEBEX.Client.Main.Shell
             newBarItem.Id = q54TErTUSO.Manager.GetNewItemId();
             newBarItem.ImageOptions.Image = Resources.email_sync;
             newBarItem.Name = "Item_Sync_Time_Elapsed_" + accountName;
-            newBarItem.ItemClick += new ItemClickEventHandler(Sync_Button_Click);
+            newBarItem.ItemClick += new ItemClickEventHandler(NavigationBarItems_ItemClick);
 
             newItem.SetSyncButton(newBarItem);
 
@@ -294,7 +291,7 @@ namespace PELDEBEX.Client.Main.Shell
             newBarItem.Name = "Item_Cancel_Sync_" + accountName;
             var newLink = ribbonStatusBar.ItemLinks.Insert(anchorLink, newBarItem);
             newLink.BeginGroup = true;
-            newBarItem.ItemClick += new ItemClickEventHandler(Sync_Button_Click);
+            newBarItem.ItemClick += new ItemClickEventHandler(NavigationBarItems_ItemClick);
 
             newItem.SetLogButton(newBarItem);
             newItem.SetLogButtonLink(newLink);
@@ -325,7 +322,7 @@ namespace PELDEBEX.Client.Main.Shell
             newBarItem.PaintStyle = BarItemPaintStyle.CaptionGlyph;
             newBarItem.Visibility = BarItemVisibility.Never;
             newLink = ribbonStatusBar.ItemLinks.Insert(anchorLink, newBarItem);
-            newBarItem.ItemClick += new ItemClickEventHandler(Sync_Button_Click);
+            newBarItem.ItemClick += new ItemClickEventHandler(NavigationBarItems_ItemClick);
             newItem.SetCancelButton(newBarItem);
             newItem.SetSyncButtonLink(newLink);
 
@@ -376,8 +373,8 @@ namespace PELDEBEX.Client.Main.Shell
         private EventArgs OnAccountSyncProgress(object sender, object target, EventArgs e)
         {
             var args = (AccountSyncProgressArgs)e;
-            yFEsslpl4x.Minimum = 0;
-            yFEsslpl4x.Maximum = args.Total;
+            repositoryItemProgressBar1.Minimum = 0;
+            repositoryItemProgressBar1.Maximum = args.Total;
             progressEdit.EditValue = args.Current;
 
             btnExportPdf.Caption = LanguageResource.SingleMailBox_StatusSyncTimeElapsed;

@@ -44,8 +44,8 @@ namespace PELDEBEX.Client.Main.Shell
 				barButton.ItemClick += OnBusinessPanelItemClick;
 			}
 			auditButton.ItemClick += NavigationBarItems_ItemClick;
-			toolbarButton1.ItemClick += NavigationBarItems_ItemClick;
-			toolbarButton2.ItemClick += NavigationBarItems_ItemClick;
+			m_btnOpPanelBackGroud.ItemClick += NavigationBarItems_ItemClick;
+			btnBackgroundManager.ItemClick += NavigationBarItems_ItemClick;
 			btnPrint.ItemClick += NavigationBarItems_ItemClick;
 			btnCut.ItemClick += NavigationBarItems_ItemClick;
 			btnSave.ItemClick += NavigationBarItems_ItemClick;
@@ -63,7 +63,7 @@ namespace PELDEBEX.Client.Main.Shell
 			btnLogout.ItemClick += NavigationBarItems_ItemClick;
 			btnOptions.ItemClick += NavigationBarItems_ItemClick;
 			btnChangePassword.ItemClick += NavigationBarItems_ItemClick;
-			toolbarButton3.ItemClick += NavigationBarItems_ItemClick;
+			btnHelpLink.ItemClick += NavigationBarItems_ItemClick;
 			btnRestore.ItemClick += NavigationBarItems_ItemClick;
 			btnUserRoles.ItemClick += NavigationBarItems_ItemClick;
 			btnAuditLog.ItemClick += NavigationBarItems_ItemClick;
@@ -84,7 +84,7 @@ namespace PELDEBEX.Client.Main.Shell
 			PaymentsListItem.LinkClicked += OnNavBarLinkClicked;
 			ExpensesListItem.LinkClicked += OnNavBarLinkClicked;
 			BudgetsListItem.LinkClicked += OnNavBarLinkClicked;
-			navItem1.LinkClicked += OnNavBarLinkClicked;
+			m_navBarItemCalendar.LinkClicked += OnNavBarLinkClicked;
 			EmailListItem.LinkClicked += OnNavBarLinkClicked;
 			LeadsListItem.LinkClicked += OnNavBarLinkClicked;
 			MapItem.LinkClicked += OnNavBarLinkClicked;
@@ -103,8 +103,8 @@ namespace PELDEBEX.Client.Main.Shell
 			DepotItem.LinkClicked += OnNavBarLinkClicked;
 			NotesArchiveItem.LinkClicked += OnNavBarLinkClicked;
 			TaskItem.LinkClicked += OnNavBarLinkClicked;
-			navItem2.LinkClicked += OnNavBarLinkClicked;
-			navItem3.LinkClicked += OnNavBarLinkClicked;
+			BulkEmailItem.LinkClicked += OnNavBarLinkClicked;
+			AdditionalItem.LinkClicked += OnNavBarLinkClicked;
 			SavedSearchesItem.LinkClicked += OnNavBarLinkClicked;
 			SavedSearchPluralItem.LinkClicked += OnNavBarLinkClicked;
 			SmsItem.LinkClicked += OnNavBarLinkClicked;

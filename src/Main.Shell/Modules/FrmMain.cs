@@ -13,7 +13,7 @@ namespace PELDEBEX.Client.Main.Shell
     [Module("Main.Shell.Modules.FrmMain")]
     public sealed partial class FrmMain : BaseForm
     {
-        private static readonly Microsoft.Extensions.Logging.ILogger logger;
+        private static readonly Microsoft.Extensions.Logging.ILogger logger = PELDEBEX.Utils.Common.AppLogger.CreateLogger(typeof(FrmMain));
 
         private readonly IClientImpl clientProxy;
         private readonly Shared session;
@@ -42,7 +42,7 @@ namespace PELDEBEX.Client.Main.Shell
         private Action<BackupStatusUpdatedArgs> backupStatusUpdated;
         private Action<NewVersionAvailableArgs> newVersionAvailable;
 
-        private static readonly object RegistrationLock;
+        private static readonly object gsRTAH2B4E = new object();
         private static bool isRegistered;
 
         private readonly object QueueLock;
@@ -50,9 +50,10 @@ namespace PELDEBEX.Client.Main.Shell
         private bool isBusy;
         private int pendingCount;
 
-        private int tickCount;
+        private int edFTYWBLUN;
         private System.ComponentModel.IContainer components;
-        private DevExpress.XtraBars.Ribbon.RibbonControl ribbonControl;
+        private DevExpress.XtraBars.Ribbon.RibbonControl m_ribbonControl;
+        private DevExpress.XtraBars.Ribbon.RibbonControl q54TErTUSO => m_ribbonControl;
         private DevExpress.XtraBars.Ribbon.RibbonPage mainRibbonPage;
         private DevExpress.XtraBars.Ribbon.RibbonPageGroup fileGroup;
         private DevExpress.XtraBars.Ribbon.RibbonPageGroup groupEdit;
@@ -64,7 +65,8 @@ namespace PELDEBEX.Client.Main.Shell
         private DevExpress.XtraBars.BarButtonItem btnNewFile;
         private DevExpress.XtraBars.BarButtonItem btnNewNamedItem;
         private DevExpress.XtraBars.BarButtonItem btnNewEvent;
-        private DevExpress.XtraBars.BarButtonItem btnNewRecord;
+        private DevExpress.XtraBars.BarButtonItem m_roster;
+        private DevExpress.XtraBars.BarButtonItem iuCTITLWE5 => m_roster;
         private DevExpress.XtraBars.BarButtonItem btnNewLinkedRecord;
         private DevExpress.XtraBars.BarButtonItem btnNewTask;
         private DevExpress.XtraBars.BarButtonItem archiveButton;
@@ -105,7 +107,8 @@ namespace PELDEBEX.Client.Main.Shell
         private DevExpress.XtraNavBar.NavBarGroup LeadsGroup;
         private DevExpress.XtraNavBar.NavBarGroup MapGroup;
         private DevExpress.XtraNavBar.NavBarGroup OrdersGroup;
-        private DevExpress.XtraNavBar.NavBarGroup ContractsGroup;
+        private DevExpress.XtraNavBar.NavBarGroup SearchGroup;
+        private DevExpress.XtraNavBar.NavBarGroup wHjgUsapDo => SearchGroup;
         private DevExpress.XtraNavBar.NavBarGroup InvoicesGroupOld;
         private DevExpress.XtraNavBar.NavBarGroup BulkEmailGroup;
         private DevExpress.XtraNavBar.NavBarItem ContactsMenuItem;
@@ -116,7 +119,8 @@ namespace PELDEBEX.Client.Main.Shell
         private DevExpress.XtraNavBar.NavBarItem EmailItem;
         private DevExpress.XtraNavBar.NavBarItem DocumentsListItem;
         private DevExpress.XtraNavBar.NavBarItem DocumentsArchiveItem;
-        private DevExpress.XtraNavBar.NavBarItem CalendarListItem;
+        private DevExpress.XtraNavBar.NavBarItem m_navBarItemCalendar;
+        private DevExpress.XtraNavBar.NavBarItem SYigeAUrq2 => m_navBarItemCalendar;
         private DevExpress.XtraNavBar.NavBarItem EmailListItem;
         private DevExpress.XtraNavBar.NavBarItem TaskItem;
         private DevExpress.XtraNavBar.NavBarItem LeadsListItem;
@@ -125,12 +129,13 @@ namespace PELDEBEX.Client.Main.Shell
         private DevExpress.XtraNavBar.NavBarItem ContractsListItem;
         private DevExpress.XtraNavBar.NavBarItem InvoicesListItem;
         private DevExpress.XtraNavBar.NavBarItem BulkEmailItem;
+        private DevExpress.XtraNavBar.NavBarItem R0igrdrPou => BulkEmailItem;
         private DevExpress.XtraBars.BarButtonItem btnCut;
         private DevExpress.XtraBars.BarButtonItem btnCopy;
         private DevExpress.XtraBars.BarButtonItem btnPrint;
         private DevExpress.XtraBars.BarButtonItem btnSave;
-        private DevExpress.XtraBars.BarButtonItem btnPaste;
-        private DevExpress.XtraBars.BarButtonItem btnSaveAs;
+        private DevExpress.XtraBars.BarButtonItem m_btnOpPanelBackGroud;
+        private DevExpress.XtraBars.BarButtonItem btnBackgroundManager;
         private DevExpress.XtraBars.Ribbon.RibbonPageGroup groupImport;
         private DevExpress.XtraBars.BarButtonItem accountsMenuItem;
         private DevExpress.XtraBars.BarButtonItem btnNewQuote;
@@ -141,7 +146,7 @@ namespace PELDEBEX.Client.Main.Shell
         private DevExpress.XtraBars.BarStaticItem clockStatusItem;
         private DevExpress.XtraNavBar.NavBarItem NotesArchiveItem;
         private DevExpress.XtraNavBar.NavBarItem DepotItem;
-        private DevExpress.XtraNavBar.NavBarGroup DepotGroup;
+        private DevExpress.XtraNavBar.NavBarGroup NotesGroup;
         private DevExpress.XtraBars.BarButtonItem btnSearch;
         private DevExpress.XtraNavBar.NavBarItem DashboardFullItem;
         private DevExpress.XtraBars.BarButtonItem EditModeBarButton;
@@ -153,12 +158,12 @@ namespace PELDEBEX.Client.Main.Shell
         private DevExpress.XtraBars.BarSubItem accountSyncMenu;
         private DevExpress.XtraBars.BarButtonItem btnSettings;
         private DevExpress.XtraBars.BarSubItem helpMenu;
-        private DevExpress.XtraBars.BarSubItem toolsMenu;
+        private DevExpress.XtraBars.BarSubItem dashboardMenu;
         private DevExpress.XtraBars.Ribbon.RibbonPageGroup dataGroup;
         private DevExpress.XtraBars.Ribbon.RibbonPageGroup groupTools;
         private DevExpress.XtraBars.Ribbon.RibbonPageGroup adminGroup;
         private DevExpress.XtraBars.BarEditItem progressEdit;
-        private DevExpress.XtraEditors.Repository.RepositoryItemProgressBar progressRepository;
+        private DevExpress.XtraEditors.Repository.RepositoryItemProgressBar repositoryItemProgressBar1;
         private DevExpress.XtraBars.BarButtonItem btnExportPdf;
         private DevExpress.XtraBars.BarButtonItem btnManageUsers;
         private DevExpress.XtraBars.Ribbon.RibbonPageGroup accountGroup;
@@ -166,13 +171,14 @@ namespace PELDEBEX.Client.Main.Shell
         private DevExpress.XtraBars.BarButtonItem btnLogout;
         private DevExpress.XtraBars.BarButtonItem btnOptions;
         private DevExpress.XtraBars.BarButtonItem btnChangePassword;
-        private DevExpress.XtraBars.BarButtonItem btnBackup;
+        private DevExpress.XtraBars.BarButtonItem btnHelpLink;
         private DevExpress.XtraBars.BarButtonItem btnRestore;
         private DevExpress.XtraBars.Ribbon.RibbonPageGroup groupHelp;
         private DevExpress.XtraBars.BarSubItem menuHelp;
         private DevExpress.XtraBars.BarButtonItem QuickBooksSyncBarButton;
-        private DevExpress.XtraNavBar.NavBarGroup ReportsGroup;
-        private DevExpress.XtraNavBar.NavBarItem ReportItem1;
+        private DevExpress.XtraNavBar.NavBarGroup AdditionalGroup;
+        private DevExpress.XtraNavBar.NavBarItem AdditionalItem;
+        private DevExpress.XtraNavBar.NavBarItem HigsVJUdwr => AdditionalItem;
         private DevExpress.XtraEditors.XtraScrollableControl contentScroller;
         private DevExpress.XtraNavBar.NavBarItem ReportItem2;
         private DevExpress.XtraNavBar.NavBarGroup AccountingGroup;
@@ -190,7 +196,7 @@ namespace PELDEBEX.Client.Main.Shell
         private DevExpress.XtraBars.BarButtonItem btnClose;
         private DevExpress.XtraBars.BarButtonItem btnExit;
         private DevExpress.XtraBars.BarEditItem syncAllProgressItem;
-        private DevExpress.XtraEditors.Repository.RepositoryItemProgressBar syncAllProgressRepository;
+        private DevExpress.XtraEditors.Repository.RepositoryItemProgressBar repositoryItemProgressBar1_ServerTask;
         private DevExpress.XtraBars.BarButtonItem btnHelpContents;
         private System.Windows.Forms.Timer pollTimer;
         private System.Windows.Forms.Timer autoSaveTimer;
@@ -203,8 +209,10 @@ namespace PELDEBEX.Client.Main.Shell
         private DevExpress.XtraBars.BarButtonItem refreshAllButton;
         private DevExpress.XtraNavBar.NavBarItem SavedSearchPluralItem;
         private DevExpress.XtraNavBar.NavBarGroup SmsGroup;
+        private DevExpress.XtraNavBar.NavBarGroup Nufs7vIpnb => SmsGroup;
         private DevExpress.XtraNavBar.NavBarItem SmsItem;
-        private DevExpress.XtraBars.BarButtonItem btnNewMessage;
+        private DevExpress.XtraBars.BarButtonItem btnNewSms;
+        private DevExpress.XtraBars.BarButtonItem jCssQf2oSt => btnNewSms;
         private DevExpress.XtraBars.BarButtonItem btnNewShipment;
         private DevExpress.XtraNavBar.NavBarItem ReportItem6;
         private DevExpress.XtraNavBar.NavBarItem ReportItem7;

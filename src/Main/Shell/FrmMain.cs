@@ -21,14 +21,14 @@ namespace PELDEBEX.Client.Main.Shell
         private void ApplyLicenseVisibility()
         {
             ContractsListItem.Visible = true;
-            ContractsGroup.Visible = true;
+            SearchGroup.Visible = true;
 
             foreach (var item in ContractsListItem.Links)
                 ((NavBarItemLink)item).Visible = true;
 
             groupTools.Visible = Global.Global.IsEnabled(ClientFeatureType.AllowAccessUpdateManager);
             btnNewFile.Visibility = !Global.Global.IsEnabled(ClientFeatureType.Activity) ? BarItemVisibility.Never : BarItemVisibility.Always;
-            btnNewAppointment.Visibility = !Global.Global.IsEnabled(ClientFeatureType.Calendar) ? BarItemVisibility.Never : BarItemVisibility.Always;
+            btnNewNamedItem.Visibility = !Global.Global.IsEnabled(ClientFeatureType.Calendar) ? BarItemVisibility.Never : BarItemVisibility.Always;
 
             btnNewQuote.Visibility = BarItemVisibility.Always;
 
@@ -93,7 +93,7 @@ namespace PELDEBEX.Client.Main.Shell
                 this.DocumentsGroup.Visible = false;
                 this.DocumentsArchiveItem.Visible = false;
                 this.DocumentsListItem.Visible = false;
-                this.btnNewTicket.Visibility = this.btnNewLinkedRecord.Visibility = BarItemVisibility.Never;
+                this.m_roster.Visibility = this.btnNewLinkedRecord.Visibility = BarItemVisibility.Never;
             }
             else
             {
@@ -101,7 +101,7 @@ namespace PELDEBEX.Client.Main.Shell
                 this.DocumentsArchiveItem.Visible = true;
                 foreach (var item in this.DocumentsArchiveItem.Links)
                     ((NavBarItemLink)item).Visible = true;
-                this.btnNewTicket.Visibility = this.btnNewLinkedRecord.Visibility = BarItemVisibility.Always;
+                this.m_roster.Visibility = this.btnNewLinkedRecord.Visibility = BarItemVisibility.Always;
                 if (Global.Global.IsEnabled(ClientFeatureType.TicketSatisfactionSurvey))
                 {
                     this.DocumentsListItem.Visible = true;
@@ -153,14 +153,14 @@ namespace PELDEBEX.Client.Main.Shell
             }
             if (!Global.Global.IsEnabled(ClientFeatureType.HumanResource))
             {
-                this.CalendarListItem.Visible = false;
+                this.m_navBarItemCalendar.Visible = false;
                 this.CalendarGroup.Visible = false;
             }
             else
             {
                 this.CalendarGroup.Visible = true;
-                this.CalendarListItem.Visible = true;
-                foreach (var item in this.CalendarListItem.Links)
+                this.m_navBarItemCalendar.Visible = true;
+                foreach (var item in this.m_navBarItemCalendar.Links)
                     ((NavBarItemLink)item).Visible = true;
             }
             if (!Global.Global.IsEnabled(ClientFeatureType.Messaging))
@@ -230,9 +230,9 @@ namespace PELDEBEX.Client.Main.Shell
             foreach (var item in this.TaskItem.Links)
                 ((NavBarItemLink)item).Visible = true;           
             btnNewTask.Visibility = BarItemVisibility.Always;
-            this.ArchiveGroup.Visible = true;
-            this.ArchiveListItem.Visible = true;
-            foreach (var item in this.ArchiveListItem.Links)
+            this.AdditionalGroup.Visible = true;
+            this.AdditionalItem.Visible = true;
+            foreach (var item in this.AdditionalItem.Links)
                 ((NavBarItemLink)item).Visible = true;
             this.archiveButton.Visibility = BarItemVisibility.Always;
 
@@ -369,7 +369,7 @@ namespace PELDEBEX.Client.Main.Shell
             this.btnNewInvoice.Visibility = !Global.Global.IsEnabled(ClientFeatureType.Financials) ? BarItemVisibility.Never : BarItemVisibility.Always;
             this.btnNewOrder.Visibility = !Global.Global.IsEnabled(ClientFeatureType.Order) ? BarItemVisibility.Never : BarItemVisibility.Always;
             this.btnNewShipment.Visibility = !Global.Global.IsEnabled(ClientFeatureType.Shipment) ? BarItemVisibility.Never : BarItemVisibility.Always;
-            this.btnReset.Visibility = BarItemVisibility.Never;
+            this.btnHelpLink.Visibility = BarItemVisibility.Never;
             this.btnRestore.Visibility = BarItemVisibility.Never;
         }
 
@@ -383,7 +383,7 @@ namespace PELDEBEX.Client.Main.Shell
 
         private EventArgs OnShowNavBarItem(object sender, object subject, EventArgs e)
         {
-            this.logger.LogInformation("Receive Event From Backend for Refresh Navbar Event");
+            logger.LogInformation("Receive Event From Backend for Refresh Navbar Event");
             ShowNavBarItemArgs arg = (ShowNavBarItemArgs)e;
             SelectNavBarItemByType(arg.NavBarItemType);
             return null;

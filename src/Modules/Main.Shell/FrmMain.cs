@@ -52,10 +52,10 @@ namespace PELDEBEX.Client.Main.Shell
             this.OrdersGroup.SmallImageIndex = ControlIconList.Scan;
             this.wHjgUsapDo.SmallImageIndex = ControlIconList.Search;
             this.InvoicesGroupOld.SmallImageIndex = ControlIconList.Report;
-            this.AN9gvNunoJ.SmallImageIndex = ControlIconList.ThisPC;
+            this.NotesGroup.SmallImageIndex = ControlIconList.ThisPC;
             this.BulkEmailGroup.SmallImageIndex = ControlIconList.BulkEmail;
             this.TasksGroup.SmallImageIndex = ControlIconList.Task;
-            this.wU8sA5COKA.SmallImageIndex = ControlIconList.Opportunity;
+            this.AdditionalGroup.SmallImageIndex = ControlIconList.Opportunity;
             this.SavedSearchesGroup.SmallImageIndex = ControlIconList.WordPressSync;
             this.Nufs7vIpnb.SmallImageIndex = ControlIconList.SMS;
 

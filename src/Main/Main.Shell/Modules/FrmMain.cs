@@ -25,7 +25,7 @@ namespace PELDEBEX.Client.Main.Shell
 {
     public sealed partial class FrmMain : BaseForm
     {
-        private void BarItem_ItemClick(object sender, ItemClickEventArgs e)
+        private void NavigationBarItems_ItemClick(object sender, ItemClickEventArgs e)
         {
             Cursor cursor = Cursor.Current;
             Cursor.Current = Cursors.WaitCursor;
@@ -36,7 +36,7 @@ namespace PELDEBEX.Client.Main.Shell
                 {
                     ShowModuleUI();
                 }
-                else if (e.Item == btnSync)
+                else if (e.Item == btnBackgroundManager)
                 {
                     TriggerSyncAction();
                 }
@@ -48,7 +48,7 @@ namespace PELDEBEX.Client.Main.Shell
                 {
                     OpenSecondModuleWindow();
                 }
-                else if (e.Item == btnSecondaryModule)
+                else if (e.Item == m_btnOpPanelBackGroud)
                 {
                     ShowOrActivateSecondaryModule();
                 }
@@ -90,7 +90,7 @@ namespace PELDEBEX.Client.Main.Shell
                 }
                 else if (e.Item == btnClose)
                 {
-                    RunCloseCommand();
+                    ShowSecondarySyncLogForm();
                 }
                 else if (e.Item == QuickBooksSyncBarButton)
                 {
@@ -134,7 +134,7 @@ namespace PELDEBEX.Client.Main.Shell
                 }
                 else if (e.Item == btnLogout)
                 {
-                    PerformLogout();
+                    menuToggleReminderForm();
                 }
                 else if (e.Item == btnOptions)
                 {
@@ -144,7 +144,7 @@ namespace PELDEBEX.Client.Main.Shell
                 {
                     LaunchOnlineLink();
                 }
-                else if (e.Item == btnReserved)
+                else if (e.Item == btnHelpLink)
                 {
                     NoOpHandlerOne();
                 }
@@ -363,7 +363,7 @@ namespace PELDEBEX.Client.Main.Shell
                 ShowNewItemPanel(ItemType.Category);
                 RaiseNavigationChanged(NavigationType.PaneCategories);
             }
-            else if (sender == SharedCalendarItem)
+            else if (sender == m_navBarItemCalendar)
             {
                 OpenSharedCalendar();
                 
@@ -391,12 +391,12 @@ namespace PELDEBEX.Client.Main.Shell
             }
             else if (sender == ReportItem2)
             {
-                OpenReportView();
+                OpenAdditionalView();
                 RaiseNavigationChanged(NavigationType.None);
             }
             else if (sender == MessagesListItem)
             {
-                OpenMessagesView();
+                OpenOtherView();
                 RaiseNavigationChanged(NavigationType.None);
             }
             else if (sender == ReportItem4)
@@ -446,7 +446,7 @@ namespace PELDEBEX.Client.Main.Shell
             }
             else if (sender == NotesArchiveItem)
             {
-                OpenNotesArchive();
+                PerformLeadModuleActions();
                 RaiseNavigationChanged(NavigationType.PaneNotesArchive);
             }
             else if (sender == TaskItem)
@@ -454,12 +454,12 @@ namespace PELDEBEX.Client.Main.Shell
                 ShowNewItemPanel(ItemType.StickyNote);
                 RaiseNavigationChanged(NavigationType.PaneStickyNote);
             }
-            else if (sender == SettingsItem)
+            else if (sender == BulkEmailItem)
             {
                 OpenSettingsModule();
                 RaiseNavigationChanged(NavigationType.PaneSettings);
             }
-            else if (sender == ShortcutItem)
+            else if (sender == AdditionalItem)
             {
                 ShowNewItemPanel(ItemType.Shortcut);
                 RaiseNavigationChanged(NavigationType.PaneShortcut);

@@ -13,12 +13,9 @@ using DevExpress.XtraBars;
 
 using PELDEBEX.Client.Config;
 using PELDEBEX.Client.Login;
-using PELDEBEX.Client.Items;
 using PELDEBEX.Client.Access;
 using PELDEBEX.Client.Framework;
 using PELDEBEX.Client.Language;
-using PELDEBEX.Client.License;
-using PELDEBEX.Client.Permission;
 
 public sealed partial class FrmMain : BaseForm
 {
@@ -51,7 +48,7 @@ public sealed partial class FrmMain : BaseForm
       btnNewNote.Caption = btnNewNote.Hint = LanguageService.GetString("1010", LanguageService.GetString(StringLookup.StringLookup.Get(21778)));
       btnSettings.Caption = btnSettings.Hint = LanguageService.GetString("1308");
       dataGroup.Text = LanguageService.GetString("1309");
-      icescSbPG8.Caption = icescSbPG8.Hint = LanguageService.GetString("1309");
+      dashboardMenu.Caption = dashboardMenu.Hint = LanguageService.GetString("1309");
       btnSearch.Caption = btnSearch.Hint = LanguageService.GetString(StringLookup.StringLookup.Get(21938));
       EditModeBarButton.Caption = EditModeBarButton.Hint = LanguageService.GetString(StringLookup.StringLookup.Get(21990));
       groupTools.Text = LanguageService.GetString(StringLookup.StringLookup.Get(20702));
@@ -66,7 +63,7 @@ public sealed partial class FrmMain : BaseForm
       foreach (var item in ItemsById)
       {
          item.Value.GetSyncButton().Caption = BuildSyncCaption(item.Value.Name, false);
-         item.Value.GetSyncNowButton().Caption = BuildSyncNowCaption(item.Value.Name);
+         item.Value.GetLogButton().Caption = BuildSyncNowCaption(item.Value.Name);
          item.Value.GetCancelButton().Caption = GetRemoveCaption();
       }
 
@@ -76,8 +73,8 @@ public sealed partial class FrmMain : BaseForm
       btnCopy.Caption = LanguageService.GetString(StringLookup.StringLookup.Get(22460));
       auditButton.Caption = LanguageService.GetString(StringLookup.StringLookup.Get(22514));
       btnPrint.Caption = btnPrint.Hint = LanguageService.GetString(StringLookup.StringLookup.Get(22558));
-      mobgI9J1bI.Caption = mobgI9J1bI.Hint = LanguageService.GetString(StringLookup.StringLookup.Get(22620));
-      HOQginMNdd.Caption = HOQginMNdd.Hint = LanguageService.GetString(StringLookup.StringLookup.Get(22678));
+      m_btnOpPanelBackGroud.Caption = m_btnOpPanelBackGroud.Hint = LanguageService.GetString(StringLookup.StringLookup.Get(22620));
+      btnBackgroundManager.Caption = btnBackgroundManager.Hint = LanguageService.GetString(StringLookup.StringLookup.Get(22678));
       btnSave.Caption = btnSave.Hint = LanguageService.GetString(StringLookup.StringLookup.Get(22734));
       btnUserRoles.Caption = btnUserRoles.Hint = LanguageService.GetString(StringLookup.StringLookup.Get(22784));
       btnAuditLog.Caption = btnAuditLog.Hint = LanguageService.GetString(StringLookup.StringLookup.Get(22846));
@@ -89,7 +86,7 @@ public sealed partial class FrmMain : BaseForm
       btnLogout.Caption = btnLogout.Hint = LanguageService.GetString(StringLookup.StringLookup.Get(23058));
       btnOptions.Caption = btnOptions.Hint = LanguageService.GetString(StringLookup.StringLookup.Get(23136));
       btnChangePassword.Caption = btnChangePassword.Hint = LanguageService.GetString(StringLookup.StringLookup.Get(23196));
-      NOnspUIyiJ.Caption = NOnspUIyiJ.Hint = LanguageService.GetString(StringLookup.StringLookup.Get(23250));
+      btnHelpLink.Caption = btnHelpLink.Hint = LanguageService.GetString(StringLookup.StringLookup.Get(23250));
       btnRestore.Caption = btnRestore.Hint = LanguageService.GetString(StringLookup.StringLookup.Get(23308));
       btnExportExcel.Caption = btnExportExcel.Hint = LanguageService.GetString(StringLookup.StringLookup.Get(23356));
       btnImportFile.Caption = btnImportFile.Hint = LanguageService.GetString(StringLookup.StringLookup.Get(23398));

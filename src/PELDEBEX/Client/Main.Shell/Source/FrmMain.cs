@@ -139,7 +139,7 @@ namespace PELDEBEX.Client.Main.Shell
                 QuickBooksSyncBarButton.Visibility = BarItemVisibility.Never;
                 btnNewPayment.Visibility = BarItemVisibility.Never;
 
-                RefreshNavBarGroupVisibility();
+                ApplyLicenseVisibility();
             }
             finally
             {
@@ -244,11 +244,11 @@ namespace PELDEBEX.Client.Main.Shell
             }
 
             pollTimer.Interval = 1000;
-            pollTimer.Tick += new EventHandler(this.OnSyncAllClicked);
+            pollTimer.Tick += (sender, e) => SyncQuickBooksProgress();
             pollTimer.Start();
 
             autoSaveTimer.Interval = 1000;
-            autoSaveTimer.Tick += OnRefreshClicked;
+            autoSaveTimer.Tick += (sender, e) => RunAllSessions();
             autoSaveTimer.Start();
 
 

@@ -18,7 +18,6 @@ using PELDEBEX.Client.Framework.Default.Types;
 using PELDEBEX.Client.Framework.Main.BusinessPanel;
 using PELDEBEX.Client.Framework.Main.BusinessPanel.EventArgs;
 using PELDEBEX.Client.Framework.Main.Shell.EventArgs;
-using PELDEBEX.Client.Framework.Main.Shell.EventName;
 using PELDEBEX.Client.Framework.Main.Shell.Types;
 using PELDEBEX.Client.Framework.Phone.LineManager.EventArgs;
 using PELDEBEX.Client.Framework.SMS;

@@ -10,24 +10,16 @@ using PELDEBEX.Utils.Common;
 using PELDEBEX.Client.Language;
 using PELDEBEX.Client.Framework;
 using PELDEBEX.Client.Framework.Attributes;
-using PELDEBEX.Client.Framework.Default.Controls;
 using PELDEBEX.Library.FormLibrary;
 using PELDEBEX.Client.Access.Cache.Core;
-using PELDEBEX.Client.Framework.Mvc;
-using PELDEBEX.Client.Framework.Controls;
-using PELDEBEX.Client.License.Interface.Functions;
 using PELDEBEX.Client.Config;
-using PELDEBEX.Client.Framework.Default.Types.EntityColumnNames;
 using PELDEBEX.ServerCluster.Entity;
 using PELDEBEX.Client.Global;
 using PELDEBEX.Client.Access.Proxy;
 using PELDEBEX.Client.Access.Event;
 using PELDEBEX.Client.Framework.Default.Types;
 using PELDEBEX.Client.Icon;
-using PELDEBEX.Client.Base.LogMessage;
 using PELDEBEX.Client.Framework.Utilities;
-using PELDEBEX.Client.Framework.Mvc.Types;
-using PELDEBEX.Client.Documents;
 using PELDEBEX.Client.Login.Startup;
 using DevExpress.Utils.Design;
 
@@ -60,7 +52,7 @@ namespace PELDEBEX.Client.Main.Shell
             ModuleInfoCollection.DefaultModule.RemoveSupportedEvent(EVENT_ORDER_NEW, OnAccountSyncProgress);
             ModuleInfoCollection.DefaultModule.RemoveSupportedEvent(EVENT_ORDER_COMPLETED, OnAccountSyncFailed);
             ModuleInfoCollection.DefaultModule.RemoveSupportedEvent(EVENT_PASSWORD_CHANGED, OnAccountSyncDone);
-            Events.RemoveSupportedEvent(ACTION_INTERACTIONSTRACKER, EVENT_COMMON_EXECUTEACTION, OnLineStatusChanged);
+            Framework.Events.RemoveSupportedEvent(ACTION_INTERACTIONSTRACKER, EVENT_COMMON_EXECUTEACTION, OnLineStatusChanged);
             ModuleInfoCollection.DefaultModule.RemoveSupportedEvent(EVENT_SAMECOMPUTER_NEW);
 
             Login.Startup.Login.ShowTrialNotification();
@@ -274,7 +266,7 @@ namespace PELDEBEX.Client.Main.Shell
 
         private void ShowAboutDialog()
         {
-            using (FrmAbout frm = new FrmAbout())
+            using (frmAbout frm = new frmAbout())
             {
                 frm.Icon = Icon;
                 frm.ShowDialog(this);

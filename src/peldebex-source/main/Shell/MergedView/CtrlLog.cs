@@ -8,6 +8,7 @@ using Microsoft.Extensions.Logging;
 using PELDEBEX.Client.Framework;
 using PELDEBEX.ServerCluster.Object;
 using PELDEBEX.Utils.Common;
+using PELDEBEX.Library.XML;
 using Constants = PELDEBEX.Client.Global.Constants;
 
 namespace PELDEBEX.Client.Main.Shell

@@ -8,9 +8,7 @@ using PELDEBEX.Client.Framework.Attributes;
 using PELDEBEX.Client.Framework.Main.BusinessPanel.EventArgs;
 using PELDEBEX.Client.Framework.Main.NewItemPanel.EventArgs;
 using PELDEBEX.Client.Framework.Main.Shell.EventArgs;
-using PELDEBEX.Client.Framework.Main.WorkSpacePanel.EventArgs;
 using PELDEBEX.Client.Global;
-using PELDEBEX.Client.Main.Shell.EventArgs;
 
 namespace PELDEBEX.Client.Main.Shell
 {
@@ -241,7 +239,7 @@ namespace PELDEBEX.Client.Main.Shell
         private System.EventArgs OnShowTab(object sender, object key, System.EventArgs e)
         {
             // adjust history panel
-            var args = (ShowTabPageArgs)e;
+            var args = (Framework.Main.NewItemPanel.EventArgs.ShowTabPageArgs)e;
             m_ctrlLog.ShowItemLayout(args.Type);
 
             m_historyPanel.PerformAction(Constants.ACTION_SHOWTAB, this, e);

@@ -11,7 +11,6 @@ using PELDEBEX.Client.Framework.Attributes;
 using PELDEBEX.Client.Global;
 using PELDEBEX.Client.Language;
 using PELDEBEX.Client.Login.Startup;
-using PELDEBEX.Client.Scan;
 using PELDEBEX.Client.Access.Proxy;
 using PELDEBEX.Client.Framework.Default.EventArgs;
 using PELDEBEX.Client.Framework.Main.Shell.EventArgs;
@@ -123,7 +122,7 @@ namespace PELDEBEX.Client.Main.Shell
 
                 RedemptionLog.Instance.Init();
 
-                Access.Cache.Shared.Init(Global.Global.LoginUserId, Global.Global.LoginContactId);
+                Access.Cache.Shared.Cache.Init(Global.Global.LoginUserId, Global.Global.LoginContactId);
 
                 ModuleInfoCollection.InstanceOf()[Name.Form.EditAccount].CreateModule();
                 ModuleInfoCollection.InstanceOf()[Name.Form.EntityListTreeControl].CreateModule();

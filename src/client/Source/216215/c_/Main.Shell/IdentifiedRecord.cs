@@ -7,6 +7,13 @@ namespace Identity
         private global::System.Guid identifier;
         private string name;
 
+        public static explicit operator IdentifiedRecord(global::PELDEBEX.ServerCluster.Module.AccountBase account)
+        {
+            var record = new IdentifiedRecord { Name = account.Name };
+            record.SetIdentifier(account.Id);
+            return record;
+        }
+
         public global::System.Guid GetIdentifier()
         {
             return this.identifier;

@@ -1,0 +1,127 @@
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+using Microsoft.Extensions.Logging;
+using PELDEBEX.Client.Framework;
+using PELDEBEX.Client.Framework.Default.EventArgs;
+using PELDEBEX.Client.Framework.Default.Types;
+using PELDEBEX.Utils.Common;
+
+namespace PELDEBEX.Client.Access.Event
+{
+    // The client's events about its connection to the server. It keeps the state of the connection and raises its
+    // changes on ModuleInfoCollection.DefaultModule, on the main window's thread once there is one. Until the client
+    // has finished loading (CheckQueuedMessages) the changes are queued; after Stop nothing more is raised.
+    public sealed class ClientEvent
+    {
+        // The key under which the main window listens for connection-status changes (Main.Shell/Modules/FrmMain.2.cs
+        // RegisterHandlers).
+        private const string ConnectionStatusKey = "NotificationAlert";
+
+        private static readonly ILogger Logger = AppLogger.CreateLogger(typeof(ClientEvent));
+        private static readonly Lazy<ClientEvent> LazyInstance = new Lazy<ClientEvent>(() => new ClientEvent());
+
+        private readonly object _lock = new object();
+        private readonly Queue<KeyValuePair<object, ConnectionStatusEventArgs>> _queued = new Queue<KeyValuePair<object, ConnectionStatusEventArgs>>();
+        private ConnectionStatus? _status;
+        private bool _delivering;
+        private bool _stopped;
+
+        private ClientEvent()
+        {
+        }
+
+        public static ClientEvent Instance => LazyInstance.Value;
+
+        // The state of the connection: the last one raised; before any, logged in once the user has logged in
+        // through a connection.
+        public ConnectionStatus IfConnected
+        {
+            get
+            {
+                lock (_lock)
+                {
+                    if (_status.HasValue)
+                    {
+                        return _status.Value;
+                    }
+                }
+                return Global.Global.CurrentConnection != null ? ConnectionStatus.LoggedIn : ConnectionStatus.NotConnected;
+            }
+        }
+
+        public void RaiseConnectionStatus(object sender, ConnectionStatusEventArgs e)
+        {
+            lock (_lock)
+            {
+                if (_stopped)
+                {
+                    return;
+                }
+                _status = e.Connected;
+                if (!_delivering)
+                {
+                    _queued.Enqueue(new KeyValuePair<object, ConnectionStatusEventArgs>(sender, e));
+                    return;
+                }
+            }
+            Deliver(sender, e);
+        }
+
+        // Called once the client has finished loading: raises the changes queued until then, and from now on raises
+        // each change as it comes.
+        public void CheckQueuedMessages()
+        {
+            KeyValuePair<object, ConnectionStatusEventArgs>[] queued;
+            lock (_lock)
+            {
+                if (_stopped)
+                {
+                    return;
+                }
+                _delivering = true;
+                queued = _queued.ToArray();
+                _queued.Clear();
+            }
+            foreach (KeyValuePair<object, ConnectionStatusEventArgs> message in queued)
+            {
+                Deliver(message.Key, message.Value);
+            }
+        }
+
+        // Called when the client closes: the connection is closed and nothing more is raised.
+        public void Stop()
+        {
+            lock (_lock)
+            {
+                _stopped = true;
+                _delivering = false;
+                _queued.Clear();
+                _status = ConnectionStatus.Closed;
+            }
+        }
+
+        private static void Deliver(object sender, ConnectionStatusEventArgs e)
+        {
+            Form mainForm = Global.Global.FrmMain;
+            if (mainForm != null && !mainForm.IsDisposed && mainForm.IsHandleCreated && mainForm.InvokeRequired)
+            {
+                mainForm.BeginInvoke(new Action(() => Raise(sender, e)));
+                return;
+            }
+            Raise(sender, e);
+        }
+
+        private static void Raise(object sender, ConnectionStatusEventArgs e)
+        {
+            try
+            {
+                ModuleInfoCollection.DefaultModule.RaiseSupportedEvent(ConnectionStatusKey, sender, e);
+            }
+            catch (Exception ex)
+            {
+                Logger.LogError(ex, "A handler of the connection status {Status} failed.", e.Connected);
+            }
+        }
+    }
+}

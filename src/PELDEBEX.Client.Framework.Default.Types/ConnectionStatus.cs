@@ -1,0 +1,12 @@
+namespace PELDEBEX.Client.Framework.Default.Types
+{
+    // The state of the client's connection to the server.
+    public enum ConnectionStatus
+    {
+        NotConnected,
+        Connected,
+        LoggedIn,
+        Closing,
+        Closed
+    }
+}

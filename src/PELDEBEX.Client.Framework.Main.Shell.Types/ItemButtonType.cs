@@ -1,0 +1,44 @@
+namespace PELDEBEX.Client.Framework.Main.Shell.Types
+{
+    // What a "new item" or edit button of the main window's ribbon stands for (its Tag), sent to the business panel when clicked.
+    public enum ItemButtonType
+    {
+        License,
+        Account,
+        Opportunity,
+        Category,
+        Email,
+        PBXCallLog,
+        Quote,
+        Order,
+        Shipment,
+        Note,
+        Client,
+        SMSMessage,
+        StorageDevice,
+        StorageMedium,
+        Scan,
+        Backup,
+        Invoice,
+        Ticket,
+        FormBuilder,
+        Task,
+        Calendar,
+        Notice,
+        Message,
+        Settings,
+        Debug,
+        Delete,
+        Contact,
+        ContactSelect,
+        Company,
+        CompanySelect,
+        CategorySelect,
+        Project,
+        ProjectSelect,
+        ViewFolder,
+        ViewOrganization,
+        ViewCategory,
+        ViewProject
+    }
+}

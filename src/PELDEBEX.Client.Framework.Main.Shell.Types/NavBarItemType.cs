@@ -1,0 +1,47 @@
+namespace PELDEBEX.Client.Framework.Main.Shell.Types
+{
+    // What an entry of the main window's navigation pane stands for (its Tag), by which other modules ask to open it.
+    public enum NavBarItemType
+    {
+        Account,
+        ExportSetting,
+        Opportunity,
+        Category,
+        Employee,
+        ProfileTagField,
+        Log,
+        Attachment,
+        License,
+        ProfileTag,
+        ExportScheme,
+        StoreSetting,
+        PageHierarchy,
+        XMLScheme,
+        ShippingSetting,
+        AdvancedSearch,
+        Email,
+        ServerLog,
+        CompanyRole,
+        Client,
+        StorageDevice,
+        StorageMedium,
+        EmployeeRole,
+        Department,
+        TaskCategory,
+        TaskPriority,
+        TaskProgress,
+        TaskStatus,
+        Ticket,
+        Task,
+        ServerFolder,
+        DevConsole,
+        ScanLog,
+        PBXCallLog,
+        SMSMessage,
+        Birthdays,
+        CallLog,
+        Backup,
+        ShareCalendar,
+        HTMLViewCustom
+    }
+}

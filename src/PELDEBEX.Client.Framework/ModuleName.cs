@@ -1,0 +1,31 @@
+namespace PELDEBEX.Client.Framework
+{
+    // The windows the main window's menu opens, or brings to the front when one is open already. Where the older main
+    // window (frmMain) opens the same window, the name is the one it uses.
+    public static class ModuleName
+    {
+        // Bandwidth test.
+        public const string FrmCompany = "BandwidthTest.Modules.frmBandwidthTest";
+
+        // Getting started; also opened at start-up unless the user chose otherwise.
+        public const string FrmUser = "Welcome.Modules.GetStarted";
+
+        // Import wizard.
+        public const string FrmCalendar = "Import.frmImportWizard";
+
+        // Portfolio import.
+        public const string FrmMap = "Import.Modules.FrmImportPortfolio";
+
+        // Category import.
+        public const string FrmVisualStudio = "Import.Modules.FrmImportCategory";
+
+        // Import and export of everything.
+        public const string FrmAndroidStudio = "Import.Modules.FrmImportExportAll";
+
+        // Clipboard viewer.
+        public const string FrmServerList = "ClipboardViewer.Modules.ClipboardViewer";
+
+        // Console viewer.
+        public const string FrmWebsiteList = "ConsoleViewer.Modules.frmConsoleViewer";
+    }
+}

@@ -1,0 +1,25 @@
+// Stands in for the CRM server's contract: an email a sync has captured into the CRM, linked to its sender's contact.
+using System;
+using PELDEBEX.ServerCluster.Account.Action;
+
+namespace PELDEBEX.ServerCluster.Email.Capture
+{
+    public class CapturedEmail
+    {
+        public Guid Id { get; set; }
+
+        public Guid AccountId { get; set; }
+
+        public string MessageId { get; set; }
+
+        public string Subject { get; set; }
+
+        public string From { get; set; }
+
+        public DateTime SentOn { get; set; }
+
+        public ItemDirection ItemDirection { get; set; }
+
+        public Guid? ContactId { get; set; }
+    }
+}

@@ -1,0 +1,17 @@
+// Stands in for the CRM server's contract: a ticket as listed and announced to the clients.
+using System;
+using System.Collections.Generic;
+
+namespace PELDEBEX.ServerCluster.Module
+{
+    public class TicketListView
+    {
+        public Guid Id { get; set; }
+
+        public Guid OwnerId { get; set; }
+
+        public string Subject { get; set; }
+
+        public IList<Assignee> Assignees { get; set; } = new List<Assignee>();
+    }
+}

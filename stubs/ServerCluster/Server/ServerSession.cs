@@ -1,0 +1,80 @@
+// Stands in for the CRM server's side of a connection: the logged-on user and the server objects the client uses.
+using System;
+using PELDEBEX.ServerCluster.Document;
+using PELDEBEX.ServerCluster.Entity;
+using PELDEBEX.ServerCluster.Login;
+using PELDEBEX.ServerCluster.Module;
+using PELDEBEX.ServerCluster.Sync.WordPress;
+
+namespace PELDEBEX.ServerCluster.Server
+{
+    public sealed class ServerSession
+    {
+        private bool _closed;
+
+        internal ServerSession(CrmServer server, UserRecord user)
+        {
+            Url = server.Url;
+            UserId = user.Id;
+            ContactId = user.ContactId;
+            UserName = user.UserName;
+            AccountDB = new AccountDB(server, user);
+            ServerSettingDB = new ServerSettingDB(server);
+            UserSettingDB = new UserSettingDB(server, user);
+            LocalSettingDB = new LocalSettingDB(server);
+            AudioVisualServerDB = new AudioVisualServerDB(server);
+            FormConfigDB = new FormConfigDB(server);
+            WordPressAccountDB = new WordPressAccountDB(server);
+            ContactDB = new ContactDB(server);
+            DocumentDB = new DocumentDB(server);
+            AccountSyncDB = new AccountSyncDB(server, user);
+            QuickBooksSyncDB = new QuickBooksSyncDB(server, user);
+            UserDB = new UserDB(server);
+            UserLicense = new UserLicenseService(server.Data.Organization);
+        }
+
+        public string Url { get; }
+
+        public Guid UserId { get; }
+
+        public Guid ContactId { get; }
+
+        public string UserName { get; }
+
+        public AccountDB AccountDB { get; }
+
+        public ServerSettingDB ServerSettingDB { get; }
+
+        public UserSettingDB UserSettingDB { get; }
+
+        public LocalSettingDB LocalSettingDB { get; }
+
+        public AudioVisualServerDB AudioVisualServerDB { get; }
+
+        public FormConfigDB FormConfigDB { get; }
+
+        public WordPressAccountDB WordPressAccountDB { get; }
+
+        public ContactDB ContactDB { get; }
+
+        public DocumentDB DocumentDB { get; }
+
+        public AccountSyncDB AccountSyncDB { get; }
+
+        public QuickBooksSyncDB QuickBooksSyncDB { get; }
+
+        public UserDB UserDB { get; }
+
+        public IUserLicense UserLicense { get; }
+
+        public void Close()
+        {
+            if (_closed)
+            {
+                return;
+            }
+            _closed = true;
+            ServerHost.Disconnect();
+        }
+    }
+}

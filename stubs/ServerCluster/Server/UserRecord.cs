@@ -1,0 +1,28 @@
+// Stands in for the CRM server's storage: a user who can log on, with the rights and own settings the server keeps.
+using System;
+using System.Collections.Generic;
+using PELDEBEX.ServerCluster.Entity;
+
+namespace PELDEBEX.ServerCluster.Server
+{
+    internal sealed class UserRecord
+    {
+        public Guid Id { get; set; }
+
+        public string UserName { get; set; }
+
+        public string Password { get; set; }
+
+        public Guid ContactId { get; set; }
+
+        public string FirstName { get; set; }
+
+        public string LastName { get; set; }
+
+        public bool AllowSystemConfig { get; set; }
+
+        public Dictionary<string, IList<AccessRight>> Rights { get; } = new Dictionary<string, IList<AccessRight>>(StringComparer.Ordinal);
+
+        public Dictionary<string, string> Settings { get; } = new Dictionary<string, string>(StringComparer.Ordinal);
+    }
+}
