@@ -915,7 +915,7 @@ namespace PELDEBEX.Client.Main.Shell
             this.groupView,
             this.groupHelp});
             this.mainRibbonPage.Name = "m_ribbonPage";
-            this.mainRibbonPage.Text = "offline_main_page";
+            this.mainRibbonPage.Text = "Home";
             // 
             // fileGroup
             // 

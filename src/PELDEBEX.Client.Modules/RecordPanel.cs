@@ -13,6 +13,8 @@ namespace PELDEBEX.Client.Modules
     [Module(Constants.MODULE_CONTENTPANEL)]
     [Module(Constants.MODULE_CTRLMARQUEE)]
     [Module(Constants.MODULE_HISTORY_PANEL)]
+    [Module(PublicModuleName.Calendar_Item)]
+    [Module(PublicModuleName.Phone_Item)]
     public class RecordPanel : BaseUserControl
     {
         private readonly LabelControl _caption;

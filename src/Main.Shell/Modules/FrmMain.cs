@@ -233,6 +233,7 @@ namespace PELDEBEX.Client.Main.Shell
             RegisterHandlers();
             InitializeEvents();
             RefreshNavigation();
+            ApplyLanguage();
         }
     }
 }
