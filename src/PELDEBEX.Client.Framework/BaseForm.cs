@@ -17,7 +17,7 @@ namespace PELDEBEX.Client.Framework
             _core = new ModuleCore(this);
         }
 
-        /// <summary>Raised once, after the window has been painted for the first time.</summary>
+        /// <summary>Raised once, after the window has been shown and painted for the first time.</summary>
         public event EventHandler FullyPainted;
 
         public ModuleInfo ModuleInfo => _core.ModuleInfo;
@@ -59,13 +59,18 @@ namespace PELDEBEX.Client.Framework
         {
         }
 
-        protected override void OnPaint(PaintEventArgs e)
+        /// <summary>Raises FullyPainted once the messages that paint the window just shown have been handled.</summary>
+        protected override void OnShown(EventArgs e)
         {
-            base.OnPaint(e);
+            base.OnShown(e);
             if (!_painted)
             {
                 _painted = true;
-                BeginInvoke(new Action(() => FullyPainted?.Invoke(this, EventArgs.Empty)));
+                BeginInvoke(new Action(() =>
+                {
+                    Update();
+                    FullyPainted?.Invoke(this, EventArgs.Empty);
+                }));
             }
         }
 

@@ -1,23 +1,25 @@
+using System.Collections;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using PELDEBEX.Client.Framework;
 using PELDEBEX.Client.Framework.Attributes;
 using PELDEBEX.Client.Global;
+using PELDEBEX.Client.Language;
 
 namespace PELDEBEX.Client.Modules
 {
     /// <summary>
-    /// A panel of another part of the product that the shell shows by name: titled with its caption.
+    /// A panel of another part of the product that the shell shows by name: titled with its caption (by default the
+    /// language text of its module name), above the records it is about.
     /// </summary>
     [Module(Constants.MODULE_BUSINESSPANEL)]
     [Module(Constants.MODULE_CONTENTPANEL)]
     [Module(Constants.MODULE_CTRLMARQUEE)]
     [Module(Constants.MODULE_HISTORY_PANEL)]
-    [Module(PublicModuleName.Calendar_Item)]
-    [Module(PublicModuleName.Phone_Item)]
     public class RecordPanel : BaseUserControl
     {
         private readonly LabelControl _caption;
+        private RecordGrid _grid;
 
         public RecordPanel()
         {
@@ -25,10 +27,37 @@ namespace PELDEBEX.Client.Modules
             Controls.Add(_caption);
         }
 
+        protected string Caption
+        {
+            get => _caption.Text;
+            set => _caption.Text = value;
+        }
+
         protected override void OnCreateControl()
         {
             base.OnCreateControl();
-            _caption.Text = RecordWindow.CaptionOf(ModuleInfo?.Name ?? GetType().Name);
+            if (string.IsNullOrEmpty(Caption))
+            {
+                Caption = LanguageService.GetString(ModuleInfo?.Name ?? GetType().FullName);
+            }
+            LoadRecords();
+        }
+
+        /// <summary>Shows the records the panel is about when it is first shown (a panel serving several names knows its name then).</summary>
+        protected virtual void LoadRecords()
+        {
+        }
+
+        /// <summary>Shows the given properties of the rows in the panel's grid, which fills the room the other controls leave.</summary>
+        protected void ShowRecords(IEnumerable rows, params string[] fields)
+        {
+            if (_grid == null)
+            {
+                _grid = new RecordGrid();
+                Controls.Add(_grid);
+                _grid.BringToFront();
+            }
+            _grid.ShowRecords(rows, fields);
         }
     }
 }

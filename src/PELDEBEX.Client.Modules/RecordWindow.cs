@@ -1,14 +1,16 @@
+using System.Collections;
 using System.Drawing;
-using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using PELDEBEX.Client.Framework;
 using PELDEBEX.Client.Framework.Attributes;
+using PELDEBEX.Client.Language;
 
 namespace PELDEBEX.Client.Modules
 {
     /// <summary>
-    /// The window of another part of the product that the shell creates by name: titled with its caption.
+    /// A window of another part of the product that the shell creates by name: titled with its caption (by default
+    /// the language text of its module name), above the records it is about.
     /// </summary>
     [Module(Framework.Name.Form.EditAccount)]
     [Module(Framework.Name.Form.EntityListTreeControl)]
@@ -58,10 +60,10 @@ namespace PELDEBEX.Client.Modules
     [Module(Framework.Name.Form.EditEmailAssociationPendingSetting)]
     [Module(Framework.Name.Form.Config)]
     [Module(Framework.Name.Form.Scan)]
-    [Module(ModuleName.FrmUser)]
     public class RecordWindow : BaseForm
     {
         private readonly LabelControl _caption;
+        private RecordGrid _grid;
 
         public RecordWindow()
         {
@@ -71,18 +73,37 @@ namespace PELDEBEX.Client.Modules
             StartPosition = FormStartPosition.CenterParent;
         }
 
-        /// <summary>The caption a module's name gives it: its last part in words, e.g. Account.Modules.EditAccount is "Edit Account".</summary>
-        public static string CaptionOf(string moduleName)
+        protected string Caption
         {
-            string last = moduleName.Substring(moduleName.LastIndexOf('.') + 1);
-            last = Regex.Replace(last, "^(frm|Frm|ctrl|Ctrl|uc|Uc)(?=[A-Z])", string.Empty);
-            return Regex.Replace(last, "(?<=[a-z0-9])(?=[A-Z])", " ");
+            get => _caption.Text;
+            set => Text = _caption.Text = value;
         }
 
         protected override void OnLoad(System.EventArgs e)
         {
             base.OnLoad(e);
-            Text = _caption.Text = CaptionOf(ModuleInfo?.Name ?? GetType().Name);
+            if (string.IsNullOrEmpty(Caption))
+            {
+                Caption = LanguageService.GetString(ModuleInfo?.Name ?? GetType().FullName);
+            }
+            LoadRecords();
+        }
+
+        /// <summary>Shows the records the window is about when it is first shown (a window serving several names knows its name then).</summary>
+        protected virtual void LoadRecords()
+        {
+        }
+
+        /// <summary>Shows the given properties of the rows in the window's grid, which fills the room the other controls leave.</summary>
+        protected void ShowRecords(IEnumerable rows, params string[] fields)
+        {
+            if (_grid == null)
+            {
+                _grid = new RecordGrid();
+                Controls.Add(_grid);
+                _grid.BringToFront();
+            }
+            _grid.ShowRecords(rows, fields);
         }
     }
 }

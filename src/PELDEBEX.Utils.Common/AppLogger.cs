@@ -11,5 +11,11 @@ namespace PELDEBEX.Utils.Common
         {
             return Factory.CreateLogger(type);
         }
+
+        // Sends the program's log to one more destination besides the console (the console viewer's window).
+        public static void AddProvider(ILoggerProvider provider)
+        {
+            Factory.AddProvider(provider);
+        }
     }
 }

@@ -1,9 +1,15 @@
+using PELDEBEX.ServerCluster.Accounting;
+using PELDEBEX.ServerCluster.Calendar;
 using PELDEBEX.ServerCluster.Document;
+using PELDEBEX.ServerCluster.Email;
 using PELDEBEX.ServerCluster.Entity;
 using PELDEBEX.ServerCluster.Login;
 using PELDEBEX.ServerCluster.Module;
+using PELDEBEX.ServerCluster.Opportunity;
+using PELDEBEX.ServerCluster.Search;
 using PELDEBEX.ServerCluster.Server;
 using PELDEBEX.ServerCluster.Sync.WordPress;
+using PELDEBEX.ServerCluster.Task;
 
 namespace PELDEBEX.Client.Access.Proxy
 {
@@ -34,6 +40,22 @@ namespace PELDEBEX.Client.Access.Proxy
         public ContactDB ContactDB => _session.ContactDB;
 
         public DocumentDB DocumentDB => _session.DocumentDB;
+
+        public EntityDB EntityDB => _session.EntityDB;
+
+        public TaskDB TaskDB => _session.TaskDB;
+
+        public OpportunityDB OpportunityDB => _session.OpportunityDB;
+
+        public CalendarDB CalendarDB => _session.CalendarDB;
+
+        public SearchDB SearchDB => _session.SearchDB;
+
+        public InvoiceDB InvoiceDB => _session.InvoiceDB;
+
+        public BulkEmailDB BulkEmailDB => _session.BulkEmailDB;
+
+        public SMSDB SMSDB => _session.SMSDB;
 
         public AccountSyncDB AccountSyncDB => _session.AccountSyncDB;
 

@@ -1,9 +1,15 @@
+using PELDEBEX.ServerCluster.Accounting;
+using PELDEBEX.ServerCluster.Calendar;
 using PELDEBEX.ServerCluster.Document;
+using PELDEBEX.ServerCluster.Email;
 using PELDEBEX.ServerCluster.Entity;
 using PELDEBEX.ServerCluster.Login;
 using PELDEBEX.ServerCluster.Module;
+using PELDEBEX.ServerCluster.Opportunity;
+using PELDEBEX.ServerCluster.Search;
 using PELDEBEX.ServerCluster.Server;
 using PELDEBEX.ServerCluster.Sync.WordPress;
+using PELDEBEX.ServerCluster.Task;
 
 namespace PELDEBEX.Client.Access.Proxy
 {
@@ -27,6 +33,22 @@ namespace PELDEBEX.Client.Access.Proxy
         ContactDB ContactDB { get; }
 
         DocumentDB DocumentDB { get; }
+
+        EntityDB EntityDB { get; }
+
+        TaskDB TaskDB { get; }
+
+        OpportunityDB OpportunityDB { get; }
+
+        CalendarDB CalendarDB { get; }
+
+        SearchDB SearchDB { get; }
+
+        InvoiceDB InvoiceDB { get; }
+
+        BulkEmailDB BulkEmailDB { get; }
+
+        SMSDB SMSDB { get; }
 
         AccountSyncDB AccountSyncDB { get; }
 

@@ -9,10 +9,23 @@ namespace PELDEBEX.ServerCluster.Document
     public sealed class DocumentDB
     {
         private readonly CrmServer _server;
+        private readonly UserRecord _user;
 
-        internal DocumentDB(CrmServer server)
+        internal DocumentDB(CrmServer server, UserRecord user)
         {
             _server = server;
+            _user = user;
+        }
+
+        // The documents of the depot the user may list, by name.
+        public IList<DocumentLong> LoadAll()
+        {
+            lock (_server.Data)
+            {
+                return _user.MayList("Document")
+                    ? _server.Data.Documents.OrderBy(document => document.Name).Select(Copy).ToList()
+                    : new List<DocumentLong>();
+            }
         }
 
         public IList<DocumentLong> LoadAllCheckedOut(Guid userId)
@@ -21,9 +34,14 @@ namespace PELDEBEX.ServerCluster.Document
             {
                 return _server.Data.Documents
                     .Where(document => document.CheckedOutBy == userId)
-                    .Select(document => new DocumentLong { Id = document.Id, Name = document.Name, CheckedOutBy = document.CheckedOutBy, CheckedOutOn = document.CheckedOutOn })
+                    .Select(Copy)
                     .ToList();
             }
+        }
+
+        private static DocumentLong Copy(DocumentLong document)
+        {
+            return new DocumentLong { Id = document.Id, Name = document.Name, CheckedOutBy = document.CheckedOutBy, CheckedOutOn = document.CheckedOutOn };
         }
     }
 }

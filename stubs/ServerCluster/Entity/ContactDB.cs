@@ -9,10 +9,23 @@ namespace PELDEBEX.ServerCluster.Entity
     public sealed class ContactDB
     {
         private readonly CrmServer _server;
+        private readonly UserRecord _user;
 
-        internal ContactDB(CrmServer server)
+        internal ContactDB(CrmServer server, UserRecord user)
         {
             _server = server;
+            _user = user;
+        }
+
+        // The contacts the user may list, by last name.
+        public IList<ContactOwner> LoadAll()
+        {
+            lock (_server.Data)
+            {
+                return _user.MayList("Person")
+                    ? _server.Data.Contacts.OrderBy(contact => contact.LastName).ThenBy(contact => contact.FirstName).Select(Copy).ToList()
+                    : new List<ContactOwner>();
+            }
         }
 
         public ContactOwner ContactFromContactId(Guid contactId)
@@ -21,15 +34,20 @@ namespace PELDEBEX.ServerCluster.Entity
             {
                 ContactOwner contact = _server.Data.Contacts.FirstOrDefault(candidate => candidate.Id == contactId)
                     ?? throw new KeyNotFoundException($"The server has no contact {contactId}.");
-                return new ContactOwner
-                {
-                    Id = contact.Id,
-                    FirstName = contact.FirstName,
-                    LastName = contact.LastName,
-                    Email = contact.Email,
-                    CompanyId = contact.CompanyId
-                };
+                return Copy(contact);
             }
+        }
+
+        private static ContactOwner Copy(ContactOwner contact)
+        {
+            return new ContactOwner
+            {
+                Id = contact.Id,
+                FirstName = contact.FirstName,
+                LastName = contact.LastName,
+                Email = contact.Email,
+                CompanyId = contact.CompanyId
+            };
         }
     }
 }

@@ -15,6 +15,15 @@ namespace PELDEBEX.ServerCluster.Entity
             _server = server;
         }
 
+        // Every user of the server, in short.
+        public IList<UserShort> LoadAll()
+        {
+            lock (_server.Data)
+            {
+                return _server.Data.Users.Select(user => new UserShort { Id = user.Id, FirstName = user.FirstName, LastName = user.LastName }).ToList();
+            }
+        }
+
         public UserPermissions GetPermissions(Guid userId)
         {
             lock (_server.Data)

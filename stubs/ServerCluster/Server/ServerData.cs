@@ -4,8 +4,10 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
 using System.Linq;
+using PELDEBEX.ServerCluster.Accounting;
 using PELDEBEX.ServerCluster.Calendar;
 using PELDEBEX.ServerCluster.Document;
+using PELDEBEX.ServerCluster.Email;
 using PELDEBEX.ServerCluster.Email.Capture;
 using PELDEBEX.ServerCluster.Entity;
 using PELDEBEX.ServerCluster.Exchange;
@@ -49,6 +51,14 @@ namespace PELDEBEX.ServerCluster.Server
         public List<AccountBase> Accounts { get; } = new List<AccountBase>();
 
         public List<CalendarShare> CalendarShares { get; } = new List<CalendarShare>();
+
+        public List<CalendarEntry> CalendarEntries { get; } = new List<CalendarEntry>();
+
+        public List<Invoice> Invoices { get; } = new List<Invoice>();
+
+        public List<BulkEmail> BulkEmails { get; } = new List<BulkEmail>();
+
+        public List<SMSMainListView> SmsConversations { get; } = new List<SMSMainListView>();
 
         public List<CapturedEmail> CapturedEmails { get; } = new List<CapturedEmail>();
 
@@ -147,6 +157,40 @@ namespace PELDEBEX.ServerCluster.Server
             {
                 OwnerUserId = Id(share, "OwnerUserId"),
                 SharedWithUserId = Id(share, "SharedWithUserId")
+            }));
+            data.CalendarEntries.AddRange(Items(root, "CalendarEntries").Select(entry => new CalendarEntry
+            {
+                Id = Id(entry, "Id"),
+                OwnerUserId = Id(entry, "OwnerUserId"),
+                Subject = Text(entry, "Subject"),
+                Start = Date(entry, "Start") ?? DateTime.MinValue,
+                End = Date(entry, "End") ?? DateTime.MinValue
+            }));
+            data.Invoices.AddRange(Items(root, "Invoices").Select(invoice => new Invoice
+            {
+                Id = Id(invoice, "Id"),
+                Number = Text(invoice, "Number"),
+                CompanyId = Id(invoice, "CompanyId"),
+                Amount = Convert.ToDecimal(invoice.TryGetValue("Amount", out object amount) ? amount : 0d, CultureInfo.InvariantCulture),
+                DueDate = Date(invoice, "DueDate") ?? DateTime.MinValue,
+                IsPaid = invoice.TryGetValue("IsPaid", out object paid) && Equals(paid, true)
+            }));
+            data.BulkEmails.AddRange(Items(root, "BulkEmails").Select(email => new BulkEmail
+            {
+                Id = Id(email, "Id"),
+                Subject = Text(email, "Subject"),
+                SentOn = Date(email, "SentOn") ?? DateTime.MinValue,
+                Recipients = Convert.ToInt32(email.TryGetValue("Recipients", out object recipients) ? recipients : 0d, CultureInfo.InvariantCulture),
+                Failed = Convert.ToInt32(email.TryGetValue("Failed", out object failed) ? failed : 0d, CultureInfo.InvariantCulture)
+            }));
+            data.SmsConversations.AddRange(Items(root, "SmsConversations").Select(sms => new SMSMainListView
+            {
+                Id = Id(sms, "Id"),
+                IsRead = sms.TryGetValue("IsRead", out object read) && Equals(read, true),
+                SMSNumber = Text(sms, "SMSNumber"),
+                CustomerName = Text(sms, "CustomerName"),
+                CustomerNumber = Text(sms, "CustomerNumber"),
+                LastMessageSummary = Text(sms, "LastMessageSummary")
             }));
             Copy(Section(root, "ServerSettings"), data.ServerSettings);
             Copy(Section(root, "LocalSettings"), data.LocalSettings);

@@ -1,10 +1,16 @@
 // Stands in for the CRM server's side of a connection: the logged-on user and the server objects the client uses.
 using System;
+using PELDEBEX.ServerCluster.Accounting;
+using PELDEBEX.ServerCluster.Calendar;
 using PELDEBEX.ServerCluster.Document;
+using PELDEBEX.ServerCluster.Email;
 using PELDEBEX.ServerCluster.Entity;
 using PELDEBEX.ServerCluster.Login;
 using PELDEBEX.ServerCluster.Module;
+using PELDEBEX.ServerCluster.Opportunity;
+using PELDEBEX.ServerCluster.Search;
 using PELDEBEX.ServerCluster.Sync.WordPress;
+using PELDEBEX.ServerCluster.Task;
 
 namespace PELDEBEX.ServerCluster.Server
 {
@@ -25,8 +31,16 @@ namespace PELDEBEX.ServerCluster.Server
             AudioVisualServerDB = new AudioVisualServerDB(server);
             FormConfigDB = new FormConfigDB(server);
             WordPressAccountDB = new WordPressAccountDB(server);
-            ContactDB = new ContactDB(server);
-            DocumentDB = new DocumentDB(server);
+            ContactDB = new ContactDB(server, user);
+            DocumentDB = new DocumentDB(server, user);
+            EntityDB = new EntityDB(server, user);
+            TaskDB = new TaskDB(server, user);
+            OpportunityDB = new OpportunityDB(server, user);
+            CalendarDB = new CalendarDB(server, user);
+            SearchDB = new SearchDB(server, user);
+            InvoiceDB = new InvoiceDB(server, user);
+            BulkEmailDB = new BulkEmailDB(server, user);
+            SMSDB = new SMSDB(server, user);
             AccountSyncDB = new AccountSyncDB(server, user);
             QuickBooksSyncDB = new QuickBooksSyncDB(server, user);
             UserDB = new UserDB(server);
@@ -58,6 +72,22 @@ namespace PELDEBEX.ServerCluster.Server
         public ContactDB ContactDB { get; }
 
         public DocumentDB DocumentDB { get; }
+
+        public EntityDB EntityDB { get; }
+
+        public TaskDB TaskDB { get; }
+
+        public OpportunityDB OpportunityDB { get; }
+
+        public CalendarDB CalendarDB { get; }
+
+        public SearchDB SearchDB { get; }
+
+        public InvoiceDB InvoiceDB { get; }
+
+        public BulkEmailDB BulkEmailDB { get; }
+
+        public SMSDB SMSDB { get; }
 
         public AccountSyncDB AccountSyncDB { get; }
 

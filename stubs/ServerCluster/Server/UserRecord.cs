@@ -1,6 +1,7 @@
 // Stands in for the CRM server's storage: a user who can log on, with the rights and own settings the server keeps.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using PELDEBEX.ServerCluster.Entity;
 
 namespace PELDEBEX.ServerCluster.Server
@@ -24,5 +25,11 @@ namespace PELDEBEX.ServerCluster.Server
         public Dictionary<string, IList<AccessRight>> Rights { get; } = new Dictionary<string, IList<AccessRight>>(StringComparer.Ordinal);
 
         public Dictionary<string, string> Settings { get; } = new Dictionary<string, string>(StringComparer.Ordinal);
+
+        // Whether the user may list the records of an entity or item type (rights granted for "*" cover every type).
+        public bool MayList(string type)
+        {
+            return new[] { type, UserPermissions.AllTypes }.Any(key => Rights.TryGetValue(key, out IList<AccessRight> granted) && granted.Contains(AccessRight.List));
+        }
     }
 }

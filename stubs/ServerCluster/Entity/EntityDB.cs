@@ -1,0 +1,44 @@
+// Stands in for the CRM server's entity service: the companies, categories and projects the user may list.
+using System.Collections.Generic;
+using System.Linq;
+using PELDEBEX.ServerCluster.Server;
+
+namespace PELDEBEX.ServerCluster.Entity
+{
+    public sealed class EntityDB
+    {
+        private readonly CrmServer _server;
+        private readonly UserRecord _user;
+
+        internal EntityDB(CrmServer server, UserRecord user)
+        {
+            _server = server;
+            _user = user;
+        }
+
+        public IList<EntityShort> LoadCompanies()
+        {
+            return Load("Organization", _server.Data.Companies);
+        }
+
+        public IList<EntityShort> LoadCategories()
+        {
+            return Load("Category", _server.Data.Categories);
+        }
+
+        public IList<EntityShort> LoadProjects()
+        {
+            return Load("Project", _server.Data.Projects);
+        }
+
+        private IList<EntityShort> Load(string type, IEnumerable<BusinessRecord> records)
+        {
+            lock (_server.Data)
+            {
+                return _user.MayList(type)
+                    ? records.Select(record => new EntityShort { Id = record.Id, Name = record.Name }).OrderBy(entity => entity.Name).ToList()
+                    : new List<EntityShort>();
+            }
+        }
+    }
+}
