@@ -612,7 +612,7 @@ namespace PELDEBEX.Client.Main.Shell
             // 
             // EditModeBarButton
             // 
-            this.EditModeBarButton.ButtonStyle = DevExpress.XtraBars.BarButtonStyle.DropDown;
+            this.EditModeBarButton.ButtonStyle = DevExpress.XtraBars.BarButtonStyle.Check;
             this.EditModeBarButton.Caption = "Software On the &Web";
             this.EditModeBarButton.Id = 61;
             this.EditModeBarButton.ImageOptions.Image = global::PELDEBEX.Client.Main.Shell.Properties.Resources.dashboard_edit;

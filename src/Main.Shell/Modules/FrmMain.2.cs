@@ -221,7 +221,7 @@ namespace PELDEBEX.Client.Main.Shell
 			}
 			if (Global.Global.IsEnabled(ClientFeatureType.SMS))
 			{
-				IModule module2 = ModuleInfoCollection.InstanceOf()["Sms.Sms.Modules.Sms"].PrimaryModule;
+				IModule module2 = ModuleInfoCollection.InstanceOf()["Sms.Sms.Modules.Sms"].CreateModule(true);
 				SMSStatusEventArgs e2 = module2.PerformAction("GetSmsStatus", this, EventArgs.Empty) as SMSStatusEventArgs ?? new SMSStatusEventArgs(0);
 				OnSmsStatusChanged("GetSmsStatusDone", module2, e2);
 			}

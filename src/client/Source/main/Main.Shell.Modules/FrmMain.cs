@@ -166,7 +166,7 @@ namespace PELDEBEX.Client.Main.Shell
             try
             {
 
-                IModule vModule = ModuleInfoCollection.InstanceOf()[PublicModuleName.Calendar_Item].PrimaryModule;
+                IModule vModule = ModuleInfoCollection.InstanceOf()[PublicModuleName.Calendar_Item].CreateModule(true);
                 if (vModule == null)
                 {
                     return;
