@@ -100,11 +100,11 @@ namespace PELDEBEX.Client.Main.Shell
                 {
                     CancelQuickBooksSync();
                 }
-                else if (ItemsById.Any(x => x.Key == new Guid(e.Item.Tag.ToString())))
+                else if (e.Item.Tag is Guid && ItemsById.Any(x => x.Key == new Guid(e.Item.Tag.ToString())))
                 {
                     ForceAccountSync(ItemsById.First(x => x.Key == new Guid(e.Item.Tag.ToString())).Key);
                 }
-                else if (ItemsById.Any(x => x.Value.ToString() == e.Item.Tag.ToString()))
+                else if (e.Item.Tag != null && ItemsById.Any(x => x.Value.ToString() == e.Item.Tag.ToString()))
                 {
                     ShowHostedControl(ItemsById.First(x => x.Value.ToString() == e.Item.Tag.ToString()).Value);
                 }
