@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using PELDEBEX.Client.Framework;
 using PELDEBEX.Client.Framework.Attributes;
-using PELDEBEX.Client.Global;
 using PELDEBEX.Client.Language;
 
 namespace PELDEBEX.Client.Modules
@@ -12,10 +11,6 @@ namespace PELDEBEX.Client.Modules
     /// A panel of another part of the product that the shell shows by name: titled with its caption (by default the
     /// language text of its module name), above the records it is about.
     /// </summary>
-    [Module(Constants.MODULE_BUSINESSPANEL)]
-    [Module(Constants.MODULE_CONTENTPANEL)]
-    [Module(Constants.MODULE_CTRLMARQUEE)]
-    [Module(Constants.MODULE_HISTORY_PANEL)]
     public class RecordPanel : BaseUserControl
     {
         private readonly LabelControl _caption;

@@ -38,6 +38,15 @@ namespace PELDEBEX.ServerCluster.Entity
             }
         }
 
+        // Removes a contact; false when the user may not change contacts or the server has no such contact.
+        public bool Delete(Guid contactId)
+        {
+            lock (_server.Data)
+            {
+                return _user.MayUpdate("Person") && _server.Data.Contacts.RemoveAll(contact => contact.Id == contactId) > 0;
+            }
+        }
+
         private static ContactOwner Copy(ContactOwner contact)
         {
             return new ContactOwner

@@ -1,4 +1,5 @@
-// Stands in for the CRM server's entity service: the companies, categories and projects the user may list.
+// Stands in for the CRM server's entity service: the companies, categories and projects the user may list and remove.
+using System;
 using System.Collections.Generic;
 using System.Linq;
 using PELDEBEX.ServerCluster.Server;
@@ -29,6 +30,30 @@ namespace PELDEBEX.ServerCluster.Entity
         public IList<EntityShort> LoadProjects()
         {
             return Load("Project", _server.Data.Projects);
+        }
+
+        public bool DeleteCompany(Guid id)
+        {
+            return Delete("Organization", _server.Data.Companies, id);
+        }
+
+        public bool DeleteCategory(Guid id)
+        {
+            return Delete("Category", _server.Data.Categories, id);
+        }
+
+        public bool DeleteProject(Guid id)
+        {
+            return Delete("Project", _server.Data.Projects, id);
+        }
+
+        // Removes a record; false when the user may not change records of the type or the server has no such record.
+        private bool Delete(string type, List<BusinessRecord> records, Guid id)
+        {
+            lock (_server.Data)
+            {
+                return _user.MayUpdate(type) && records.RemoveAll(record => record.Id == id) > 0;
+            }
         }
 
         private IList<EntityShort> Load(string type, IEnumerable<BusinessRecord> records)

@@ -31,5 +31,11 @@ namespace PELDEBEX.ServerCluster.Server
         {
             return new[] { type, UserPermissions.AllTypes }.Any(key => Rights.TryGetValue(key, out IList<AccessRight> granted) && granted.Contains(AccessRight.List));
         }
+
+        // Whether the user may change or remove the records of an entity or item type.
+        public bool MayUpdate(string type)
+        {
+            return new[] { type, UserPermissions.AllTypes }.Any(key => Rights.TryGetValue(key, out IList<AccessRight> granted) && granted.Contains(AccessRight.Update));
+        }
     }
 }

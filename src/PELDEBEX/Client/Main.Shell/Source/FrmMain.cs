@@ -101,7 +101,7 @@ namespace PELDEBEX.Client.Main.Shell
                                    : BarItemVisibility.Never;
 
 
-                currentModule = ModuleInfoCollection.InstanceOf()[typeof(FrmMain)].CreateModule(true);
+                currentModule = ModuleInfoCollection.InstanceOf()[StringLookup.StringLookup.Get(8366)].CreateModule(true);
                 Rectangle workingArea = Screen.GetWorkingArea(this);
                 StartPosition = FormStartPosition.Manual;
                 Location = workingArea.Location;

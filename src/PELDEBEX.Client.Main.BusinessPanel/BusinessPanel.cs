@@ -1,0 +1,259 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using PELDEBEX.Client.Access.Proxy;
+using PELDEBEX.Client.Config;
+using PELDEBEX.Client.Framework;
+using PELDEBEX.Client.Framework.Attributes;
+using PELDEBEX.Client.Framework.Business;
+using PELDEBEX.Client.Framework.Main.BusinessPanel.EventArgs;
+using PELDEBEX.Client.Framework.Main.Shell.EventArgs;
+using PELDEBEX.Client.Framework.Main.Shell.Types;
+using PELDEBEX.Client.Global;
+using PELDEBEX.Client.Language;
+using PELDEBEX.Library.FormLibrary;
+using PELDEBEX.ServerCluster.Object;
+
+namespace PELDEBEX.Client.Main.BusinessPanel
+{
+    /// <summary>
+    /// The merged view's business panel: the server's contacts, companies, categories or projects, one kind at a time.
+    /// It says which kind it shows and which item buttons apply to its selection, and acts on those buttons.
+    /// </summary>
+    [Module(Constants.MODULE_BUSINESSPANEL)]
+    public class BusinessPanel : BaseUserControl, IBusinessPanelChanged
+    {
+        // The item buttons that create an entity, by the tags the main window gives them (FrmMain, InitializeShell).
+        private static readonly Dictionary<ItemButtonType, EntityType> NewEntityButtons = new Dictionary<ItemButtonType, EntityType>
+        {
+            { ItemButtonType.Opportunity, EntityType.Person },
+            { ItemButtonType.Account, EntityType.Organization },
+            { ItemButtonType.License, EntityType.Category }
+        };
+
+        // The edit and delete tags the main window gives its Edit/Delete buttons for each kind (OnItemStateChanged).
+        private static readonly Dictionary<EntityType, ItemButtonType> EditButtons = new Dictionary<EntityType, ItemButtonType>
+        {
+            { EntityType.Person, ItemButtonType.Contact },
+            { EntityType.Organization, ItemButtonType.Company },
+            { EntityType.Category, ItemButtonType.Category },
+            { EntityType.Project, ItemButtonType.Project }
+        };
+
+        private static readonly Dictionary<EntityType, ItemButtonType> DeleteButtons = new Dictionary<EntityType, ItemButtonType>
+        {
+            { EntityType.Person, ItemButtonType.ContactSelect },
+            { EntityType.Organization, ItemButtonType.CompanySelect },
+            { EntityType.Category, ItemButtonType.CategorySelect },
+            { EntityType.Project, ItemButtonType.ProjectSelect }
+        };
+
+        private readonly LabelControl _caption;
+        private readonly ListBox _list;
+        private EntityType _type = EntityType.Person;
+
+        public BusinessPanel()
+            : this(null)
+        {
+        }
+
+        public BusinessPanel(LoadOptionsArgs options)
+        {
+            _list = new ListBox { Name = "lstRecords", Dock = DockStyle.Fill, IntegralHeight = false };
+            _caption = new LabelControl { Dock = DockStyle.Top, Padding = new Padding(8) };
+            Controls.Add(_list);
+            Controls.Add(_caption);
+            _list.SelectedIndexChanged += (sender, e) => RaiseItemState();
+            RegisterHandlers();
+            ShowType(EntityType.Person, options?.SelectFirst ?? false);
+        }
+
+        public event EventHandler<BusinessPanelChangedEventArgs> BusinessPanelChanged;
+
+        /// <summary>The kind of entity shown: Person, Organization, Category or Project.</summary>
+        public EntityType EntityType => _type;
+
+        /// <summary>The selected record, null when none is.</summary>
+        public PanelRecord SelectedRecord => _list.SelectedItem as PanelRecord;
+
+        public override void RegisterHandlers()
+        {
+            base.RegisterHandlers();
+            AddSupportedAction(Constants.ACTION_SHOWBUSINESSPANEL, OnShowTabPage, false);
+            AddSupportedAction(Constants.ACTION_TOGGLECALL, OnClickItem, false);
+        }
+
+        private System.EventArgs OnShowTabPage(string key, object sender, System.EventArgs e)
+        {
+            var args = e as ShowTabPageArgs;
+            ShowType(args == null || args.ShowAll ? EntityType.Person : Normalize(args.Type), false);
+            return System.EventArgs.Empty;
+        }
+
+        private System.EventArgs OnClickItem(string key, object sender, System.EventArgs e)
+        {
+            if (!((e as ClickItemArgs)?.Tag is ItemButtonType tag))
+            {
+                return null;
+            }
+            if (NewEntityButtons.TryGetValue(tag, out EntityType newType))
+            {
+                new RecordForm(newType, null).ShowDialog(FindForm());
+            }
+            else if (tag == ItemButtonType.Debug || tag == EditButtons[_type])
+            {
+                if (SelectedRecord != null)
+                {
+                    new RecordForm(_type, SelectedRecord).ShowDialog(FindForm());
+                }
+            }
+            else if (tag == ItemButtonType.Delete || tag == DeleteButtons[_type])
+            {
+                DeleteSelected();
+            }
+            return System.EventArgs.Empty;
+        }
+
+        private void DeleteSelected()
+        {
+            PanelRecord record = SelectedRecord;
+            if (record == null || PELDEBEXMessageBox.Show(FindForm(), string.Format(LanguageService.GetString("BusinessPanel.DeleteQuestion"), record.Name),
+                    LanguageService.GetString("BusinessContact_SelectUnSelect", TypeName(_type)), MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
+            {
+                return;
+            }
+            IClientImpl server = ServerProvider.Server;
+            bool deleted;
+            switch (_type)
+            {
+                case EntityType.Person:
+                    deleted = server.ContactDB.Delete(record.Id);
+                    break;
+                case EntityType.Organization:
+                    deleted = server.EntityDB.DeleteCompany(record.Id);
+                    break;
+                case EntityType.Category:
+                    deleted = server.EntityDB.DeleteCategory(record.Id);
+                    break;
+                default:
+                    deleted = server.EntityDB.DeleteProject(record.Id);
+                    break;
+            }
+            if (!deleted)
+            {
+                PELDEBEXMessageBox.Show(FindForm(), LanguageService.GetString("BusinessPanel.DeleteRefused"), _caption.Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            }
+            ShowType(_type, false);
+        }
+
+        private void ShowType(EntityType type, bool selectFirst)
+        {
+            bool changed = type != _type;
+            _type = type;
+            _caption.Text = PluralName(type);
+            _list.BeginUpdate();
+            _list.Items.Clear();
+            _list.Items.AddRange(Load(type).Cast<object>().ToArray());
+            _list.EndUpdate();
+            if (selectFirst && _list.Items.Count > 0)
+            {
+                _list.SelectedIndex = 0;
+            }
+            if (changed)
+            {
+                BusinessPanelChanged?.Invoke(this, new BusinessPanelChangedEventArgs(type));
+            }
+            RaiseSupportedEvent(Constants.EVENT_SYNCREMOTEVIEWOFBUSSINESSPANEL, this, new SelectedTabPageChangedArgs(type));
+            RaiseItemState();
+        }
+
+        private void RaiseItemState()
+        {
+            bool selected = SelectedRecord != null;
+            var state = new Dictionary<ItemButtonType, bool>();
+            foreach (ItemButtonType tag in Enum.GetValues(typeof(ItemButtonType)))
+            {
+                // activity items are kept for a record: their New buttons need one
+                state[tag] = selected;
+            }
+            foreach (ItemButtonType tag in NewEntityButtons.Keys)
+            {
+                state[tag] = true;
+            }
+            state[EditButtons[_type]] = selected;
+            state[DeleteButtons[_type]] = selected;
+            RaiseSupportedEvent(Constants.EVENT_BUSINESSPANELCHANGED, this, new ItemStateChangedArgs(_type, true, state));
+        }
+
+        private static IEnumerable<PanelRecord> Load(EntityType type)
+        {
+            IClientImpl server = ServerProvider.Server;
+            if (server == null)
+            {
+                return Enumerable.Empty<PanelRecord>();
+            }
+            switch (type)
+            {
+                case EntityType.Person:
+                    return server.ContactDB.LoadAll().Select(c => new PanelRecord(c.Id, (c.FirstName + " " + c.LastName).Trim(), c.Email ?? ""));
+                case EntityType.Organization:
+                    return server.EntityDB.LoadCompanies().Select(r => new PanelRecord(r.Id, r.Name, ""));
+                case EntityType.Category:
+                    return server.EntityDB.LoadCategories().Select(r => new PanelRecord(r.Id, r.Name, ""));
+                default:
+                    return server.EntityDB.LoadProjects().Select(r => new PanelRecord(r.Id, r.Name, ""));
+            }
+        }
+
+        /// <summary>The four kinds the panel shows, from the entity types the main window's navigation uses for them.</summary>
+        private static EntityType Normalize(EntityType type)
+        {
+            switch (type)
+            {
+                case EntityType.Organization:
+                case EntityType.Employee:
+                    return EntityType.Organization;
+                case EntityType.Category:
+                case EntityType.Account:
+                    return EntityType.Category;
+                case EntityType.Project:
+                case EntityType.Sale:
+                    return EntityType.Project;
+                default:
+                    return EntityType.Person;
+            }
+        }
+
+        internal static string TypeName(EntityType type)
+        {
+            switch (type)
+            {
+                case EntityType.Organization:
+                    return EntityName.Company;
+                case EntityType.Category:
+                    return EntityName.Category;
+                case EntityType.Project:
+                    return EntityName.Project;
+                default:
+                    return EntityName.Contact;
+            }
+        }
+
+        private static string PluralName(EntityType type)
+        {
+            switch (type)
+            {
+                case EntityType.Organization:
+                    return EntityName.CompanyPlural;
+                case EntityType.Category:
+                    return EntityName.CategoryPlural;
+                case EntityType.Project:
+                    return EntityName.ProjectPlural;
+                default:
+                    return EntityName.ContactPlural;
+            }
+        }
+    }
+}

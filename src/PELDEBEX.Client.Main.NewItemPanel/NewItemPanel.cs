@@ -1,0 +1,112 @@
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using PELDEBEX.Client.Access.Proxy;
+using PELDEBEX.Client.Framework;
+using PELDEBEX.Client.Framework.Attributes;
+using PELDEBEX.Client.Framework.Main.NewItemPanel.EventArgs;
+using PELDEBEX.Client.Global;
+using PELDEBEX.Client.Language;
+using PELDEBEX.Client.Main.BusinessPanel;
+using PELDEBEX.ServerCluster.Object;
+
+namespace PELDEBEX.Client.Main.NewItemPanel
+{
+    /// <summary>
+    /// The merged view's new-item panel: the server's activity items of the kind shown (tasks, documents…), for the
+    /// record selected in the business panel.
+    /// </summary>
+    [Module(Constants.MODULE_HISTORY_PANEL)]
+    public class NewItemPanel : BaseUserControl
+    {
+        /// <summary>Raised when another item is selected; the sender is the panel, its SelectedItem the item.</summary>
+        public const string EVENT_ITEMSELECTED = "Main.NewItemPanel.EventKeys.ItemSelected";
+
+        private readonly LabelControl _caption;
+        private readonly ListBox _list;
+        private IModule _businessPanel;
+        private ItemType _type = ItemType.Task;
+        private PanelRecord _record;
+
+        public NewItemPanel()
+        {
+            _list = new ListBox { Name = "lstItems", Dock = DockStyle.Fill, IntegralHeight = false };
+            _caption = new LabelControl { Dock = DockStyle.Top, Padding = new Padding(8) };
+            Controls.Add(_list);
+            Controls.Add(_caption);
+            _list.SelectedIndexChanged += (sender, e) => RaiseSupportedEvent(EVENT_ITEMSELECTED, this, System.EventArgs.Empty);
+            RegisterHandlers();
+            ShowItems();
+        }
+
+        /// <summary>The kind of item shown.</summary>
+        public ItemType ItemType => _type;
+
+        public PanelRecord SelectedItem => _list.SelectedItem as PanelRecord;
+
+        public override void RegisterHandlers()
+        {
+            base.RegisterHandlers();
+            AddSupportedAction(Constants.ACTION_SHOWTAB, OnShowTabPage, false);
+            // the business panel of the same merged view is created before this panel
+            _businessPanel = ModuleInfoCollection.InstanceOf()[Constants.MODULE_BUSINESSPANEL].PrimaryModule;
+            _businessPanel?.AddSupportedEvent(Constants.EVENT_BUSINESSPANELCHANGED, OnRecordChanged, false);
+        }
+
+        private System.EventArgs OnShowTabPage(string key, object sender, System.EventArgs e)
+        {
+            var args = e as ShowTabPageArgs;
+            _type = args == null || args.ShowAll ? ItemType.Task : args.Type;
+            ShowItems();
+            return System.EventArgs.Empty;
+        }
+
+        private System.EventArgs OnRecordChanged(string key, object sender, System.EventArgs e)
+        {
+            PanelRecord record = (sender as BusinessPanel.BusinessPanel)?.SelectedRecord;
+            if (record?.Id != _record?.Id)
+            {
+                _record = record;
+                ShowItems();
+            }
+            return null;
+        }
+
+        private void ShowItems()
+        {
+            string type = LanguageService.GetString("NewItemPanel.Type." + _type);
+            _caption.Text = _record == null ? type : type + " – " + _record.Name;
+            _list.BeginUpdate();
+            _list.Items.Clear();
+            _list.Items.AddRange(Load(_type).Cast<object>().ToArray());
+            _list.EndUpdate();
+            RaiseSupportedEvent(EVENT_ITEMSELECTED, this, System.EventArgs.Empty);
+        }
+
+        // The server keeps tasks and documents; it keeps no items of the other kinds.
+        private static IEnumerable<PanelRecord> Load(ItemType type)
+        {
+            IClientImpl server = ServerProvider.Server;
+            if (server == null)
+            {
+                return Enumerable.Empty<PanelRecord>();
+            }
+            switch (type)
+            {
+                case ItemType.Task:
+                    return server.TaskDB.LoadAll().Select(t => new PanelRecord(t.Id, t.Subject, t.DueDate.ToLocalTime().ToString("g")));
+                case ItemType.Document:
+                case ItemType.Folder:
+                    return server.DocumentDB.LoadAll().Select(d => new PanelRecord(d.Id, d.Name, ""));
+                default:
+                    return Enumerable.Empty<PanelRecord>();
+            }
+        }
+
+        protected override void DisposeModule()
+        {
+            _businessPanel?.RemoveSupportedEvent(Constants.EVENT_BUSINESSPANELCHANGED, OnRecordChanged);
+        }
+    }
+}
