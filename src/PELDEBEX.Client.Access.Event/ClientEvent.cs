@@ -11,7 +11,8 @@ namespace PELDEBEX.Client.Access.Event
 {
     // The client's events about its connection to the server. It keeps the state of the connection and raises its
     // changes on ModuleInfoCollection.DefaultModule, on the main window's thread once there is one. Until the client
-    // has finished loading (CheckQueuedMessages) the changes are queued; after Stop nothing more is raised.
+    // has finished loading (CheckQueuedMessages) the changes are queued; after Stop nothing more is raised until the next
+    // login starts a new connection (Start).
     public sealed class ClientEvent
     {
         // The key under which the main window listens for connection-status changes (Main.Shell/Modules/FrmMain.2.cs
@@ -86,6 +87,19 @@ namespace PELDEBEX.Client.Access.Event
             foreach (KeyValuePair<object, ConnectionStatusEventArgs> message in queued)
             {
                 Deliver(message.Key, message.Value);
+            }
+        }
+
+        // Called when the user has logged in: a new connection, whose changes are queued until the client has
+        // finished loading (CheckQueuedMessages).
+        public void Start()
+        {
+            lock (_lock)
+            {
+                _stopped = false;
+                _delivering = false;
+                _queued.Clear();
+                _status = null;
             }
         }
 

@@ -55,7 +55,8 @@ namespace PELDEBEX.Client.Global
 
         public static IEnumerable<Microsoft365Account> Microsoft365Accounts => Accounts.OfType<Microsoft365Account>();
 
-        public static OutlookAccount OutlookSyncAccount => Accounts.OfType<OutlookAccount>().FirstOrDefault();
+        // The mailbox the Outlook sync (the sync menu's Sync Outlook) runs on.
+        public static MailBox OutlookSyncAccount => Accounts.OfType<MailBox>().FirstOrDefault();
 
         public static QuickBooksOnlineAccount QuickBooksOnlineAccount => Accounts.OfType<QuickBooksOnlineAccount>().FirstOrDefault();
 

@@ -114,7 +114,7 @@ namespace PELDEBEX.Client.Tests
                 string[] status = Ui.All(main).OfType<StatusStrip>().Single().Items.Cast<ToolStripItem>().Where(i => i.Visible).Select(i => i.Text).ToArray();
                 Assert.Contains(status, text => text.Contains("Anna Berg"));
                 Assert.Contains(status, text => text.Contains(ServerProvider.WorkingUrl));
-                Assert.Contains(status, text => text == DateTime.Now.ToShortTimeString());
+                Assert.Contains(status, text => text == DateTime.Now.ToShortTimeString() || text == DateTime.Now.AddMinutes(-1).ToShortTimeString());
                 Assert.False(((NavBarGroup)FieldOf(main, "SmsGroup")).Visible);
             }
             finally

@@ -227,6 +227,9 @@ namespace PELDEBEX.Client.Main.Shell
             foreach (var target in addTargets)
             {
                 var newItem = AddAccountSyncItems(target.Name);
+                newItem.GetSyncButton().Tag = target.GetIdentifier();
+                newItem.GetLogButton().Tag = newItem;
+                newItem.GetCancelButton().Name = target.GetIdentifier().ToString();
                 ItemsById.Add(target.GetIdentifier(), newItem);
             }
 

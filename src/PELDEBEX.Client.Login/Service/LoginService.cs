@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Xml.Linq;
+using PELDEBEX.Client.Access.Event;
 using PELDEBEX.Client.Access.Proxy;
 using PELDEBEX.Client.Global;
 
@@ -39,6 +40,7 @@ namespace PELDEBEX.Client.Login.Service
                 Username = connection.UserName
             };
             Global.Global.ClientUserLicense = connection.Server.UserLicense.GetUserLicense(connection.UserId);
+            ClientEvent.Instance.Start();
         }
     }
 }

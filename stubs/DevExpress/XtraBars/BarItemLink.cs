@@ -59,6 +59,10 @@ namespace DevExpress.XtraBars
             }
             Item.UpdateStripItem(this, StripItem);
             StripItem.Available = IsShown;
+            if (StripItem is ToolStripControlHost host)
+            {
+                host.Control.Visible = IsShown;
+            }
             Links.UpdateSeparators();
         }
 

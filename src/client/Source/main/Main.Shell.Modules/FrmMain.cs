@@ -501,7 +501,7 @@ namespace PELDEBEX.Client.Main.Shell
 
             vInfo.Arguments = string.Join(" ", vArguments);
 
-            Process.Start(vInfo);
+            startProcess(vInfo);
         }
 
         private EventArgs OnConnectionStatusChanged(object sender, object tag, EventArgs e)

@@ -35,6 +35,11 @@ namespace OpenTabs
             }
         }
 
+        public override string ToString()
+        {
+            return this.name;
+        }
+
         public global::DevExpress.XtraBars.BarButtonItem GetSyncButton()
         {
             return this.syncButton;

@@ -1,0 +1,328 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using DevExpress.XtraNavBar;
+using Microsoft.Win32;
+using PELDEBEX.Client.Access.Event;
+using PELDEBEX.Client.Access.Proxy;
+using PELDEBEX.Client.Config;
+using PELDEBEX.Client.Framework;
+using PELDEBEX.Client.Framework.Common;
+using PELDEBEX.Client.Framework.Default.EventArgs;
+using PELDEBEX.Client.Framework.Default.Types;
+using PELDEBEX.Client.Framework.Main.Shell.EventArgs;
+using PELDEBEX.Client.Framework.SMS;
+using PELDEBEX.Client.Language;
+using PELDEBEX.Client.Login.Startup;
+using PELDEBEX.Client.Main.Shell;
+using PELDEBEX.Client.Reminder;
+using PELDEBEX.ServerCluster.Client;
+using PELDEBEX.ServerCluster.Entity;
+using PELDEBEX.ServerCluster.License;
+using PELDEBEX.ServerCluster.Module;
+using Xunit;
+using static PELDEBEX.Client.Tests.ClientSession;
+using Timer = System.Windows.Forms.Timer;
+
+namespace PELDEBEX.Client.Tests
+{
+    /// <summary>
+    /// What the main window does when the server (or the system) tells it something: connection, relogin, new version,
+    /// backup, licence, calendar shares, phone line, SMS, reminders, trial, language and power changes.
+    /// </summary>
+    public class ServerEventTests
+    {
+        private static readonly Guid JohnSmith = new Guid("10000000-0000-4000-8000-000000000002");
+
+        private static void Raise(string key, EventArgs e)
+        {
+            ModuleInfoCollection.DefaultModule.RaiseSupportedEvent(key, null, e);
+        }
+
+        private static bool IsMessageBox(Form form) => form.GetType().Name == "MessageBoxForm";
+
+        private static ToolStripItem StatusCaption(Form main) => Items(main).First(item => item.Text.StartsWith("Server: "));
+
+        [Fact]
+        public void ConnectionPhoneLineSmsAndCalendarShareEventsShowInTheWindow()
+        {
+            FrmMain main = StartAs("admin", "admin", Licence(ClientFeatureType.Phone, ClientFeatureType.SMS, ClientFeatureType.Calendar));
+            try
+            {
+                Raise("GetSmsStatusDone", new SMSStatusEventArgs(1));
+                Assert.Equal("SMS (1)", FieldOf<NavBarGroup>(main, "SmsGroup").Caption);
+                Raise("GetSmsStatusDone", new SMSStatusEventArgs(0));
+                Assert.Equal("SMS", FieldOf<NavBarGroup>(main, "SmsGroup").Caption);
+
+                ToolStripItem status = StatusCaption(main);
+                ToolStripItem phone = Item(main, "Phone");
+                SoftPhoneConfig.InstanceOf().Enable = true;
+                ClientEvent.Instance.RaiseConnectionStatus(this, new ConnectionStatusEventArgs(ConnectionStatus.NotConnected, "Reconnecting to your database..."));
+                Assert.Equal("Reconnecting to your database...", status.Text);
+                Assert.True(phone.Available);
+                Assert.False(phone.Enabled);
+                ClientEvent.Instance.RaiseConnectionStatus(this, new ConnectionStatusEventArgs(ConnectionStatus.NotConnected, null));
+                Assert.Equal("Please wait while PELDEBEX CRM connects to the server...", status.Text);
+                Raise("NetworkConnectionChanged", new ModuleCreatedEventArgs(PublicModuleName.Phone_Item));
+                ClientEvent.Instance.RaiseConnectionStatus(this, new ConnectionStatusEventArgs(ConnectionStatus.LoggedIn, null));
+                Assert.Equal("Server: " + ServerProvider.WorkingUrl, status.Text);
+                Assert.StartsWith("PELDEBEX CRM - admin (localhost:", main.Text);
+                Assert.True(phone.Enabled);
+                Assert.Equal("admin", phone.Text);
+                Assert.True(Item(main, "Line Setup").Available);
+                ClientEvent.Instance.RaiseConnectionStatus(this, new ConnectionStatusEventArgs(ConnectionStatus.Closed, null));
+                Assert.Equal("Server: " + ServerProvider.WorkingUrl, status.Text);
+                Assert.False(phone.Enabled);
+                Global.Global.ClientUserLicense = null;
+                ClientEvent.Instance.RaiseConnectionStatus(this, new ConnectionStatusEventArgs(ConnectionStatus.Connected, null));
+                Assert.Equal("Sample Company Ltd", Global.Global.ClientUserLicense.Organization);
+
+                NavBarGroup calendars = FieldOf<NavBarGroup>(main, "CalendarGroup");
+                Assert.Contains("John Smith's Calendar", calendars.ItemLinks.Cast<NavBarItemLink>().Select(link => link.Item.Caption));
+                Raise("Logout_CheckUpdateResult", new SynchronizeCalendarArgs(Global.Global.LoginUserId, CalendarMessageType.DeleteShare));
+                Raise("Logout_CheckUpdateResult", new SynchronizeCalendarArgs(JohnSmith, CalendarMessageType.DeleteShare));
+                Assert.Equal(new[] { "Maria Lee's Calendar" }, calendars.ItemLinks.Cast<NavBarItemLink>().Skip(1).Select(link => link.Item.Caption));
+            }
+            finally
+            {
+                SoftPhoneConfig.InstanceOf().Enable = false;
+                Close(main);
+            }
+        }
+
+        [Fact]
+        public void BackupLicenceAndNewVersionNewsAreSaid()
+        {
+            FrmMain main = StartAs("admin", "admin", Licence());
+            try
+            {
+                var backupTime = new DateTime(2029, 12, 21, 2, 0, 0, DateTimeKind.Utc);
+                var said = new List<string>();
+                string newVersion = null;
+                Action<Form> answer = form =>
+                {
+                    said.Add(form.Text + ": " + MessageOf(form));
+                    Ui.ButtonOf(form, DialogResult.OK).PerformClick();
+                };
+                using (new Ui().When(IsMessageBox, answer).When(IsMessageBox, answer).When(IsMessageBox, answer).When(IsMessageBox, answer)
+                    .When(form => form is FrmNewVersionAvailable, form =>
+                    {
+                        newVersion = Ui.Find<Control>(form, "labelProduct").Text;
+                        form.Close();
+                    }))
+                {
+                    Raise("Logout_RestartClent", new BackupStatusUpdatedArgs(true, backupTime));
+                    Raise("Logout_RestartClent", new BackupStatusUpdatedArgs(false, backupTime));
+                    Raise("Logout_SetStatus", new LicenseUpdatedArgs(false, false));
+                    Raise("Logout_SetStatus", new LicenseUpdatedArgs(true, true));
+                    Raise("Logout_SetStatus", new LicenseUpdatedArgs(true, false));
+                    Raise("Logout_CheckUpdate", new NewVersionAvailableArgs("PELDEBEX CRM", "9.5.0"));
+                }
+
+                Assert.Equal(new[]
+                {
+                    "Tips: The backup started at " + backupTime.ToLocalTime() + " failed. Please check the backup settings of the server.",
+                    "Invalid License: Your license is not valid. Please contact your administrator.",
+                    "License Added: A new license has been added. Please restart PELDEBEX CRM to use it.",
+                    "License Updated: Your license has been updated."
+                }, said);
+                Assert.Contains("9.5.0", newVersion);
+            }
+            finally
+            {
+                Close(main);
+            }
+        }
+
+        [Fact]
+        public void ARequestToLogInAgainShowsTheLastLoginAndExitClosesTheClient()
+        {
+            FrmMain main = StartAs("admin", "admin", Licence());
+            try
+            {
+                var lastLogin = new ClientLoginRecord { Host = "OFFICE-PC", Timestamp = new DateTime(2029, 12, 21, 8, 30, 0, DateTimeKind.Utc) };
+                string said = null;
+                using (new Ui().When(form => form is FrmReconnect, form =>
+                {
+                    said = Ui.Find<Control>(form, "labelControl1").Text;
+                    Ui.Find<Button>(form, "simpleButton2").PerformClick();
+                }))
+                {
+                    Raise("ConnectionStatusChanged", new ReloginArgs(lastLogin));
+                }
+
+                Assert.Contains("OFFICE-PC", said);
+                Assert.Contains(lastLogin.Timestamp.ToLocalTime().ToShortTimeString(), said);
+                Assert.Contains(lastLogin.Timestamp.ToLocalTime().ToShortDateString(), said);
+                Assert.True(main.IsDisposed);
+                Assert.Null(ServerProvider.Instance);
+            }
+            finally
+            {
+                Close(main);
+            }
+        }
+
+        [Fact]
+        public void ReconnectClosesTheClientAndStartsItAgainForcingTheLogin()
+        {
+            FieldInfo startProcess = typeof(FrmMain).GetField("startProcess", BindingFlags.NonPublic | BindingFlags.Static);
+            object start = startProcess.GetValue(null);
+            var started = new List<ProcessStartInfo>();
+            startProcess.SetValue(null, new Action<ProcessStartInfo>(started.Add));
+            FrmMain main = StartAs("admin", "admin", Licence());
+            try
+            {
+                using (new Ui().When(form => form is FrmReconnect, form => Ui.Find<Button>(form, "simpleButton1").PerformClick()))
+                {
+                    Raise("ConnectionStatusChanged", new ReloginArgs(new ClientLoginRecord { Host = "OFFICE-PC", Timestamp = DateTime.UtcNow }));
+                }
+
+                Assert.True(main.IsDisposed);
+                ProcessStartInfo restart = started.Single();
+                Assert.Equal(Application.ExecutablePath, restart.FileName);
+                Assert.Equal(string.Join(" ", Environment.GetCommandLineArgs().Skip(1).Concat(new[] { PublicArgumentConsole.ForceRelogin, "True" })), restart.Arguments);
+            }
+            finally
+            {
+                startProcess.SetValue(null, start);
+                Close(main);
+            }
+        }
+
+        [Fact]
+        public void TaskAndOpportunityRemindersOpenTheReminderWindowWithThem()
+        {
+            FrmMain main = StartAs("admin", "admin", Licence());
+            try
+            {
+                var tasks = ServerProvider.Server.TaskDB.LoadAll().Take(2).Select(task => new TaskListView
+                {
+                    Id = task.Id,
+                    Subject = task.Subject,
+                    ReminderViewModel = new ReminderViewModel { Id = task.Id, Subject = task.Subject, ReminderTime = task.DueDate }
+                }).ToList();
+                var opportunities = ServerProvider.Server.OpportunityDB.LoadAll().Take(1).Select(opportunity => new OpportunityListView
+                {
+                    Id = opportunity.Id,
+                    Name = opportunity.Name,
+                    ReminderViewModel = new ReminderViewModel { Id = opportunity.Id, Subject = opportunity.Name, ReminderTime = DateTime.UtcNow }
+                }).ToList();
+
+                Raise("GetDocumentCount", new ListViewEventArgs<TaskListView>(tasks));
+                Raise("CreateMergeScanDocumentDone", new ListViewEventArgs<OpportunityListView>(opportunities));
+                Ui.Pump(200);
+
+                string[][] shown = Application.OpenForms.OfType<ReminderWindow>().Where(window => window.Visible)
+                    .Select(window => Ui.All(window).OfType<DataGridView>().Single().Rows.Cast<DataGridViewRow>().Select(row => row.Cells[0].Value.ToString()).ToArray())
+                    .OrderBy(subjects => subjects.Length).ToArray();
+                Assert.Equal(2, shown.Length);
+                Assert.Equal(opportunities.Select(opportunity => opportunity.Name), shown[0]);
+                Assert.Equal(tasks.Select(task => task.Subject), shown[1]);
+            }
+            finally
+            {
+                Close(main);
+            }
+        }
+
+        [Fact]
+        public void ATrialLicenceIsRemindedByItsTimerAndTheClockTicks()
+        {
+            UserLicense trial = Licence();
+            trial.IsTrial = true;
+            trial.ExpireDays = 3;
+            FrmMain main = StartAs("admin", "admin", trial);
+            try
+            {
+                var reminders = new List<string>();
+                var backupTimer = FieldOf<Timer>(main, "backupTimer");
+                Assert.True(backupTimer.Enabled);
+                Assert.Equal(60 * 60000 * 5, backupTimer.Interval);
+                using (new Ui().When(form => form is FrmTrialReminder, form =>
+                {
+                    reminders.Add(Ui.Find<Control>(form, "lblMessage").Text);
+                    Ui.ButtonOf(form, DialogResult.Cancel).PerformClick();
+                }))
+                {
+                    typeof(Timer).GetMethod("OnTick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(backupTimer, new object[] { EventArgs.Empty });
+                }
+                Assert.Equal(new[] { "Your trial of PELDEBEX CRM ends in 3 day(s). Would you like to buy PELDEBEX CRM now?" }, reminders);
+                Assert.True(backupTimer.Enabled);
+
+                ToolStripItem date = Item(main, DateTime.Now.ToLongDateString());
+                ToolStripItem time = Items(main).First(item => item.Text == DateTime.Now.ToShortTimeString() || item.Text == DateTime.Now.AddMinutes(-1).ToShortTimeString());
+                time.Text = date.Text = string.Empty;
+                Ui.Pump(1200);
+                Assert.Contains(time.Text, new[] { DateTime.Now.ToShortTimeString(), DateTime.Now.AddMinutes(-1).ToShortTimeString() });
+                Assert.Equal(DateTime.Now.ToLongDateString(), date.Text);
+            }
+            finally
+            {
+                Close(main);
+            }
+        }
+
+        [Fact]
+        public void ALanguageChangeRecaptionsTheNavigationPaneTheRibbonAndTheAccountsItems()
+        {
+            FrmMain main = StartAs("admin", "admin", Licence(ClientFeatureType.MailBox, ClientFeatureType.GoogleMailBox));
+            FieldInfo texts = typeof(LanguageService).GetField("_texts", BindingFlags.NonPublic | BindingFlags.Static);
+            try
+            {
+                var english = (Dictionary<string, string>)texts.GetValue(null);
+                texts.SetValue(null, english.ToDictionary(text => text.Key, text => "[de] " + text.Value));
+                ((LanguageChangedDlg)typeof(LanguageService).GetField("LanguageChanged", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null))(null, "de");
+
+                Assert.Equal("[de] Calendars", FieldOf<NavBarGroup>(main, "CalendarGroup").Caption);
+                Assert.Equal("[de] Dashboard", FieldOf<NavBarGroup>(main, "DashboardGroup").Caption);
+                Assert.True(Item(main, "[de] Sync Outlook").Available);
+                Assert.True(Item(main, "[de] View Sync Log").Available);
+                Assert.True(Item(main, "[de] Sync anna.berg@gmail.com").Available);
+                Assert.True(Item(main, "[de] anna.berg@gmail.com Sync Log").Available);
+                Assert.Equal(1, Items(main).Count(item => item.Text == "[de] Cancel Sync"));
+            }
+            finally
+            {
+                LanguageService.Init();
+                Close(main);
+            }
+        }
+
+        [Fact]
+        public void SuspendSaysItDisconnectsAndResumeOffersToReconnect()
+        {
+            FrmMain main = StartAs("admin", "admin", Licence());
+            try
+            {
+                ToolStripItem status = StatusCaption(main);
+                CallPrivate(main, "OnPowerModeChanged", null, new PowerModeChangedEventArgs(PowerModes.Suspend));
+                Ui.Pump(100);
+                Assert.Equal("Disconnecting to your database...", status.Text);
+
+                string statusAtPrompt = null;
+                using (new Ui().When(form => form is FrmReconnect, form =>
+                {
+                    statusAtPrompt = status.Text;
+                    Ui.Find<Button>(form, "simpleButton2").PerformClick();
+                }))
+                {
+                    var windowsCallback = new Thread(() => CallPrivate(main, "OnPowerNotification", null, new PowerNotificationArgs(PowerBroadcastType.PBT_APMRESUMEAUTOMATIC)));
+                    windowsCallback.Start();
+                    Assert.True(WaitFor(() => !windowsCallback.IsAlive, 5000));
+                }
+
+                Assert.Equal("Reconnecting to your database...", statusAtPrompt);
+                Assert.True(main.IsDisposed);
+            }
+            finally
+            {
+                Close(main);
+            }
+        }
+    }
+}
