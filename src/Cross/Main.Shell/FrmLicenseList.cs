@@ -254,7 +254,7 @@ namespace PELDEBEX.Client.Main.Shell
             m_grvMain.OptionsView.ShowGroupPanel = (false);
             m_colName.Caption = "Name";
             m_colName.ColumnEdit = m_repName;
-            m_colName.FieldName = "NAME";
+            m_colName.FieldName = "Name";
             m_colName.Name = "m_colName";
             m_colName.OptionsColumn.AllowEdit = false;
             m_colName.OptionsColumn.AllowSort = DevExpress.Utils.DefaultBoolean.True;
@@ -265,7 +265,7 @@ namespace PELDEBEX.Client.Main.Shell
             m_repName.MaxLength = 250;
             m_repName.Name = "m_repName";
             m_colType.Caption = "Số lượng";
-            m_colType.FieldName = "VALUE";
+            m_colType.FieldName = "Quantity";
             m_colType.Name = "m_colType";
             m_colType.OptionsColumn.AllowEdit = false;
             m_colType.Visible = true;
