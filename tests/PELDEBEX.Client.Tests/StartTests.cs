@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.XtraNavBar;
 using PELDEBEX.Client.Access.Proxy;
@@ -21,64 +20,9 @@ namespace PELDEBEX.Client.Tests
     /// </summary>
     public class StartTests
     {
-        private static readonly string DataFile = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ServerData.json");
-
         public StartTests()
         {
-            string userFolder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "PELDEBEX", "Users", "admin");
-            if (Directory.Exists(userFolder))
-            {
-                Directory.Delete(userFolder, true);
-            }
-        }
-
-        private static bool IsLogin(Form form) => form.Controls.Find("txtUserName", true).Any();
-
-        private static bool IsExitConfirmation(Form form) => !(form is FrmMain) && !(form is FrmCheckedOutDocuments)
-            && form.Text == LanguageService.GetString(StringLookup.StringLookup.Get(16812));
-
-        /// <summary>Logs in to the server stand-in on a free loopback port, so that a running client does not stand in the way.</summary>
-        private static void LogIn(Form login, string userName, string password)
-        {
-            Ui.Find<Control>(login, "txtServer").Text = "tcp://localhost:0/PELDEBEX/Client.bin";
-            Ui.Find<Control>(login, "txtUserName").Text = userName;
-            Ui.Find<TextBox>(login, "txtPassword").Text = password;
-            Ui.Find<Button>(login, "btnLogin").PerformClick();
-        }
-
-        private static LoadClientArgs LoadClient()
-        {
-            IModule loader = ModuleInfoCollection.InstanceOf()["Main.Shell.Modules.Shared"].CreateModule(true);
-            return (LoadClientArgs)loader.PerformAction(ActionName.LoadClient, null);
-        }
-
-        private static Form StartAs(string userName, string password)
-        {
-            LoadClientArgs loaded;
-            using (new Ui().When(IsLogin, login => LogIn(login, userName, password)))
-            {
-                loaded = LoadClient();
-            }
-            loaded.MainForm.Show();
-            Ui.Pump(1500);
-            return loaded.MainForm;
-        }
-
-        /// <summary>Closes the main window, answering its confirmation (and the checked-out documents it lists) with Yes.</summary>
-        private static void Close(Form main)
-        {
-            using (var ui = new Ui()
-                .When(IsExitConfirmation, f => Ui.ButtonOf(f, DialogResult.Yes).PerformClick())
-                .When(f => f is FrmCheckedOutDocuments, f => Ui.ButtonOf(f, DialogResult.Yes).PerformClick()))
-            {
-                main.Close();
-                Ui.Pump(500);
-            }
-        }
-
-        private static object FieldOf(Form main, string name)
-        {
-            return typeof(FrmMain).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(main);
+            MainWindow.ForgetUser("admin");
         }
 
         [Fact]
@@ -86,16 +30,16 @@ namespace PELDEBEX.Client.Tests
         {
             var refusals = new List<string>();
             LoadClientArgs loaded;
-            using (new Ui().When(IsLogin, login =>
+            using (new Ui().When(MainWindow.IsLogin, login =>
             {
-                LogIn(login, "", "admin");
+                MainWindow.LogIn(login, "", "admin");
                 refusals.Add(Ui.Find<Control>(login, "lblMessage").Text);
-                LogIn(login, "admin", "wrong");
+                MainWindow.LogIn(login, "admin", "wrong");
                 refusals.Add(Ui.Find<Control>(login, "lblMessage").Text);
-                LogIn(login, "admin", "admin");
+                MainWindow.LogIn(login, "admin", "admin");
             }))
             {
-                loaded = LoadClient();
+                loaded = MainWindow.LoadClient();
             }
 
             Assert.All(refusals, message => Assert.False(string.IsNullOrWhiteSpace(message)));
@@ -115,11 +59,11 @@ namespace PELDEBEX.Client.Tests
                 Assert.Contains(status, text => text.Contains("Anna Berg"));
                 Assert.Contains(status, text => text.Contains(ServerProvider.WorkingUrl));
                 Assert.Contains(status, text => text == DateTime.Now.ToShortTimeString() || text == DateTime.Now.AddMinutes(-1).ToShortTimeString());
-                Assert.False(((NavBarGroup)FieldOf(main, "SmsGroup")).Visible);
+                Assert.False(MainWindow.FieldOf<NavBarGroup>((FrmMain)main, "SmsGroup").Visible);
             }
             finally
             {
-                Close(main);
+                MainWindow.Close(main);
             }
         }
 
@@ -127,9 +71,9 @@ namespace PELDEBEX.Client.Tests
         public void CancelInTheLoginDialogEndsTheStart()
         {
             LoadClientArgs loaded;
-            using (new Ui().When(IsLogin, login => Ui.Find<Button>(login, "btnCancel").PerformClick()))
+            using (new Ui().When(MainWindow.IsLogin, login => Ui.Find<Button>(login, "btnCancel").PerformClick()))
             {
-                loaded = LoadClient();
+                loaded = MainWindow.LoadClient();
             }
 
             Assert.Null(loaded.MainForm);
@@ -140,12 +84,12 @@ namespace PELDEBEX.Client.Tests
         [Fact]
         public void LoadReadsTheServerSettingsIntoGlobalAndReturnsTheMainWindow()
         {
-            string original = File.ReadAllText(DataFile);
-            File.WriteAllText(DataFile, original.Replace("\"DefaultCountry\": \"United States\"", "\"DefaultCountry\": \"Portugal\""));
+            string original = File.ReadAllText(MainWindow.DataFile);
+            File.WriteAllText(MainWindow.DataFile, original.Replace("\"DefaultCountry\": \"United States\"", "\"DefaultCountry\": \"Portugal\""));
             Form main = null;
             try
             {
-                main = StartAs("admin", "admin");
+                main = MainWindow.StartAs("admin", "admin");
 
                 Assert.IsType<FrmMain>(main);
                 Assert.Same(main, Global.Global.FrmMain);
@@ -157,10 +101,10 @@ namespace PELDEBEX.Client.Tests
             }
             finally
             {
-                File.WriteAllText(DataFile, original);
+                File.WriteAllText(MainWindow.DataFile, original);
                 if (main != null)
                 {
-                    Close(main);
+                    MainWindow.Close(main);
                 }
             }
         }
@@ -168,8 +112,8 @@ namespace PELDEBEX.Client.Tests
         [Fact]
         public void ClosingAsksFirstThenSavesTheLayoutLogsOutAndTheNextStartRestoresIt()
         {
-            Form main = StartAs("admin", "admin");
-            using (new Ui().When(IsExitConfirmation, f => Ui.ButtonOf(f, DialogResult.No).PerformClick()))
+            Form main = MainWindow.StartAs("admin", "admin");
+            using (new Ui().When(MainWindow.IsExitConfirmation, f => Ui.ButtonOf(f, DialogResult.No).PerformClick()))
             {
                 main.Close();
                 Ui.Pump(500);
@@ -179,21 +123,21 @@ namespace PELDEBEX.Client.Tests
 
             var bounds = new System.Drawing.Rectangle(40, 30, 900, 600);
             main.Bounds = bounds;
-            Close(main);
+            MainWindow.Close(main);
 
             Assert.True(main.IsDisposed);
             Assert.Null(ServerProvider.Instance);
             Assert.Null(Login.Startup.Login.FrmClose);
             Assert.True(PELDEBEX.Client.Config.Layout.InstanceOf().Exists());
 
-            Form next = StartAs("admin", "admin");
+            Form next = MainWindow.StartAs("admin", "admin");
             try
             {
                 Assert.Equal(bounds, next.Bounds);
             }
             finally
             {
-                Close(next);
+                MainWindow.Close(next);
             }
         }
     }

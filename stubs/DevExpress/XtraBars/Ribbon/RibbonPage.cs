@@ -1,5 +1,6 @@
 // Stand-in for DevExpress.XtraBars.Ribbon.RibbonPage: a ribbon tab; its visible groups stand side by side
 // below the tabs while the page is selected.
+using System;
 using System.Windows.Forms;
 
 namespace DevExpress.XtraBars.Ribbon
@@ -28,13 +29,14 @@ namespace DevExpress.XtraBars.Ribbon
 
         internal ToolStripButton TabButton { get; }
 
-        internal Control PageControl { get; }
+        internal PagePanel PageControl { get; }
 
         /// <summary>Takes in the controls of the page's groups, in order.</summary>
         internal void ShowGroups()
         {
             PageControl.SuspendLayout();
             PageControl.Controls.Clear();
+            PageControl.Controls.Add(PageControl.ScrollBar);
             foreach (RibbonPageGroup group in Groups)
             {
                 group.Page = this;
@@ -49,8 +51,11 @@ namespace DevExpress.XtraBars.Ribbon
             PageControl.Invalidate(true);
         }
 
-        /// <summary>Lays the visible groups out left to right at full height.</summary>
-        private sealed class PagePanel : Panel
+        /// <summary>
+        /// Lays the visible groups out left to right at full height; when they are wider than the page, a scroll bar
+        /// below them brings the rest into view.
+        /// </summary>
+        internal sealed class PagePanel : Panel
         {
             private readonly RibbonPage _page;
 
@@ -58,21 +63,48 @@ namespace DevExpress.XtraBars.Ribbon
             {
                 _page = page;
                 BackColor = RibbonControl.PageBackColor;
+                ScrollBar = new HScrollBar { Dock = DockStyle.Bottom, Visible = false, SmallChange = 40 };
+                ScrollBar.ValueChanged += (sender, e) => PerformLayout();
+                Controls.Add(ScrollBar);
             }
+
+            internal HScrollBar ScrollBar { get; }
 
             protected override void OnLayout(LayoutEventArgs e)
             {
                 base.OnLayout(e);
-                int x = 2;
+                if (_page.Groups == null)
+                {
+                    return;
+                }
+                int groupsWidth = 2;
                 foreach (RibbonPageGroup group in _page.Groups)
                 {
                     group.Control.Visible = group.Visible;
+                    if (group.Visible)
+                    {
+                        groupsWidth += group.PreferredWidth + 2;
+                    }
+                }
+                bool scroll = groupsWidth > ClientSize.Width;
+                ScrollBar.Visible = scroll;
+                int offset = 0;
+                if (scroll)
+                {
+                    ScrollBar.Maximum = groupsWidth;
+                    ScrollBar.LargeChange = Math.Max(1, ClientSize.Width);
+                    offset = Math.Min(ScrollBar.Value, groupsWidth - ClientSize.Width);
+                }
+                int height = ClientSize.Height - (scroll ? ScrollBar.Height : 0);
+                int x = 2 - offset;
+                foreach (RibbonPageGroup group in _page.Groups)
+                {
                     if (!group.Visible)
                     {
                         continue;
                     }
                     int width = group.PreferredWidth;
-                    group.Control.SetBounds(x, 2, width, ClientSize.Height - 4);
+                    group.Control.SetBounds(x, 2, width, height - 4);
                     x += width + 2;
                 }
             }
