@@ -155,7 +155,7 @@ namespace PELDEBEX.Client.Main.BusinessPanel
             _caption.Text = PluralName(type);
             _list.BeginUpdate();
             _list.Items.Clear();
-            _list.Items.AddRange(Load(type).Cast<object>().ToArray());
+            _list.Items.AddRange(LoadRecords(type).Cast<object>().ToArray());
             _list.EndUpdate();
             if (selectFirst && _list.Items.Count > 0)
             {
@@ -187,7 +187,7 @@ namespace PELDEBEX.Client.Main.BusinessPanel
             RaiseSupportedEvent(Constants.EVENT_BUSINESSPANELCHANGED, this, new ItemStateChangedArgs(_type, true, state));
         }
 
-        private static IEnumerable<PanelRecord> Load(EntityType type)
+        private static IEnumerable<PanelRecord> LoadRecords(EntityType type)
         {
             IClientImpl server = ServerProvider.Server;
             if (server == null)

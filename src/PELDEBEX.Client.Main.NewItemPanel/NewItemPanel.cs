@@ -79,13 +79,13 @@ namespace PELDEBEX.Client.Main.NewItemPanel
             _caption.Text = _record == null ? type : type + " – " + _record.Name;
             _list.BeginUpdate();
             _list.Items.Clear();
-            _list.Items.AddRange(Load(_type).Cast<object>().ToArray());
+            _list.Items.AddRange(LoadRecords(_type).Cast<object>().ToArray());
             _list.EndUpdate();
             RaiseSupportedEvent(EVENT_ITEMSELECTED, this, System.EventArgs.Empty);
         }
 
         // The server keeps tasks and documents; it keeps no items of the other kinds.
-        private static IEnumerable<PanelRecord> Load(ItemType type)
+        private static IEnumerable<PanelRecord> LoadRecords(ItemType type)
         {
             IClientImpl server = ServerProvider.Server;
             if (server == null)

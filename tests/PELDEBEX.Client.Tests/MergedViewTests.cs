@@ -1,13 +1,10 @@
 using System;
-using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.XtraNavBar;
 using PELDEBEX.Client.Access.Proxy;
 using PELDEBEX.Client.Framework;
-using PELDEBEX.Client.Framework.Main.Shell.EventArgs;
-using PELDEBEX.Client.Language;
 using PELDEBEX.Client.Main.Shell;
 using Xunit;
 
@@ -20,47 +17,12 @@ namespace PELDEBEX.Client.Tests
     {
         public MergedViewTests()
         {
-            string userFolder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "PELDEBEX", "Users", "admin");
-            if (Directory.Exists(userFolder))
-            {
-                Directory.Delete(userFolder, true);
-            }
+            MainWindow.ForgetUser("admin");
         }
 
-        private static bool IsLogin(Form form) => form.Controls.Find("txtUserName", true).Any();
+        private static Form StartAs(string userName, string password) => MainWindow.StartAs(userName, password);
 
-        private static bool IsExitConfirmation(Form form) => !(form is FrmMain) && !(form is FrmCheckedOutDocuments)
-            && form.Text == LanguageService.GetString(StringLookup.StringLookup.Get(16812));
-
-        private static Form StartAs(string userName, string password)
-        {
-            LoadClientArgs loaded;
-            using (new Ui().When(IsLogin, login =>
-            {
-                Ui.Find<Control>(login, "txtServer").Text = "tcp://localhost:0/PELDEBEX/Client.bin";
-                Ui.Find<Control>(login, "txtUserName").Text = userName;
-                Ui.Find<TextBox>(login, "txtPassword").Text = password;
-                Ui.Find<Button>(login, "btnLogin").PerformClick();
-            }))
-            {
-                IModule loader = ModuleInfoCollection.InstanceOf()["Main.Shell.Modules.Shared"].CreateModule(true);
-                loaded = (LoadClientArgs)loader.PerformAction(ActionName.LoadClient, null);
-            }
-            loaded.MainForm.Show();
-            Ui.Pump(1500);
-            return loaded.MainForm;
-        }
-
-        private static void Close(Form main)
-        {
-            using (new Ui()
-                .When(IsExitConfirmation, f => Ui.ButtonOf(f, DialogResult.Yes).PerformClick())
-                .When(f => f is FrmCheckedOutDocuments, f => Ui.ButtonOf(f, DialogResult.Yes).PerformClick()))
-            {
-                main.Close();
-                Ui.Pump(500);
-            }
-        }
+        private static void Close(Form main) => MainWindow.Close(main);
 
         /// <summary>Clicks a link of the navigation pane as the user does (the stand-in's click on a link).</summary>
         private static void ClickNavItem(Form main, string itemField)
