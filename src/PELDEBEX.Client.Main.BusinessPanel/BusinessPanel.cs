@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
-using DevExpress.XtraEditors;
 using PELDEBEX.Client.Access.Proxy;
 using PELDEBEX.Client.Config;
 using PELDEBEX.Client.Framework;
@@ -14,6 +13,7 @@ using PELDEBEX.Client.Framework.Main.Shell.Types;
 using PELDEBEX.Client.Global;
 using PELDEBEX.Client.Language;
 using PELDEBEX.Library.FormLibrary;
+using PELDEBEX.ServerCluster.Entity;
 using PELDEBEX.ServerCluster.Object;
 
 namespace PELDEBEX.Client.Main.BusinessPanel
@@ -50,7 +50,10 @@ namespace PELDEBEX.Client.Main.BusinessPanel
             { EntityType.Project, ItemButtonType.ProjectSelect }
         };
 
-        private readonly LabelControl _caption;
+        // The kinds the panel shows, one tab each, in the order of its tabs.
+        private static readonly EntityType[] Kinds = { EntityType.Person, EntityType.Organization, EntityType.Category, EntityType.Project };
+
+        private readonly TabControl _tabs;
         private readonly ListBox _list;
         private EntityType _type = EntityType.Person;
 
@@ -62,10 +65,18 @@ namespace PELDEBEX.Client.Main.BusinessPanel
         public BusinessPanel(LoadOptionsArgs options)
         {
             _list = new ListBox { Name = "lstRecords", Dock = DockStyle.Fill, IntegralHeight = false };
-            _caption = new LabelControl { Dock = DockStyle.Top, Padding = new Padding(8) };
+            _tabs = new TabControl { Name = "tabKinds", Dock = DockStyle.Top, Height = 24 };
+            _tabs.TabPages.AddRange(Kinds.Select(kind => new TabPage(PluralName(kind)) { Tag = kind }).ToArray());
             Controls.Add(_list);
-            Controls.Add(_caption);
+            Controls.Add(_tabs);
             _list.SelectedIndexChanged += (sender, e) => RaiseItemState();
+            _tabs.SelectedIndexChanged += (sender, e) =>
+            {
+                if ((EntityType)_tabs.SelectedTab.Tag != _type)
+                {
+                    ShowType((EntityType)_tabs.SelectedTab.Tag, false);
+                }
+            };
             RegisterHandlers();
             ShowType(EntityType.Person, options?.SelectFirst ?? false);
         }
@@ -100,13 +111,13 @@ namespace PELDEBEX.Client.Main.BusinessPanel
             }
             if (NewEntityButtons.TryGetValue(tag, out EntityType newType))
             {
-                new RecordForm(newType, null).ShowDialog(FindForm());
+                Edit(newType, null);
             }
             else if (tag == ItemButtonType.Debug || tag == EditButtons[_type])
             {
                 if (SelectedRecord != null)
                 {
-                    new RecordForm(_type, SelectedRecord).ShowDialog(FindForm());
+                    Edit(_type, SelectedRecord);
                 }
             }
             else if (tag == ItemButtonType.Delete || tag == DeleteButtons[_type])
@@ -114,6 +125,43 @@ namespace PELDEBEX.Client.Main.BusinessPanel
                 DeleteSelected();
             }
             return System.EventArgs.Empty;
+        }
+
+        // Opens the form on a new record or the selected one and saves what the user enters on the server.
+        private void Edit(EntityType type, PanelRecord record)
+        {
+            Guid id = record?.Id ?? Guid.NewGuid();
+            using (var form = new RecordForm(type, record))
+            {
+                if (form.ShowDialog(FindForm()) != DialogResult.OK)
+                {
+                    return;
+                }
+                IClientImpl server = ServerProvider.Server;
+                string[] names = form.RecordName.Split(new[] { ' ' }, 2);
+                bool saved;
+                switch (type)
+                {
+                    case EntityType.Person:
+                        saved = server.ContactDB.Save(new ContactOwner { Id = id, FirstName = names[0], LastName = names.Length > 1 ? names[1] : "", Email = form.Detail });
+                        break;
+                    case EntityType.Organization:
+                        saved = server.EntityDB.SaveCompany(new EntityShort { Id = id, Name = form.RecordName });
+                        break;
+                    case EntityType.Category:
+                        saved = server.EntityDB.SaveCategory(new EntityShort { Id = id, Name = form.RecordName });
+                        break;
+                    default:
+                        saved = server.EntityDB.SaveProject(new EntityShort { Id = id, Name = form.RecordName });
+                        break;
+                }
+                if (!saved)
+                {
+                    PELDEBEXMessageBox.Show(FindForm(), LanguageService.GetString("BusinessPanel.SaveRefused"), form.Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                }
+            }
+            ShowType(type, false);
+            _list.SelectedItem = _list.Items.Cast<PanelRecord>().FirstOrDefault(item => item.Id == id);
         }
 
         private void DeleteSelected()
@@ -143,7 +191,7 @@ namespace PELDEBEX.Client.Main.BusinessPanel
             }
             if (!deleted)
             {
-                PELDEBEXMessageBox.Show(FindForm(), LanguageService.GetString("BusinessPanel.DeleteRefused"), _caption.Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                PELDEBEXMessageBox.Show(FindForm(), LanguageService.GetString("BusinessPanel.DeleteRefused"), PluralName(_type), MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
             ShowType(_type, false);
         }
@@ -152,7 +200,7 @@ namespace PELDEBEX.Client.Main.BusinessPanel
         {
             bool changed = type != _type;
             _type = type;
-            _caption.Text = PluralName(type);
+            _tabs.SelectedIndex = Array.IndexOf(Kinds, type);
             _list.BeginUpdate();
             _list.Items.Clear();
             _list.Items.AddRange(LoadRecords(type).Cast<object>().ToArray());

@@ -22,7 +22,8 @@ namespace PELDEBEX.Client.Main.BusinessPanel
             MaximizeBox = false;
 
             var name = new TextBox { Name = "txtName", Text = record?.Name ?? "", Location = new Point(12, 12), Width = 336 };
-            var detail = new TextBox { Name = "txtDetail", Text = record?.Detail ?? "", Location = new Point(12, 44), Width = 336 };
+            // a contact's e-mail address; the other kinds have only a name
+            var detail = new TextBox { Name = "txtDetail", Text = record?.Detail ?? "", Location = new Point(12, 44), Width = 336, Visible = type == EntityType.Person };
             var ok = new Button { Name = "btnOk", Text = LanguageService.GetString("BusinessPanel.Ok"), DialogResult = DialogResult.OK, Location = new Point(192, 92) };
             var cancel = new Button { Name = "btnCancel", Text = LanguageService.GetString("BusinessPanel.Cancel"), DialogResult = DialogResult.Cancel, Location = new Point(273, 92) };
             Controls.AddRange(new Control[] { name, detail, ok, cancel });
@@ -32,5 +33,9 @@ namespace PELDEBEX.Client.Main.BusinessPanel
 
         /// <summary>The record the form is on; null for a new one.</summary>
         public PanelRecord Record { get; }
+
+        public string RecordName => Controls["txtName"].Text.Trim();
+
+        public string Detail => Controls["txtDetail"].Text.Trim();
     }
 }

@@ -1,11 +1,13 @@
 using System;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
+using DevExpress.XtraBars;
 using DevExpress.XtraNavBar;
 using PELDEBEX.Client.Access.Proxy;
 using PELDEBEX.Client.Framework;
+using PELDEBEX.Client.Framework.Main.Shell.EventArgs;
 using PELDEBEX.Client.Main.Shell;
+using PELDEBEX.ServerCluster.License;
 using Xunit;
 
 namespace PELDEBEX.Client.Tests
@@ -20,85 +22,197 @@ namespace PELDEBEX.Client.Tests
             MainWindow.ForgetUser("admin");
         }
 
-        private static Form StartAs(string userName, string password) => MainWindow.StartAs(userName, password);
-
-        private static void Close(Form main) => MainWindow.Close(main);
-
-        /// <summary>Clicks a link of the navigation pane as the user does (the stand-in's click on a link).</summary>
-        private static void ClickNavItem(Form main, string itemField)
+        /// <summary>Opens a navigation item as the user does: its group's header, if another group is open, then its link.</summary>
+        private static void Open(FrmMain main, string itemField)
         {
-            var item = (NavBarItem)typeof(FrmMain).GetField(itemField, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(main);
-            NavBarControl nav = Ui.All(main).OfType<NavBarControl>().Single();
-            NavBarItemLink link = item.Links[0];
-            link.Group.Expanded = true;
-            typeof(NavBarControl).GetMethod("ClickLink", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(nav, new object[] { link });
-            Ui.Pump(200);
+            NavBarItem item = MainWindow.FieldOf<NavBarItem>(main, itemField);
+            NavBarGroup group = item.Links.Cast<NavBarItemLink>().Single().Group;
+            if (MainWindow.NavBar(main).ActiveGroup != group)
+            {
+                MainWindow.ClickGroup(main, group);
+            }
+            MainWindow.ClickLink(main, item);
         }
 
-        private static ToolStripItem RibbonItem(Form main, string text)
-        {
-            return Ui.All(main).OfType<ToolStrip>().SelectMany(s => s.Items.Cast<ToolStripItem>()).First(i => i.Text == text);
-        }
+        private static Control Part(Control parent, string name) => Ui.All(parent).Single(c => c.Name == name);
 
-        private static ListBox List(Form main, string name) => Ui.All(main).OfType<ListBox>().Single(l => l.Name == name && l.Visible);
+        private static ListBox Records(Form main) => (ListBox)Part(main, "lstRecords");
+
+        private static string Tab(Form main) => ((TabControl)Part(main, "tabKinds")).SelectedTab.Text;
+
+        private static string[] Names(ListBox list) => list.Items.Cast<object>().Select(o => o.ToString()).ToArray();
 
         [Fact]
-        public void EntityLinksShowTheirListAndTheSelectionSetsTheEditButtonsThenAnItemLinkShowsItsItems()
+        public void EachLinkShowsItsHalvesAndEachLayoutIsKeptPerModeEntityAndItemType()
         {
-            Form main = StartAs("admin", "admin");
+            // the tasks and recurrences links are the ticket feature's
+            FrmMain main = MainWindow.StartAs("admin", "admin", ClientFeatureType.Ticket, ClientFeatureType.TicketSatisfactionSurvey);
             try
             {
-                ClickNavItem(main, "CompaniesListItem");
-                ListBox companies = List(main, "lstRecords");
-                Assert.Equal(ServerProvider.Server.EntityDB.LoadCompanies().Select(c => c.Name), companies.Items.Cast<object>().Select(o => o.ToString()));
-                Assert.False(RibbonItem(main, "Edit Company").Enabled);
+                Open(main, "DashboardFullItem");
+                Assert.True(Part(main, "m_pnlDatabase").Visible && Part(main, "m_pnlLog").Visible);
+                Part(main, "m_pnlDatabase").Height = 200;
+
+                Open(main, "CompaniesListItem");
+                Assert.True(Part(main, "m_pnlDatabase").Visible);
+                Assert.False(Part(main, "m_pnlLog").Visible);
+                Assert.Equal("Companies", Tab(main));
+                Part(main, "m_pnlBusinessRelations").Width = 400;
+                Open(main, "ContactItem");
+                Assert.Equal("Contacts", Tab(main));
+                Part(main, "m_pnlBusinessRelations").Width = 300;
+                Open(main, "CompaniesListItem");
+                Assert.Equal(400, Part(main, "m_pnlBusinessRelations").Width);
+                Open(main, "ContactItem");
+                Assert.Equal(300, Part(main, "m_pnlBusinessRelations").Width);
+
+                Open(main, "DocumentsArchiveItem"); // the link the main window shows tasks for (ItemType.Task)
+                Assert.False(Part(main, "m_pnlDatabase").Visible);
+                Assert.True(Part(main, "m_pnlLog").Visible);
+                Assert.Equal(ServerProvider.Server.TaskDB.LoadAll().Select(t => t.Subject), Names((ListBox)Part(main, "lstItems")));
+                Part(main, "m_pnlNewItems").Width = 350;
+                Open(main, "DocumentsListItem"); // recurrences
+                Part(main, "m_pnlNewItems").Width = 250;
+                Open(main, "DocumentsArchiveItem");
+                Assert.Equal(350, Part(main, "m_pnlNewItems").Width);
+                Open(main, "DocumentsListItem");
+                Assert.Equal(250, Part(main, "m_pnlNewItems").Width);
+
+                // back to both halves, after another view: the merged view is the one the main window keeps
+                Open(main, "ContactsMenuItem");
+                Open(main, "DashboardFullItem");
+                Assert.True(Part(main, "m_pnlDatabase").Visible && Part(main, "m_pnlLog").Visible);
+                Assert.Equal(200, Part(main, "m_pnlDatabase").Height);
+            }
+            finally
+            {
+                MainWindow.Close(main);
+            }
+        }
+
+        [Fact]
+        public void TheSelectionSetsTheItemButtonsAndChangingTheTabSelectsItsNavigationGroup()
+        {
+            FrmMain main = MainWindow.StartAs("admin", "admin");
+            try
+            {
+                Open(main, "DashboardFullItem");
+                Open(main, "ContactsMenuItem");
+                Open(main, "CompaniesListItem");
+                ListBox companies = Records(main);
+                Assert.Equal(ServerProvider.Server.EntityDB.LoadCompanies().Select(c => c.Name), Names(companies));
+                Assert.False(MainWindow.Command(main, "Edit Company").Enabled);
+                Assert.False(MainWindow.FieldOf<BarButtonItem>(main, "btnNewTask").Enabled);
 
                 companies.SelectedIndex = 1;
                 Ui.Pump(100);
-                Assert.True(RibbonItem(main, "Edit Company").Enabled);
-                Assert.True(RibbonItem(main, "Delete Company").Enabled);
-                Assert.Contains(Ui.All(main).OfType<Control>(), c => c.Name == "lblName" && c.Visible && c.Text == companies.Items[1].ToString());
+                Assert.True(MainWindow.Command(main, "Edit Company").Enabled);
+                Assert.True(MainWindow.Command(main, "Delete Company").Enabled);
+                Assert.True(MainWindow.FieldOf<BarButtonItem>(main, "btnNewTask").Enabled);
+                Assert.Equal(companies.Items[1].ToString(), Part(Part(main, "Main.Shell.CtrlDatabase"), "lblName").Text);
 
-                ClickNavItem(main, "DocumentsArchiveItem"); // the link the main window shows tasks for (ItemType.Task)
-                ListBox tasks = List(main, "lstItems");
-                Assert.Equal(ServerProvider.Server.TaskDB.LoadAll().Select(t => t.Subject), tasks.Items.Cast<object>().Select(o => o.ToString()));
-                Assert.DoesNotContain(Ui.All(main).OfType<ListBox>(), l => l.Name == "lstRecords" && l.Visible);
+                ((TabControl)Part(main, "tabKinds")).SelectedIndex = 3;
+                Ui.Pump(100);
+                Assert.Equal(MainWindow.FieldOf<NavBarGroup>(main, "ProjectGroup"), MainWindow.NavBar(main).ActiveGroup);
+                Assert.Equal(ServerProvider.Server.EntityDB.LoadProjects().Select(p => p.Name), Names(Records(main)));
+                Assert.False(MainWindow.Command(main, "Edit Project").Enabled);
             }
             finally
             {
-                Close(main);
+                MainWindow.Close(main);
             }
         }
 
         [Fact]
-        public void DeleteRemovesTheSelectedRecordOnTheServerOnlyAfterYes()
+        public void NewEditAndDeleteChangeTheServersRecordsAndADeleteCanBeCancelled()
         {
-            Form main = StartAs("admin", "admin");
+            FrmMain main = MainWindow.StartAs("admin", "admin");
             try
             {
-                ClickNavItem(main, "ProjectItem");
-                ListBox projects = List(main, "lstRecords");
-                projects.SelectedIndex = 0;
-                string name = projects.Items[0].ToString();
-
-                using (new Ui().When(f => f.Text == "Delete Project", f => Ui.ButtonOf(f, DialogResult.No).PerformClick()))
+                Open(main, "ContactItem");
+                using (new Ui().When(f => f.Text == "New Contact", f =>
                 {
-                    RibbonItem(main, "Delete Project").PerformClick();
+                    Ui.Find<TextBox>(f, "txtName").Text = "Ada Lovelace";
+                    Ui.Find<TextBox>(f, "txtDetail").Text = "ada@example.com";
+                    Ui.ButtonOf(f, DialogResult.OK).PerformClick();
+                }))
+                {
+                    MainWindow.Click(main, "New Contact");
                     Ui.Pump(300);
                 }
-                Assert.Contains(ServerProvider.Server.EntityDB.LoadProjects(), p => p.Name == name);
+                var ada = ServerProvider.Server.ContactDB.LoadAll().Single(c => c.LastName == "Lovelace");
+                Assert.Equal(("Ada", "ada@example.com"), (ada.FirstName, ada.Email));
+                Assert.Equal("Ada Lovelace", Records(main).SelectedItem.ToString());
 
-                using (new Ui().When(f => f.Text == "Delete Project", f => Ui.ButtonOf(f, DialogResult.Yes).PerformClick()))
+                using (new Ui().When(f => f.Text == "Edit Contact", f =>
                 {
-                    RibbonItem(main, "Delete Project").PerformClick();
+                    Ui.Find<TextBox>(f, "txtName").Text = "Ada King";
+                    Ui.ButtonOf(f, DialogResult.OK).PerformClick();
+                }))
+                {
+                    MainWindow.Click(main, "Edit Contact");
                     Ui.Pump(300);
                 }
-                Assert.DoesNotContain(ServerProvider.Server.EntityDB.LoadProjects(), p => p.Name == name);
-                Assert.DoesNotContain(name, List(main, "lstRecords").Items.Cast<object>().Select(o => o.ToString()));
+                Assert.Equal("King", ServerProvider.Server.ContactDB.ContactFromContactId(ada.Id).LastName);
+                Assert.DoesNotContain(ServerProvider.Server.ContactDB.LoadAll(), c => c.LastName == "Lovelace");
+
+                using (new Ui().When(f => f.Text == "Delete Contact", f => Ui.ButtonOf(f, DialogResult.No).PerformClick()))
+                {
+                    MainWindow.Click(main, "Delete Contact");
+                    Ui.Pump(300);
+                }
+                Assert.Contains(ServerProvider.Server.ContactDB.LoadAll(), c => c.Id == ada.Id);
+
+                using (new Ui().When(f => f.Text == "Delete Contact", f => Ui.ButtonOf(f, DialogResult.Yes).PerformClick()))
+                {
+                    MainWindow.Click(main, "Delete Contact");
+                    Ui.Pump(300);
+                }
+                Assert.DoesNotContain(ServerProvider.Server.ContactDB.LoadAll(), c => c.Id == ada.Id);
+                Assert.DoesNotContain("Ada King", Names(Records(main)));
+
+                // a New button of another kind shows that kind, with the new record selected
+                using (new Ui().When(f => f.Text == "New Company", f =>
+                {
+                    Ui.Find<TextBox>(f, "txtName").Text = "Analytical Engines Ltd";
+                    Ui.ButtonOf(f, DialogResult.OK).PerformClick();
+                }))
+                {
+                    MainWindow.Click(main, "New Company");
+                    Ui.Pump(300);
+                }
+                Assert.Contains(ServerProvider.Server.EntityDB.LoadCompanies(), c => c.Name == "Analytical Engines Ltd");
+                Assert.Equal(("Companies", "Analytical Engines Ltd"), (Tab(main), Records(main).SelectedItem.ToString()));
             }
             finally
             {
-                Close(main);
+                MainWindow.Close(main);
+            }
+        }
+
+        [Fact]
+        public void TheBusinessRelationsWidthDoublesWithinTheViewAndHalvesBack()
+        {
+            FrmMain main = MainWindow.StartAs("admin", "admin");
+            try
+            {
+                Open(main, "CompaniesListItem");
+                Control left = Part(main, "m_pnlBusinessRelations");
+                left.Width = 300;
+                int room = Part(main, "Main.Shell.CtrlDatabase").ClientSize.Width;
+
+                Actions.PerformAction(StringLookup.StringLookup.Get(8366), "Main.Shell.SupportedKeys.SetBusinessRelationsWidth", main, new SetBusinessRelationsWidthArgs(true));
+                int doubled = left.Width;
+                Assert.Equal(Math.Min(600, Convert.ToInt32(room * 0.9)), doubled);
+                Actions.PerformAction(StringLookup.StringLookup.Get(8366), "Main.Shell.SupportedKeys.SetBusinessRelationsWidth", main, new SetBusinessRelationsWidthArgs(true));
+                Assert.Equal(doubled, left.Width);
+
+                Actions.PerformAction(StringLookup.StringLookup.Get(8366), "Main.Shell.SupportedKeys.SetBusinessRelationsWidth", main, new SetBusinessRelationsWidthArgs(false));
+                Assert.Equal(doubled / 2, left.Width);
+            }
+            finally
+            {
+                MainWindow.Close(main);
             }
         }
     }

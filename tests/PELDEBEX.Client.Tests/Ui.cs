@@ -13,6 +13,8 @@ namespace PELDEBEX.Client.Tests
     {
         private readonly Queue<Tuple<Func<Form, bool>, Action<Form>>> _steps = new Queue<Tuple<Func<Form, bool>, Action<Form>>>();
         private readonly Timer _timer = new Timer { Interval = 100 };
+        private DateTime _deadline = DateTime.Now.AddSeconds(60);
+        private string _unexpected;
 
         public Ui()
         {
@@ -63,6 +65,10 @@ namespace PELDEBEX.Client.Tests
         public void Dispose()
         {
             _timer.Dispose();
+            if (_unexpected != null)
+            {
+                throw new InvalidOperationException("The awaited window did not show; the program showed instead: " + _unexpected);
+            }
         }
 
         private void Play()
@@ -74,7 +80,17 @@ namespace PELDEBEX.Client.Tests
             Form form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && _steps.Peek().Item1(f));
             if (form != null)
             {
+                _deadline = DateTime.Now.AddSeconds(60);
                 _steps.Dequeue().Item2(form);
+            }
+            else if (DateTime.Now > _deadline)
+            {
+                // Closes the dialogs that stand in the way, so that the test fails instead of waiting forever.
+                foreach (Form shown in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.Modal).ToList())
+                {
+                    _unexpected += $"\"{shown.Text}\" {MainWindow.MessageOf(shown)}; ";
+                    shown.Close();
+                }
             }
         }
     }

@@ -38,6 +38,21 @@ namespace PELDEBEX.ServerCluster.Entity
             }
         }
 
+        // Adds a contact, or changes the one with its id; false when the user may not change contacts.
+        public bool Save(ContactOwner contact)
+        {
+            lock (_server.Data)
+            {
+                if (!_user.MayUpdate("Person"))
+                {
+                    return false;
+                }
+                _server.Data.Contacts.RemoveAll(kept => kept.Id == contact.Id);
+                _server.Data.Contacts.Add(Copy(contact));
+                return true;
+            }
+        }
+
         // Removes a contact; false when the user may not change contacts or the server has no such contact.
         public bool Delete(Guid contactId)
         {

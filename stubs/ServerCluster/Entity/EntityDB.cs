@@ -1,4 +1,4 @@
-// Stands in for the CRM server's entity service: the companies, categories and projects the user may list and remove.
+// Stands in for the CRM server's entity service: the companies, categories and projects the user may list, add, rename and remove.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -32,6 +32,21 @@ namespace PELDEBEX.ServerCluster.Entity
             return Load("Project", _server.Data.Projects);
         }
 
+        public bool SaveCompany(EntityShort entity)
+        {
+            return Save("Organization", _server.Data.Companies, entity);
+        }
+
+        public bool SaveCategory(EntityShort entity)
+        {
+            return Save("Category", _server.Data.Categories, entity);
+        }
+
+        public bool SaveProject(EntityShort entity)
+        {
+            return Save("Project", _server.Data.Projects, entity);
+        }
+
         public bool DeleteCompany(Guid id)
         {
             return Delete("Organization", _server.Data.Companies, id);
@@ -45,6 +60,28 @@ namespace PELDEBEX.ServerCluster.Entity
         public bool DeleteProject(Guid id)
         {
             return Delete("Project", _server.Data.Projects, id);
+        }
+
+        // Adds a record, or renames the one with its id; false when the user may not change records of the type.
+        private bool Save(string type, List<BusinessRecord> records, EntityShort entity)
+        {
+            lock (_server.Data)
+            {
+                if (!_user.MayUpdate(type))
+                {
+                    return false;
+                }
+                BusinessRecord record = records.FirstOrDefault(kept => kept.Id == entity.Id);
+                if (record == null)
+                {
+                    records.Add(new BusinessRecord { Id = entity.Id, Name = entity.Name });
+                }
+                else
+                {
+                    record.Name = entity.Name;
+                }
+                return true;
+            }
         }
 
         // Removes a record; false when the user may not change records of the type or the server has no such record.
