@@ -49,6 +49,7 @@ namespace PELDEBEX.Client.Tests
                 IModule loader = ModuleInfoCollection.InstanceOf()["Main.Shell.Modules.Shared"].CreateModule(true);
                 loaded = (LoadClientArgs)loader.PerformAction(ActionName.LoadClient, null);
             }
+            Ui.Guard(loaded.MainForm);
             loaded.MainForm.Show();
             Ui.Pump(1500);
             return (FrmMain)loaded.MainForm;

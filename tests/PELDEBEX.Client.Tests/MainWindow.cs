@@ -98,6 +98,7 @@ namespace PELDEBEX.Client.Tests
             {
                 loaded = LoadClient();
             }
+            Ui.Guard(loaded.MainForm);
             loaded.MainForm.Show();
             Ui.Pump(1500);
             return (FrmMain)loaded.MainForm;

@@ -56,6 +56,33 @@ namespace PELDEBEX.Client.Tests
             }
         }
 
+        /// <summary>
+        /// While the window is open, closes a dialog that nothing answers within a minute, so that a test fails instead
+        /// of waiting forever.
+        /// </summary>
+        public static void Guard(Form window)
+        {
+            var shownSince = new Dictionary<Form, DateTime>();
+            var timer = new Timer { Interval = 1000 };
+            timer.Tick += (sender, e) =>
+            {
+                foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.Modal).ToList())
+                {
+                    if (!shownSince.ContainsKey(dialog))
+                    {
+                        shownSince[dialog] = DateTime.Now;
+                    }
+                    else if (DateTime.Now - shownSince[dialog] > TimeSpan.FromMinutes(1))
+                    {
+                        Console.Error.WriteLine($"Closed a dialog nothing answered: \"{dialog.Text}\" {MainWindow.MessageOf(dialog)}");
+                        dialog.Close();
+                    }
+                }
+            };
+            window.Disposed += (sender, e) => timer.Dispose();
+            timer.Start();
+        }
+
         public Ui When(Func<Form, bool> window, Action<Form> act)
         {
             _steps.Enqueue(Tuple.Create(window, act));
