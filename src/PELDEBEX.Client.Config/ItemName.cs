@@ -5,6 +5,7 @@ namespace PELDEBEX.Client.Config
     /// </summary>
     public static class ItemName
     {
+        public const string Email = "Email";
         public const string Task = "Task";
         public const string TaskPlural = "Tasks";
         public const string Opportunity = "Opportunity";

@@ -95,6 +95,12 @@ namespace PELDEBEX.Client.Framework
             }
             foreach (Subscription handler in handlers)
             {
+                // a module closed (disposed) no longer hears its events
+                if (handler.Handler.Target is Control control && control.IsDisposed)
+                {
+                    RemoveEvent(key, (EventModuleHandler)handler.Handler);
+                    continue;
+                }
                 handler.Call(key, sender, e);
             }
         }

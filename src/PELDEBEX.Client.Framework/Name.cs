@@ -54,6 +54,7 @@ namespace PELDEBEX.Client.Framework
             public const string Config = "Config.Modules.Config";
             // The main window (Main.Shell/Modules/FrmMain.cs registers it under this name).
             public const string Main = "Main.Shell.Modules.FrmMain";
+            public const string Notifications = "Main.Shell.Modules.Notifications";
             public const string Scan = "Scan.Modules.Scan";
         }
     }

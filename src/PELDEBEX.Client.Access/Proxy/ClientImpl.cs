@@ -57,6 +57,8 @@ namespace PELDEBEX.Client.Access.Proxy
 
         public SMSDB SMSDB => _session.SMSDB;
 
+        public TicketDB TicketDB => _session.TicketDB;
+
         public AccountSyncDB AccountSyncDB => _session.AccountSyncDB;
 
         public QuickBooksSyncDB QuickBooksSyncDB => _session.QuickBooksSyncDB;

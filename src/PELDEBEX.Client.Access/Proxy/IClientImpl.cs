@@ -50,6 +50,8 @@ namespace PELDEBEX.Client.Access.Proxy
 
         SMSDB SMSDB { get; }
 
+        TicketDB TicketDB { get; }
+
         AccountSyncDB AccountSyncDB { get; }
 
         QuickBooksSyncDB QuickBooksSyncDB { get; }

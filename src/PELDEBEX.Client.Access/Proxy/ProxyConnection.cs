@@ -1,3 +1,4 @@
+using PELDEBEX.Client.Access.Event;
 using System;
 using PELDEBEX.ServerCluster.Server;
 
@@ -13,6 +14,7 @@ namespace PELDEBEX.Client.Access.Proxy
         {
             _session = session;
             Server = new ClientImpl(session);
+            session.ItemsUpdated += ItemEvent.Raise;
         }
 
         public IClientImpl Server { get; }
@@ -28,6 +30,7 @@ namespace PELDEBEX.Client.Access.Proxy
         public void Close()
         {
             ServerProvider.Forget(this);
+            _session.ItemsUpdated -= ItemEvent.Raise;
             _session.Close();
         }
     }

@@ -43,15 +43,27 @@ namespace PELDEBEX.ServerCluster.Module
             return _server.Progress.Since(accountId, latestSyncTime);
         }
 
+        // An e-mail a sync captured into the CRM.
+        public CapturedEmail GetCapturedEmail(Guid id)
+        {
+            lock (_server.Data)
+            {
+                return _server.Data.CapturedEmails.FirstOrDefault(email => email.Id == id) ?? throw new KeyNotFoundException($"The server has no e-mail {id}.");
+            }
+        }
+
         private void Synchronize(SyncJob job, Guid accountId)
         {
             ServerData data = _server.Data;
+            var captured = new List<CapturedEmail>();
+            Guid owner;
             string name;
             List<RemoteMessage> pending;
             lock (data)
             {
                 AccountBase account = data.Accounts.First(candidate => candidate.Id == accountId);
                 name = account.Name;
+                owner = account.OwnerUserId;
                 pending = account.RemoteMessages
                     .Where(message => !data.CapturedEmails.Any(email => email.AccountId == accountId && email.MessageId == message.MessageId))
                     .ToList();
@@ -63,13 +75,14 @@ namespace PELDEBEX.ServerCluster.Module
                 if (!job.Step())
                 {
                     job.Report(pending.Count, i, $"The synchronization of {name} was cancelled.", AsyncRequestStatus.Cancelled);
+                    _server.Announce(owner, captured.ToArray());
                     return;
                 }
 
                 RemoteMessage message = pending[i];
                 lock (data)
                 {
-                    data.CapturedEmails.Add(new CapturedEmail
+                    captured.Add(new CapturedEmail
                     {
                         Id = Guid.NewGuid(),
                         AccountId = accountId,
@@ -80,10 +93,12 @@ namespace PELDEBEX.ServerCluster.Module
                         ItemDirection = ItemDirection.Incoming,
                         ContactId = data.Contacts.FirstOrDefault(contact => string.Equals(contact.Email, message.From, StringComparison.OrdinalIgnoreCase))?.Id
                     });
+                    data.CapturedEmails.Add(captured[i]);
                 }
                 job.Report(pending.Count, i + 1, $"Captured \"{message.Subject}\" from {message.From}.", AsyncRequestStatus.Waiting);
             }
             job.Report(pending.Count, pending.Count, $"{name} is synchronized.", AsyncRequestStatus.Completed);
+            _server.Announce(owner, captured.ToArray());
         }
     }
 }

@@ -33,5 +33,25 @@ namespace PELDEBEX.ServerCluster.Module
                     : new List<SMSMainListView>();
             }
         }
+
+        // The numbers text messages come to, with their users.
+        public IList<UserSMSNumber> LoadUserSMSNumbers()
+        {
+            lock (_server.Data)
+            {
+                return _server.Data.Users.Where(user => user.SmsNumber != null).Select(user => new UserSMSNumber { SMSNumber = user.SmsNumber, UserId = user.Id }).ToList();
+            }
+        }
+
+        // A text message comes in: its conversation is added, or changed and unread again, and the clients are told.
+        public void Receive(SMSMainListView conversation)
+        {
+            lock (_server.Data)
+            {
+                _server.Data.SmsConversations.RemoveAll(kept => kept.Id == conversation.Id);
+                _server.Data.SmsConversations.Add(conversation);
+            }
+            _server.Announce(null, conversation);
+        }
     }
 }

@@ -1,5 +1,7 @@
 // Stands in for the CRM server's contract: an opportunity (a possible sale).
 using System;
+using System.Collections.Generic;
+using PELDEBEX.ServerCluster.Module;
 
 namespace PELDEBEX.ServerCluster.Opportunity
 {
@@ -12,5 +14,10 @@ namespace PELDEBEX.ServerCluster.Opportunity
         public Guid OwnerId { get; set; }
 
         public decimal Amount { get; set; }
+
+        // Counts the saves, from 1 when created.
+        public int Version { get; set; }
+
+        public IList<Assignee> Assignees { get; set; } = new List<Assignee>();
     }
 }

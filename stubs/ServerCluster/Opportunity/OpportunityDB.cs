@@ -1,6 +1,7 @@
 // Stands in for the CRM server's opportunity service: the opportunities the user may list, the largest first.
 using System.Collections.Generic;
 using System.Linq;
+using PELDEBEX.ServerCluster.Module;
 using PELDEBEX.ServerCluster.Server;
 
 namespace PELDEBEX.ServerCluster.Opportunity
@@ -26,6 +27,34 @@ namespace PELDEBEX.ServerCluster.Opportunity
                         .ToList()
                     : new List<Opportunity>();
             }
+        }
+
+        // Adds an opportunity, or renames the one with its id, and tells the clients; a user it is assigned to keeps the
+        // version it had when the user was added. False when the user may not change opportunities.
+        public bool Save(OpportunityListView opportunity)
+        {
+            OpportunityListView saved;
+            lock (_server.Data)
+            {
+                if (!_user.MayUpdate("Opportunity"))
+                {
+                    return false;
+                }
+                Opportunity kept = _server.Data.Opportunities.FirstOrDefault(candidate => candidate.Id == opportunity.Id);
+                if (kept == null)
+                {
+                    kept = new Opportunity { Id = opportunity.Id };
+                    _server.Data.Opportunities.Add(kept);
+                }
+                kept.Name = opportunity.Name;
+                kept.OwnerId = opportunity.OwnerId;
+                kept.Version++;
+                kept.Assignees = opportunity.Assignees.Select(assignee => kept.Assignees.FirstOrDefault(old => old.User.Id == assignee.User.Id)
+                    ?? new Assignee { User = assignee.User, Version = kept.Version }).ToList();
+                saved = new OpportunityListView { Id = kept.Id, OwnerId = kept.OwnerId, Version = kept.Version, Name = kept.Name, Assignees = kept.Assignees.ToList() };
+            }
+            _server.Announce(null, saved);
+            return true;
         }
     }
 }

@@ -34,6 +34,14 @@ namespace PELDEBEX.ServerCluster.Server
 
         public string Url { get; private set; }
 
+        // Items created or changed, told to the sessions of the given user (of every user when null).
+        public event Action<Guid?, object[]> Announced;
+
+        public void Announce(Guid? userId, params object[] items)
+        {
+            Announced?.Invoke(userId, items);
+        }
+
         // Loads the data file and opens the channel; port 0 takes any free port (Url then says which).
         public static CrmServer Start(string host, int port, string path)
         {

@@ -60,6 +60,8 @@ namespace PELDEBEX.ServerCluster.Server
 
         public List<SMSMainListView> SmsConversations { get; } = new List<SMSMainListView>();
 
+        public List<TicketListView> Tickets { get; } = new List<TicketListView>();
+
         public List<CapturedEmail> CapturedEmails { get; } = new List<CapturedEmail>();
 
         public Dictionary<string, string> ServerSettings { get; } = new Dictionary<string, string>(StringComparer.Ordinal);
@@ -88,6 +90,7 @@ namespace PELDEBEX.ServerCluster.Server
                     ContactId = Id(user, "ContactId"),
                     FirstName = Text(user, "FirstName"),
                     LastName = Text(user, "LastName"),
+                    SmsNumber = Text(user, "SmsNumber"),
                     AllowSystemConfig = user.TryGetValue("AllowSystemConfig", out object allow) && Equals(allow, true)
                 };
                 foreach (var right in Section(user, "Rights"))

@@ -1,5 +1,6 @@
 // Stands in for the CRM server's side of a connection: the logged-on user and the server objects the client uses.
 using System;
+using System.Collections.Generic;
 using PELDEBEX.ServerCluster.Accounting;
 using PELDEBEX.ServerCluster.Calendar;
 using PELDEBEX.ServerCluster.Document;
@@ -16,10 +17,13 @@ namespace PELDEBEX.ServerCluster.Server
 {
     public sealed class ServerSession
     {
+        private readonly CrmServer _server;
         private bool _closed;
 
         internal ServerSession(CrmServer server, UserRecord user)
         {
+            _server = server;
+            server.Announced += OnAnnounced;
             Url = server.Url;
             UserId = user.Id;
             ContactId = user.ContactId;
@@ -41,11 +45,15 @@ namespace PELDEBEX.ServerCluster.Server
             InvoiceDB = new InvoiceDB(server, user);
             BulkEmailDB = new BulkEmailDB(server, user);
             SMSDB = new SMSDB(server, user);
+            TicketDB = new TicketDB(server, user);
             AccountSyncDB = new AccountSyncDB(server, user);
             QuickBooksSyncDB = new QuickBooksSyncDB(server, user);
             UserDB = new UserDB(server);
             UserLicense = new UserLicenseService(server.Data.Organization);
         }
+
+        // The tasks, opportunities, tickets, SMS conversations and captured e-mails created or changed for the user.
+        public event Action<IList<object>> ItemsUpdated;
 
         public string Url { get; }
 
@@ -89,6 +97,8 @@ namespace PELDEBEX.ServerCluster.Server
 
         public SMSDB SMSDB { get; }
 
+        public TicketDB TicketDB { get; }
+
         public AccountSyncDB AccountSyncDB { get; }
 
         public QuickBooksSyncDB QuickBooksSyncDB { get; }
@@ -104,7 +114,16 @@ namespace PELDEBEX.ServerCluster.Server
                 return;
             }
             _closed = true;
+            _server.Announced -= OnAnnounced;
             ServerHost.Disconnect();
+        }
+
+        private void OnAnnounced(Guid? userId, object[] items)
+        {
+            if (userId == null || userId == UserId)
+            {
+                ItemsUpdated?.Invoke(items);
+            }
         }
     }
 }

@@ -22,6 +22,9 @@ namespace PELDEBEX.ServerCluster.Server
 
         public bool AllowSystemConfig { get; set; }
 
+        // The number the user's text messages come to; null when none.
+        public string SmsNumber { get; set; }
+
         public Dictionary<string, IList<AccessRight>> Rights { get; } = new Dictionary<string, IList<AccessRight>>(StringComparer.Ordinal);
 
         public Dictionary<string, string> Settings { get; } = new Dictionary<string, string>(StringComparer.Ordinal);

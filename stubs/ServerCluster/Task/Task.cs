@@ -1,5 +1,7 @@
 // Stands in for the CRM server's contract: a task.
 using System;
+using System.Collections.Generic;
+using PELDEBEX.ServerCluster.Module;
 
 namespace PELDEBEX.ServerCluster.Task
 {
@@ -14,5 +16,10 @@ namespace PELDEBEX.ServerCluster.Task
         public DateTime DueDate { get; set; }
 
         public bool IsCompleted { get; set; }
+
+        // Counts the saves, from 1 when created.
+        public int Version { get; set; }
+
+        public IList<Assignee> Assignees { get; set; } = new List<Assignee>();
     }
 }

@@ -1,6 +1,7 @@
 // Stands in for the CRM server's task service: the tasks the user may list, the earliest due first.
 using System.Collections.Generic;
 using System.Linq;
+using PELDEBEX.ServerCluster.Module;
 using PELDEBEX.ServerCluster.Server;
 
 namespace PELDEBEX.ServerCluster.Task
@@ -26,6 +27,43 @@ namespace PELDEBEX.ServerCluster.Task
                         .ToList()
                     : new List<Task>();
             }
+        }
+
+        // Adds a task, or changes the one with its id, and tells the clients; a user it is assigned to keeps the version
+        // the task had when the user was added. False when the user may not change tasks.
+        public bool Save(TaskListView task)
+        {
+            TaskListView saved;
+            lock (_server.Data)
+            {
+                if (!_user.MayUpdate("Task"))
+                {
+                    return false;
+                }
+                Task kept = _server.Data.Tasks.FirstOrDefault(candidate => candidate.Id == task.Id);
+                if (kept == null)
+                {
+                    kept = new Task { Id = task.Id };
+                    _server.Data.Tasks.Add(kept);
+                }
+                kept.Subject = task.Subject;
+                kept.OwnerId = task.OwnerId;
+                kept.IsCompleted = task.Status.IsCompleted;
+                kept.Version++;
+                kept.Assignees = task.Assignees.Select(assignee => kept.Assignees.FirstOrDefault(old => old.User.Id == assignee.User.Id)
+                    ?? new Assignee { User = assignee.User, Version = kept.Version }).ToList();
+                saved = new TaskListView
+                {
+                    Id = kept.Id,
+                    OwnerId = kept.OwnerId,
+                    Version = kept.Version,
+                    Subject = kept.Subject,
+                    Assignees = kept.Assignees.ToList(),
+                    Status = new TaskStatusItem { IsCompleted = kept.IsCompleted }
+                };
+            }
+            _server.Announce(null, saved);
+            return true;
         }
     }
 }

@@ -409,6 +409,7 @@ namespace PELDEBEX.Client.Main.Shell
 
                 _frmMain = (FrmMain)ModuleInfoCollection.InstanceOf()[Name.Form.Main].CreateModule();
                 Global.Global.FrmMain = _frmMain;
+                ModuleInfoCollection.InstanceOf()[Name.Form.Notifications].CreateModule();
 
                 var scanModule = ModuleInfoCollection.InstanceOf()[Name.Form.Scan];
                 if (scanModule.AllowMultipleInstances || scanModule.NumItems == 0)

@@ -3,17 +3,11 @@ using System.Windows.Forms;
 using PELDEBEX;
 using PELDEBEX.ServerCluster.Module;
 using PELDEBEX.Library.FormLibrary;
-using PELDEBEX.Library.Framework;
-using PELDEBEX.Library.Framework.Constants;
 using PELDEBEX.Client.Framework;
-using PELDEBEX.Client.Framework.Default;
 using PELDEBEX.Client.Framework.Default.EventArgs;
 using PELDEBEX.Client.Framework.Object;
 using PELDEBEX.Client.Framework.Object.EventArgs;
 using PELDEBEX.Client.Icon;
-using PELDEBEX.Client.Process;
-using PELDEBEX.Client.Registry;
-using PELDEBEX.Client.Relation;
 using PELDEBEX.Client.Language;
 using PELDEBEX.Client.Framework.Email.Action.EventArgs;
 using PELDEBEX.Client.Framework.Email.Editor.EventArgs;
@@ -22,6 +16,8 @@ namespace PELDEBEX.Client.Main.Shell
 {
     public class EmailAlerter : Alerter<NewEmailEventArgs>
     {
+        public EmailAlerter(Form form, NewEmailEventArgs args) : base(form, args, args.Email.From, args.Email.Subject) { }
+
         public EmailAlerter(Form form, int itemCount) : base(form, itemCount) { }
 
         protected override void Open()

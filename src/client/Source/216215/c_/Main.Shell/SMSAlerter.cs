@@ -2,17 +2,11 @@ using System.Windows.Forms;
 using PELDEBEX;
 using PELDEBEX.ServerCluster.Module;
 using PELDEBEX.Library.FormLibrary;
-using PELDEBEX.Library.Framework;
-using PELDEBEX.Library.Framework.Constants;
 using PELDEBEX.Client.Framework;
-using PELDEBEX.Client.Framework.Default;
 using PELDEBEX.Client.Framework.Default.EventArgs;
 using PELDEBEX.Client.Framework.Object;
 using PELDEBEX.Client.Framework.Object.EventArgs;
 using PELDEBEX.Client.Icon;
-using PELDEBEX.Client.Process;
-using PELDEBEX.Client.Registry;
-using PELDEBEX.Client.Relation;
 using PELDEBEX.Client.Language;
 
 namespace PELDEBEX.Client.Main.Shell
