@@ -51,6 +51,17 @@ namespace PELDEBEX.Client.Tests
             Ui.Pump(300);
         }
 
+        /// <summary>Waits for the one alert the server's news bring, checks what it shows, clicks it and checks the item's window.</summary>
+        private static void OpenAlert(string shown, string window, string value)
+        {
+            Assert.True(ClientSession.WaitFor(() => Alerts().Count == 1, 10000), $"{Alerts().Count} alerts for {shown}");
+            Ui.Pump(300);
+            Assert.Equal(new[] { shown }, Alerts().Select(Shown));
+            Click(Alerts().Single());
+            Assert.Contains(value, Ui.All(Window(window)).OfType<DataGridView>().Single().Rows[0].Cells.Cast<DataGridViewCell>().Select(cell => cell.Value));
+            Window(window).Close();
+        }
+
         private static Form Window(string caption) => Application.OpenForms.Cast<Form>().SingleOrDefault(form => form.Visible && form.Text == caption);
 
         private static Assignee To(Guid user) => new Assignee { User = new UserShort { Id = user } };
@@ -96,7 +107,7 @@ namespace PELDEBEX.Client.Tests
                 IClientImpl server = ServerProvider.Server;
                 var assigned = new TaskListView { Id = Guid.NewGuid(), OwnerId = JohnSmith, Subject = "Review the contract", Assignees = { To(Admin) } };
                 server.TaskDB.Save(assigned);
-                Assert.Equal(new[] { "New Task | New task assigned to you: Review the contract" }, TakeAlerts(1));
+                OpenAlert("New Task | New task assigned to you: Review the contract", "Task", "Review the contract");
 
                 var owned = new TaskListView { Id = Guid.NewGuid(), OwnerId = Admin, Subject = "Plan the visit" };
                 server.TaskDB.Save(owned);
@@ -105,22 +116,16 @@ namespace PELDEBEX.Client.Tests
                 server.TaskDB.Save(new TaskListView { Id = Guid.NewGuid(), OwnerId = JohnSmith, Subject = "Done already", Assignees = { To(Admin) }, Status = { IsCompleted = true } });
                 server.TaskDB.Save(new TaskListView { Id = Guid.NewGuid(), OwnerId = JohnSmith, Subject = "Not mine", Assignees = { To(JohnSmith) } });
                 server.OpportunityDB.Save(new OpportunityListView { Id = Guid.NewGuid(), OwnerId = Admin, Name = "Fabrikam redesign" });
-                Assert.Equal(new[] { "New Opportunity | New opportunity created: Fabrikam redesign" }, TakeAlerts(1));
+                OpenAlert("New Opportunity | New opportunity created: Fabrikam redesign", "Opportunity", "Fabrikam redesign");
 
                 server.TicketDB.Save(new TicketListView { Id = Guid.NewGuid(), OwnerId = JohnSmith, Subject = "Printer offline", Assignees = { To(Admin) } });
-                Assert.Equal(new[] { "New Ticket | New ticket assigned to you: Printer offline" }, TakeAlerts(1));
+                OpenAlert("New Ticket | New ticket assigned to you: Printer offline", "Ticket", "Printer offline");
 
                 // text messages: unread ones to the user's number, from the customer's name or the number as people write it
                 server.SMSDB.Receive(new SMSMainListView { Id = Guid.NewGuid(), SMSNumber = "+1 555 0100", CustomerNumber = "6502530000", LastMessageSummary = "Call me back" });
                 server.SMSDB.Receive(new SMSMainListView { Id = Guid.NewGuid(), SMSNumber = "+1 555 0100", CustomerName = "Nancy Davolio", LastMessageSummary = "Read it", IsRead = true });
                 server.SMSDB.Receive(new SMSMainListView { Id = Guid.NewGuid(), SMSNumber = "+1 555 0199", CustomerName = "Luis Ortega", LastMessageSummary = "Not to me" });
-                Assert.Equal(new[] { "+1 650-253-0000 (Mountain View, CA) | Call me back" }, TakeAlerts(1));
-
-                server.TaskDB.Save(new TaskListView { Id = Guid.NewGuid(), OwnerId = Admin, Subject = "Open me" });
-                Assert.True(ClientSession.WaitFor(() => Alerts().Count == 1, 10000));
-                Click(Alerts().Single());
-                Assert.Contains("Open me", Ui.All(Window("Task")).OfType<DataGridView>().Single().Rows[0].Cells.Cast<DataGridViewCell>().Select(cell => cell.Value));
-                Window("Task").Close();
+                OpenAlert("+1 650-253-0000 (Mountain View, CA) | Call me back", "SMS", "Call me back");
             }
             finally
             {
