@@ -101,6 +101,13 @@ public class FrmSyncLog : XtraForm
 
     private bool _firstActivated;
 
+    private static FrmSyncLog _instance;
+
+    /// <summary>
+    /// The one sync log the older main window writes to, made again after it is disposed.
+    /// </summary>
+    public static FrmSyncLog Instance => _instance == null || _instance.IsDisposed ? _instance = new FrmSyncLog() : _instance;
+
     /// <summary>
     /// 构造函数
     /// </summary>

@@ -9,37 +9,13 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraNavBar;
 using Microsoft.Win32;
-using PELDEBEX.SugarCRM.Global;
 using PELDEBEX.Client.Access.Cache;
-using PELDEBEX.Client.Access.Helper;
-using PELDEBEX.Client.Access.SyncScheduler;
 using PELDEBEX.Client.Access.Proxy;
-using PELDEBEX.Client.CommonLibrary;
 using PELDEBEX.Client.Config;
 using PELDEBEX.Client.Framework;
 using PELDEBEX.Client.Framework.Attributes;
-using PELDEBEX.Client.Framework.Helper;
-using PELDEBEX.Client.Framework.XmlRpcWS;
-using PELDEBEX.Client.IconList;
 using PELDEBEX.Client.Language;
-using Chilkat;
 
-using vSearchForm = PELDEBEX.Client.Main.Shell.Views.SearchForm;
-using vLogin = PELDEBEX.Client.Main.Login.Views;
-using vEvents = PELDEBEX.Client.Event.Views;
-using vEmails = PELDEBEX.Client.Email.Views;
-using vEmailsCapture = PELDEBEX.Client.Email.Capture.Views;
-using vIMs = PELDEBEX.Client.IM.Views;
-using m_Common = PELDEBEX.Client.Main.Common;
-using sLogin = PELDEBEX.Client.Login.StartUp;
-using vScan = PELDEBEX.Client.Scan.Views;
-using vLicense = PELDEBEX.Client.License.ItemView;
-using vTasks = PELDEBEX.Client.Task.Views;
-using vTaskList = PELDEBEX.Client.Task.List.Views;
-using PELDEBEX.Client.Opportunity.Item.Views;
-using sBakgroundManager = PELDEBEX.Client.Main.Launchers.BackgroundManager.Views;
-using sLoginDesktop = PELDEBEX.Client.Main.Launchers.LoginDesktop.Views;
-using sLookup = PELDEBEX.Client.Main.Launchers.Lookup.Views;
 
 namespace PELDEBEX.Client.Main.Shell
 {
@@ -488,17 +464,17 @@ namespace PELDEBEX.Client.Main.Shell
             // m_barButtonItemNewNote
             // 
             this.m_barButtonItemNewNote.Caption = "New\r\nNote";
-            this.m_barButtonItemNewNote.Glyph = global::PELDEBEX.Client.Main.Shell.Properties.Resources.note;
+            this.m_barButtonItemNewNote.Glyph = global::PELDEBEX.Client.Main.Shell.Properties.Resources.Note;
             this.m_barButtonItemNewNote.Id = 8;
-            this.m_barButtonItemNewNote.LargeGlyph = global::PELDEBEX.Client.Main.Shell.Properties.Resources.note;
+            this.m_barButtonItemNewNote.LargeGlyph = global::PELDEBEX.Client.Main.Shell.Properties.Resources.Note;
             this.m_barButtonItemNewNote.Name = "m_barButtonItemNewNote";
             // 
             // m_barButtonItemNewTask
             // 
             this.m_barButtonItemNewTask.Caption = "New\r\nTask";
-            this.m_barButtonItemNewTask.Glyph = global::PELDEBEX.Client.Main.Shell.Properties.Resources.task;
+            this.m_barButtonItemNewTask.Glyph = global::PELDEBEX.Client.Main.Shell.Properties.Resources.NewTask;
             this.m_barButtonItemNewTask.Id = 8;
-            this.m_barButtonItemNewTask.LargeGlyph = global::PELDEBEX.Client.Main.Shell.Properties.Resources.task;
+            this.m_barButtonItemNewTask.LargeGlyph = global::PELDEBEX.Client.Main.Shell.Properties.Resources.NewTask;
             this.m_barButtonItemNewTask.Name = "m_barButtonItemNewTask";
             // 
             // m_barButtonItemNewPhoneCall
@@ -832,9 +808,9 @@ namespace PELDEBEX.Client.Main.Shell
             // m_barButtonItemShowMap
             // 
             this.m_barButtonItemShowMap.Caption = "Map";
-            this.m_barButtonItemShowMap.Glyph = global::PELDEBEX.Client.Main.Shell.Properties.Resources.map;
+            this.m_barButtonItemShowMap.Glyph = global::PELDEBEX.Client.Main.Shell.Properties.Resources.Map;
             this.m_barButtonItemShowMap.Id = 74;
-            this.m_barButtonItemShowMap.LargeGlyph = global::PELDEBEX.Client.Main.Shell.Properties.Resources.map;
+            this.m_barButtonItemShowMap.LargeGlyph = global::PELDEBEX.Client.Main.Shell.Properties.Resources.Map;
             this.m_barButtonItemShowMap.Name = "m_barButtonItemShowMap";
             // 
             // m_barSubItemSocialNetwork

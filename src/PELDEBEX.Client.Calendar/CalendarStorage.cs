@@ -16,6 +16,7 @@ namespace PELDEBEX.Client.Calendar
     /// the list of those users.
     /// </summary>
     [Module(PublicModuleName.Calendar_Item)]
+    [Module("Calendar.Main.Modules.SharedStorageList")]
     public class CalendarStorage : RecordPanel
     {
         // Answers with a ParameterEventArgs<Guid>: the user whose calendar is shown.

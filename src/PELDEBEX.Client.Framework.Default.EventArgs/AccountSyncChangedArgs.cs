@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using PELDEBEX.ServerCluster.Module;
 
 namespace PELDEBEX.Client.Framework.Default.EventArgs
@@ -12,5 +13,8 @@ namespace PELDEBEX.Client.Framework.Default.EventArgs
         }
 
         public IList<AccountBase> Accounts { get; }
+
+        // The Outlook mailbox among them, if any.
+        public AccountBase Account => Accounts.OfType<MailBox>().FirstOrDefault();
     }
 }

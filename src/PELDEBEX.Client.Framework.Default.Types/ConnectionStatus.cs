@@ -7,6 +7,10 @@ namespace PELDEBEX.Client.Framework.Default.Types
         Connected,
         LoggedIn,
         Closing,
-        Closed
+        Closed,
+        // told by the older main window's connection events
+        Reconnecting,
+        TryRelogin,
+        Reconnected
     }
 }

@@ -16,6 +16,12 @@ namespace PELDEBEX.Client.Framework.Main.BusinessPanel.EventArgs
             Type = type;
         }
 
+        // The older main window names the entity by the server's common type.
+        public ShowTabPageArgs(bool showAll, PELDEBEX.ServerCluster.Common.EntityType type)
+            : this(showAll, type == PELDEBEX.ServerCluster.Common.EntityType.Company ? EntityType.Organization : (EntityType)System.Enum.Parse(typeof(EntityType), type.ToString()))
+        {
+        }
+
         public bool ShowAll { get; }
 
         // The kind of entity to show when not all pages are shown.

@@ -16,7 +16,34 @@ namespace PELDEBEX.Client.Framework.Main.NewItemPanel.EventArgs
             Type = type;
         }
 
+        // The older main window names the kind of item by the server's common type, which its log view keeps.
+        public ShowTabPageArgs(bool showAll, PELDEBEX.ServerCluster.Common.ItemType logType)
+            : this(showAll, ToItemType(logType))
+        {
+            LogType = logType;
+        }
+
         public bool ShowAll { get; }
+
+        public PELDEBEX.ServerCluster.Common.ItemType LogType { get; }
+
+        // Kinds of item the server keeps no list of are shown as tasks.
+        private static ItemType ToItemType(PELDEBEX.ServerCluster.Common.ItemType type)
+        {
+            switch (type)
+            {
+                case PELDEBEX.ServerCluster.Common.ItemType.Email:
+                    return ItemType.Email;
+                case PELDEBEX.ServerCluster.Common.ItemType.Note:
+                    return ItemType.StickyNote;
+                case PELDEBEX.ServerCluster.Common.ItemType.Phone:
+                    return ItemType.PhoneNote;
+                case PELDEBEX.ServerCluster.Common.ItemType.PhoneRecord:
+                    return ItemType.PBXCallLog;
+                default:
+                    return ItemType.Task;
+            }
+        }
 
         // The kind of item to show when not all pages are shown.
         public ItemType Type { get; }

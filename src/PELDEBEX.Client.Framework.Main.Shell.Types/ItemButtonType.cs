@@ -39,6 +39,30 @@ namespace PELDEBEX.Client.Framework.Main.Shell.Types
         ViewFolder,
         ViewOrganization,
         ViewCategory,
-        ViewProject
+        ViewProject,
+        // the older main window's buttons
+        EmailTemplate,
+        BulkEmail,
+        Fax,
+        Recording,
+        Phone,
+        Appointment,
+        SkypeCall,
+        SkypeIM,
+        FacebookIM,
+        TwitterIM,
+        LinkedInIM,
+        GooglePlusIM,
+        Website,
+        Map,
+        Edit,
+        EditContact,
+        DeleteContact,
+        EditCompany,
+        DeleteCompany,
+        EditCategory,
+        DeleteCategory,
+        EditProject,
+        DeleteProject
     }
 }

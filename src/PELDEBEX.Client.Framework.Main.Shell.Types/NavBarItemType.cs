@@ -42,6 +42,29 @@ namespace PELDEBEX.Client.Framework.Main.Shell.Types
         CallLog,
         Backup,
         ShareCalendar,
-        HTMLViewCustom
+        HTMLViewCustom,
+        // the older main window's entries
+        Dashboard,
+        MergedView,
+        Contact,
+        Company,
+        Project,
+        Calendar,
+        Note,
+        Phone,
+        Recording,
+        Fax,
+        Map,
+        ScanDocument,
+        Search,
+        Reporting,
+        ScanBusinessCard,
+        MyDepot,
+        MyComputer,
+        EventLog,
+        BulkEmail,
+        Sales,
+        PersonalCalendar,
+        SharedCalendar
     }
 }

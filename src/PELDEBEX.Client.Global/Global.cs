@@ -32,6 +32,9 @@ namespace PELDEBEX.Client.Global
         /// <summary>The splash shown while the client loads.</summary>
         public static Form FrmStartup { get; set; }
 
+        // The user may change the system's configuration.
+        public static bool IsAdministrator => Access.Cache.Shared.PermissionDB.AllowSystemConfig();
+
         public static bool IsClientConnected => ServerProvider.Instance != null;
 
         public static bool IsFinishedLoading { get; set; }

@@ -50,6 +50,25 @@ namespace PELDEBEX.Client.Main.BusinessPanel
             { EntityType.Project, ItemButtonType.ProjectSelect }
         };
 
+        // The older main window's item buttons: New of each kind, and Edit and Delete of the selected record.
+        private static readonly Dictionary<ItemButtonType, EntityType> OlderNewButtons = new Dictionary<ItemButtonType, EntityType>
+        {
+            { ItemButtonType.Contact, EntityType.Person },
+            { ItemButtonType.Company, EntityType.Organization },
+            { ItemButtonType.Category, EntityType.Category },
+            { ItemButtonType.Project, EntityType.Project }
+        };
+
+        private static readonly ItemButtonType[] OlderEditButtons =
+        {
+            ItemButtonType.Edit, ItemButtonType.EditContact, ItemButtonType.EditCompany, ItemButtonType.EditCategory, ItemButtonType.EditProject
+        };
+
+        private static readonly ItemButtonType[] OlderDeleteButtons =
+        {
+            ItemButtonType.Delete, ItemButtonType.DeleteContact, ItemButtonType.DeleteCompany, ItemButtonType.DeleteCategory, ItemButtonType.DeleteProject
+        };
+
         // The kinds the panel shows, one tab each, in the order of its tabs.
         private static readonly EntityType[] Kinds = { EntityType.Person, EntityType.Organization, EntityType.Category, EntityType.Project };
 
@@ -94,6 +113,9 @@ namespace PELDEBEX.Client.Main.BusinessPanel
             base.RegisterHandlers();
             AddSupportedAction(Constants.ACTION_SHOWBUSINESSPANEL, OnShowTabPage, false);
             AddSupportedAction(Constants.ACTION_TOGGLECALL, OnClickItem, false);
+            // the older merged view's names of the same actions
+            AddSupportedAction("Main.BusinessPanel.SupportedKeys.ShowTabPage", OnShowTabPage, false);
+            AddSupportedAction("Main.BusinessPanel.SupportedKeys.ClickItem", OnOlderClickItem, false);
         }
 
         private System.EventArgs OnShowTabPage(string key, object sender, System.EventArgs e)
@@ -121,6 +143,27 @@ namespace PELDEBEX.Client.Main.BusinessPanel
                 }
             }
             else if (tag == ItemButtonType.Delete || tag == DeleteButtons[_type])
+            {
+                DeleteSelected();
+            }
+            return System.EventArgs.Empty;
+        }
+
+        private System.EventArgs OnOlderClickItem(string key, object sender, System.EventArgs e)
+        {
+            if (!((e as ClickItemArgs)?.Tag is ItemButtonType tag))
+            {
+                return null;
+            }
+            if (OlderNewButtons.TryGetValue(tag, out EntityType newType))
+            {
+                Edit(newType, null);
+            }
+            else if (OlderEditButtons.Contains(tag) && SelectedRecord != null)
+            {
+                Edit(_type, SelectedRecord);
+            }
+            else if (OlderDeleteButtons.Contains(tag))
             {
                 DeleteSelected();
             }
@@ -214,6 +257,7 @@ namespace PELDEBEX.Client.Main.BusinessPanel
                 BusinessPanelChanged?.Invoke(this, new BusinessPanelChangedEventArgs(type));
             }
             RaiseSupportedEvent(Constants.EVENT_SYNCREMOTEVIEWOFBUSSINESSPANEL, this, new SelectedTabPageChangedArgs(type));
+            RaiseSupportedEvent("Main.BusinessPanel.EventKeys.SelectedTabPageChanged", this, new SelectedTabPageChangedArgs(type));
             RaiseItemState();
         }
 
@@ -233,6 +277,8 @@ namespace PELDEBEX.Client.Main.BusinessPanel
             state[EditButtons[_type]] = selected;
             state[DeleteButtons[_type]] = selected;
             RaiseSupportedEvent(Constants.EVENT_BUSINESSPANELCHANGED, this, new ItemStateChangedArgs(_type, true, state));
+            var olderState = state.Keys.ToDictionary(tag => tag, tag => selected || OlderNewButtons.ContainsKey(tag));
+            RaiseSupportedEvent("Main.BusinessPanel.EventKeys.ItemStateChanged", this, new ItemStateChangedArgs(_type, true, olderState));
         }
 
         private static IEnumerable<PanelRecord> LoadRecords(EntityType type)

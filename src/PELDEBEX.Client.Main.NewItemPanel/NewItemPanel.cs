@@ -49,6 +49,8 @@ namespace PELDEBEX.Client.Main.NewItemPanel
         {
             base.RegisterHandlers();
             AddSupportedAction(Constants.ACTION_SHOWTAB, OnShowTabPage, false);
+            // the older merged view's name of the same action
+            AddSupportedAction("Main.NewItemPanel.SupportedKeys.ShowTabPage", OnShowTabPage, false);
             // the business panel of the same merged view is created before this panel
             _businessPanel = ModuleInfoCollection.InstanceOf()[Constants.MODULE_BUSINESSPANEL].PrimaryModule;
             _businessPanel?.AddSupportedEvent(Constants.EVENT_BUSINESSPANELCHANGED, OnRecordChanged, false);

@@ -23,10 +23,14 @@ namespace PELDEBEX.Client.Phone
     /// LineStatusUpdated event; its window shows the phone panel (the contacts to call) or the line's status.
     /// </summary>
     [Module(PublicModuleName.Phone_Item)]
+    [Module("Phone.LineManager.Modules.LineManager")]
     public class LineManager : RecordWindow
     {
         private const string ShowPhonePanelKey = "Phone.LineManager.SupportedKeys.ShowPhonePanel";
         private const string ShowLineStatusKey = "Phone.LineManager.SupportedKeys.ShowLineStatus";
+        // The older main window's name of ShowPhonePanel, and of LineStatusUpdated.
+        private const string DialerLoadKey = "Phone.LineManager.SupportedKeys.DialerLoad";
+        private const string LineStatusChangedEvent = "Phone.LineManager.EventKeys.LineStatusChanged";
 
         // The event ClientEvent raises connection-status changes by.
         private const string ConnectionStatusEvent = "NotificationAlert";
@@ -42,13 +46,8 @@ namespace PELDEBEX.Client.Phone
         public override void RegisterHandlers()
         {
             base.RegisterHandlers();
-            AddSupportedAction(ShowPhonePanelKey, (key, sender, e) =>
-            {
-                var companies = ServerProvider.Server.EntityDB.LoadCompanies();
-                ShowWindow(PhonePanelKey, ServerProvider.Server.ContactDB.LoadAll()
-                    .Select(contact => new { Name = contact.ToString(), Company = companies.FirstOrDefault(company => company.Id == contact.CompanyId)?.Name }), "Name", "Company");
-                return EventArgs.Empty;
-            });
+            AddSupportedAction(ShowPhonePanelKey, OnShowPhonePanel);
+            AddSupportedAction(DialerLoadKey, OnShowPhonePanel);
             AddSupportedAction(ShowLineStatusKey, (key, sender, e) =>
             {
                 ShowWindow(LineStatusKey, new[] { new { Line = Global.Global.LineAccount, Enabled = Global.Global.IfLineEnabled, Connected = Global.Global.IfLineConnected } },
@@ -74,6 +73,14 @@ namespace PELDEBEX.Client.Phone
             }
         }
 
+        private EventArgs OnShowPhonePanel(string key, object sender, EventArgs e)
+        {
+            var companies = ServerProvider.Server.EntityDB.LoadCompanies();
+            ShowWindow(PhonePanelKey, ServerProvider.Server.ContactDB.LoadAll()
+                .Select(contact => new { Name = contact.ToString(), Company = companies.FirstOrDefault(company => company.Id == contact.CompanyId)?.Name }), "Name", "Company");
+            return EventArgs.Empty;
+        }
+
         private EventArgs OnConnectionStatusChanged(string key, object sender, EventArgs e)
         {
             UpdateLine(((ConnectionStatusEventArgs)e).Connected);
@@ -92,6 +99,7 @@ namespace PELDEBEX.Client.Phone
             Global.Global.IfLineConnected = connected;
             Global.Global.LineAccount = Global.Global.LoginUserName;
             RaiseSupportedEvent(PhoneEventName.LineStatusUpdated, this, new LineStatusArgs(enabled, connected, Global.Global.LineAccount));
+            RaiseSupportedEvent(LineStatusChangedEvent, this, new LineStatusArgs(enabled, connected, Global.Global.LineAccount));
         }
 
         private void ShowWindow(string captionKey, IEnumerable rows, params string[] fields)

@@ -23,6 +23,8 @@ namespace PELDEBEX.Client.Search
         // Takes a SearchRequestArgs with the text to search for.
         public const string SearchKey = "Search.Supportedkeys.Search";
         private const string SearchAdvancedKey = "Search.Supportedkeys.SearchAdvanced";
+        // Shows the kinds of records to search (the older main window's Search Options).
+        private const string SearchOptionsKey = "Search.Supportedkeys.SearchOptions";
         private const string KindKeyPrefix = "Search.Kind.";
         private const string ResultsKey = "Search.Results";
 
@@ -57,6 +59,11 @@ namespace PELDEBEX.Client.Search
             base.RegisterHandlers();
             AddSupportedAction(SearchKey, OnSearch);
             AddSupportedAction(SearchAdvancedKey, OnSearchAdvanced);
+            AddSupportedAction(SearchOptionsKey, (key, sender, e) =>
+            {
+                _kinds.Visible = true;
+                return EventArgs.Empty;
+            });
         }
 
         protected override void LoadRecords()

@@ -17,6 +17,8 @@ namespace PELDEBEX.Client.Sync
     public class BackgroundManager : RecordWindow
     {
         public const string ShowKey = "Background.SupportedKeys.Show";
+        // Reads the requests once the client has loaded (the older main window's call).
+        private const string StartKey = "Background.SupportedKeys.Start";
         private const string QuickBooksKey = "Background.QuickBooks";
         private const string StatusKeyPrefix = "Background.Status.";
         private const string IdleKey = "Background.Status.Idle";
@@ -35,6 +37,11 @@ namespace PELDEBEX.Client.Sync
             AddSupportedAction(ShowKey, (key, sender, e) =>
             {
                 ShowUI(false, Global.Global.FrmMain, true);
+                return EventArgs.Empty;
+            });
+            AddSupportedAction(StartKey, (key, sender, e) =>
+            {
+                LoadRecords();
                 return EventArgs.Empty;
             });
         }

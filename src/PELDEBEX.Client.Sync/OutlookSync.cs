@@ -16,6 +16,7 @@ namespace PELDEBEX.Client.Sync
     /// reports its start, progress, failures and end on ModuleInfoCollection.DefaultModule; Cancel cancels it.
     /// </summary>
     [Module("Outlook.Modules.OutlookSync")]
+    [Module("Offline.Modules.OfflineSync")]
     public class OutlookSync : BaseClass
     {
         private const string SyncNowKey = "Outlook.SupportedKeys.SyncNow";
@@ -44,11 +45,10 @@ namespace PELDEBEX.Client.Sync
         {
             base.RegisterHandlers();
             AddSupportedAction(SyncNowKey, OnSyncNow);
-            AddSupportedAction(CancelKey, (key, sender, e) =>
-            {
-                _running.Keys.ToList().ForEach(ServerProvider.Server.AccountSyncDB.Cancel);
-                return EventArgs.Empty;
-            });
+            AddSupportedAction(CancelKey, OnCancel);
+            // the older main window's offline sync: the same sync of the user's mailboxes with the server
+            AddSupportedAction("Offline.SupportedKeys.SyncNow", OnSyncNow);
+            AddSupportedAction("Offline.SupportedKeys.Cancel", OnCancel);
         }
 
         protected override void DisposeModule()
@@ -58,6 +58,12 @@ namespace PELDEBEX.Client.Sync
             {
                 Global.Global.IsSyncing = false;
             }
+        }
+
+        private EventArgs OnCancel(string key, object sender, EventArgs e)
+        {
+            _running.Keys.ToList().ForEach(ServerProvider.Server.AccountSyncDB.Cancel);
+            return EventArgs.Empty;
         }
 
         private EventArgs OnSyncNow(string key, object sender, EventArgs e)

@@ -14,7 +14,7 @@ namespace PELDEBEX.Client.Tests
                 .Where(p => p.PropertyType == typeof(System.Drawing.Bitmap) || p.PropertyType == typeof(System.Drawing.Icon))
                 .ToArray();
 
-            Assert.Equal(67, images.Length);
+            Assert.Equal(68, images.Length);
             Assert.All(images, p => Assert.NotNull(p.GetValue(null)));
         }
     }

@@ -7,7 +7,6 @@ using DevExpress.XtraBars;
 using DevExpress.XtraNavBar;
 using DevExpress.XtraEditors;
 using DevExpress.Utils;
-using PELDEBEX.Library.CommonLibrary;
 using PELDEBEX.Library.XML;
 using PELDEBEX.ServerCluster.Common;
 using PELDEBEX.ServerCluster.Entity;
@@ -20,8 +19,9 @@ using PELDEBEX.Client.Config;
 using PELDEBEX.Client.Access.Proxy;
 using PELDEBEX.Client.Login.Startup;
 using PELDEBEX.Client.Language;
-using PELDEBEX.Client.Config.Registry;
 using PELDEBEX.Client.Framework.Default;
+using PELDEBEX.Client.Framework.Default.Types;
+using PELDEBEX.Client.Framework.Default.EventArgs;
 using PELDEBEX.Library.FormLibrary;
 
 namespace PELDEBEX.Client.Main.Shell
@@ -137,7 +137,7 @@ namespace PELDEBEX.Client.Main.Shell
             if (ModuleInfoCollection.InstanceOf()["ClipboardViewer.Modules.ClipboardViewer"].NumItems == 0)
             {
                 ClipboardViewer = (Form)ModuleInfoCollection.InstanceOf()["ClipboardViewer.Modules.ClipboardViewer"].CreateModule(true);
-                PELDEBEX.Library.FormLibrary.Common.centerFormStartPosition(ClipboardViewer, Global.Global.FrmMain);
+                PELDEBEX.Library.FormLibrary.Common.CenterFormStartPosition(ClipboardViewer, Global.Global.FrmMain);
                 ClipboardViewer.Show();
             }
             else
@@ -154,7 +154,7 @@ namespace PELDEBEX.Client.Main.Shell
             if (ModuleInfoCollection.InstanceOf()["ConsoleViewer.Modules.frmConsoleViewer"].NumItems == 0)
             {
                 ConsoleViewer = (Form)ModuleInfoCollection.InstanceOf()["ConsoleViewer.Modules.frmConsoleViewer"].CreateModule(true);
-                PELDEBEX.Library.FormLibrary.Common.centerFormStartPosition(ConsoleViewer, Global.Global.FrmMain);
+                PELDEBEX.Library.FormLibrary.Common.CenterFormStartPosition(ConsoleViewer, Global.Global.FrmMain);
                 ConsoleViewer.Show();
             }
             else
@@ -242,14 +242,14 @@ namespace PELDEBEX.Client.Main.Shell
             ModuleInfoCollection.DefaultModule.RemoveSupportedEvent("Default.EventKeys.AccountSyncDone", new EventModuleHandler(OnAccountSyncDone));
 
             PELDEBEX.Client.Framework.Events.RemoveSupportedEvent("Phone.LineManager.Modules.LineManager", "Phone.LineManager.EventKeys.LineStatusChanged", new EventModuleHandler(OnLineStatus));
-            Login.ShowTrialNotification();
-            Login.ShowFrmClose();
+            Login.Startup.Login.ShowTrialNotification();
+            Login.Startup.Login.ShowFrmClose();
 
             m_shared.Unload();
 
             //Do logout
             m_shared.Logout();
-            Login.CloseFrmClose();
+            Login.Startup.Login.CloseFrmClose();
         }
 
         private void menu_ItemClick(object sender, ItemClickEventArgs e)
@@ -329,7 +329,7 @@ namespace PELDEBEX.Client.Main.Shell
 
             if (Global.Global.ClientUserLicense.IsTrial && Global.Global.ClientUserLicense.ExpireDays <= dayCount)
             {
-                using (frmTrialReminder form = frmTrialReminder.InstanceOf(TrialNotificationUsage.ForAppClosing))
+                using (FrmTrialReminder form = FrmTrialReminder.InstanceOf(TrialNotificationUsage.ForAppClosing))
                 {
                     DialogResult result = form.ShowDialog();
 
@@ -337,7 +337,7 @@ namespace PELDEBEX.Client.Main.Shell
 
                     if (result == DialogResult.OK)
                     {
-                        Login.redirectToStore();
+                        Login.Startup.Login.RedirectToStore();
                     }
                 }
             }
@@ -411,7 +411,7 @@ namespace PELDEBEX.Client.Main.Shell
             if (navBarItemType == NavBarItemType.PersonalCalendar)
             {
                 //Default shares personal calendar
-                IModule module = ModuleInfoCollection.InstanceOf()["Calendar.Main.Modules.Storage"].PrimaryModule;
+                IModule module = ModuleInfoCollection.InstanceOf()["Calendar.Main.Modules.Storage"].CreateModule(true);
                 ParameterEventArgs<int> e =
                     (ParameterEventArgs<int>)
                     module.PerformAction("Calendar.Main.SupportedKeys.GetUserId", this, null);
@@ -500,7 +500,7 @@ namespace PELDEBEX.Client.Main.Shell
         private void ShowCalendar()
         {
             Global.Global.IsViewingSharedCalendar = false;
-            IModule module = ModuleInfoCollection.InstanceOf()["Calendar.Main.Modules.Storage"].PrimaryModule;
+            IModule module = ModuleInfoCollection.InstanceOf()["Calendar.Main.Modules.Storage"].CreateModule(true);
             module.PerformAction("Calendar.Main.SupportedKeys.SetUserId", this, new ParameterEventArgs<Guid>(Global.Global.LoginUserId));
             PELDEBEX.Client.Framework.Main.Shell.EventArgs.UserControlArgs arg = (PELDEBEX.Client.Framework.Main.Shell.EventArgs.UserControlArgs)module.PerformAction("Calendar.Main.SupportedKeys.ShowSchedulerControl", this, null);
             NavModules.LoadControl(arg.UserControl);
@@ -520,7 +520,7 @@ namespace PELDEBEX.Client.Main.Shell
 
             if (!found) return;
 
-            IModule module = ModuleInfoCollection.InstanceOf()["Calendar.Main.Modules.Storage"].PrimaryModule;
+            IModule module = ModuleInfoCollection.InstanceOf()["Calendar.Main.Modules.Storage"].CreateModule(true);
             module.PerformAction("Calendar.Main.SupportedKeys.SetUserId", this, new ParameterEventArgs<Guid>(userId));
             PELDEBEX.Client.Framework.Main.Shell.EventArgs.UserControlArgs arg = (PELDEBEX.Client.Framework.Main.Shell.EventArgs.UserControlArgs)module.PerformAction("Calendar.Main.SupportedKeys.ShowSchedulerControl", this, null);
             NavModules.LoadControl(arg.UserControl);

@@ -38,14 +38,24 @@ namespace PELDEBEX.Client.Login.Startup
             startup?.CloseNow();
         }
 
+        // Main windows' closes may nest (one closes every module, another main window among them): the status form
+        // stays until the outermost close is done.
+        private static int _frmCloseUsers;
+
         public static void ShowFrmClose()
         {
+            _frmCloseUsers++;
             FrmClose ??= new FrmClose();
             FrmClose.ShowNow();
         }
 
         public static void CloseFrmClose()
         {
+            if (--_frmCloseUsers > 0)
+            {
+                return;
+            }
+            _frmCloseUsers = 0;
             FrmClose closing = FrmClose;
             FrmClose = null;
             closing?.CloseNow();

@@ -230,7 +230,7 @@ namespace PELDEBEX.Client.Main.Shell
             global::PELDEBEX.Client.Framework.Main.NewItemPanel.EventArgs.ShowTabPageArgs args =
                 (global::PELDEBEX.Client.Framework.Main.NewItemPanel.EventArgs.ShowTabPageArgs)e;
 
-            m_ctrlLog.SetView(args.Type);
+            m_ctrlLog.SetView(args.LogType);
             m_modNewItemLog.PerformAction("Main.NewItemPanel.SupportedKeys.ShowTabPage", this, e);
             return null;
         }

@@ -16,8 +16,6 @@ using PELDEBEX.Client.Framework.Attributes;
 using PELDEBEX.Client.Framework.Dashboard.EventArgs;
 using PELDEBEX.Client.Framework.Default.EventArgs;
 using PELDEBEX.Client.Global;
-using PELDEBEX.Client.Library;
-using PELDEBEX.Client.Library.CommonLibrary;
 using PELDEBEX.Client.Login.Service;
 using PELDEBEX.Library.FormLibrary;
 using PELDEBEX.ServerCluster.Client;
@@ -26,7 +24,6 @@ using PELDEBEX.ServerCluster.Opportunity;
 
 namespace PELDEBEX.Client.Main.Shell
 {
-	[Module("Main.Shell.Modules.frmMain")]
 	public sealed partial class frmMain : BaseForm
 	{
 		private static readonly ILog m_logger = LogManager.GetLogger(System.Reflection.MethodBase.GetCurrentMethod().DeclaringType);
@@ -144,7 +141,7 @@ namespace PELDEBEX.Client.Main.Shell
 			SetNavBarCaption();
 			SetMenuCaption();
 			DisplayStatusBarUser();
-			DisplayConnectionStatus(Access.Event.ClientEvent.InstanceOf().IfConnected, null);
+			DisplayConnectionStatus(Access.Event.ClientEvent.Instance.IfConnected, null);
 
 		}
 

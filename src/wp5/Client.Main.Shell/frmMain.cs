@@ -20,39 +20,9 @@ namespace PELDEBEX.Client.Main.Shell
 
     using PELDEBEX.Client.Framework;
     using PELDEBEX.Client.Framework.Attributes;
-    using PELDEBEX.Client.Framework.Events.Login;
-    using PELDEBEX.Client.Framework.ResourceCollections;
-    using PELDEBEX.Client.Framework.ModuleCells.Contact;
-    using PELDEBEX.Client.Framework.ModuleCells.Company;
-    using PELDEBEX.Client.Framework.ModuleCells.Category;
-    using PELDEBEX.Client.Framework.ModuleCells.Project;
     using PELDEBEX.Client.Framework.Main.Shell.Types;
     using PELDEBEX.Client.Framework.Main;
     using PELDEBEX.Client.Framework.Main.BusinessPanel;
-    using PELDEBEX.Client.Framework.Enums;
-    using PELDEBEX.Client.Framework.Exceptions;
-    using PELDEBEX.Client.Framework.Events.Phone;
-    using PELDEBEX.Client.Framework.Properties;
-    using PELDEBEX.Client.Framework.Events.File;
-    using PELDEBEX.Client.Framework.Events.Contact;
-    using PELDEBEX.Client.Framework.Events.Company;
-    using PELDEBEX.Client.Framework.Events.Category;
-    using PELDEBEX.Client.Framework.Events.Project;
-    using PELDEBEX.Client.Framework.Events.Task;
-    using PELDEBEX.Client.Framework.Events.Opportunity;
-    using PELDEBEX.Client.Framework.Events.Email;
-    using PELDEBEX.Client.Framework.Events.Bulk;
-    using PELDEBEX.Client.Framework.Events.Calendar;
-    using PELDEBEX.Client.Framework.Events.Note;
-    using PELDEBEX.Client.Framework.Events.Background;
-    using PELDEBEX.Client.Framework.Events.Gadget;
-    using PELDEBEX.Client.Framework.Events.Search;
-    using PELDEBEX.Client.Framework.Events.EntityAssociation;
-    using PELDEBEX.Client.Framework.Events.Image;
-    using PELDEBEX.Client.Framework.Events.Documents;
-    using PELDEBEX.Client.Framework.Events.Phone.LineManager;
-    using PELDEBEX.Client.Framework.Events.Sync.Offline;
-    using PELDEBEX.Client.Framework.Events.ChatMessenger;
     using PELDEBEX.Client.Framework.Phone;
     using PELDEBEX.Client.Framework.Phone.LineManager.EventArgs;
 
@@ -62,18 +32,11 @@ namespace PELDEBEX.Client.Main.Shell
 
     using PELDEBEX.Client.Language;
     using PELDEBEX.Client.Login.Service;
-    using PELDEBEX.Client.Main.Logic;
-    using PELDEBEX.Client.Main.Shell.Service;
 
-    using PELDEBEX.Client.Email.Capture.Item;
-    using PELDEBEX.Client.Email.Item;
-    using PELDEBEX.Client.Entity.Item;
-    using PELDEBEX.Client.Common.Item;
 
     using PELDEBEX.Library.FormLibrary;
     using PELDEBEX.ServerCluster.IM;
 
-    [Module("Main.Shell.Modules.frmMain")]
     public sealed partial class frmMain : BaseForm
     {
         #region Variable
@@ -82,7 +45,7 @@ namespace PELDEBEX.Client.Main.Shell
 
         private readonly IClientImpl m_server = ServerProvider.Server;
 
-        private readonly Shared m_shared = Shared.instanceOf();
+        private readonly Shared m_shared = Shared.Instance;
 
         #endregion
 
@@ -119,7 +82,7 @@ namespace PELDEBEX.Client.Main.Shell
                 this.m_ribbonControl.ForceInitialize();
 
                 // Sets the ribbon form icon.
-                string iconPath = string.Format("{0}{1}Client.ico", Path.GetDirectoryName(Assembly.GetEntryAssembly().Location), Path.DirectorySeparatorChar);
+                string iconPath = string.Format("{0}{1}Client.ico", Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), Path.DirectorySeparatorChar);
                 if (File.Exists(iconPath))
                     this.Icon = new Icon(iconPath);
 
@@ -458,7 +421,7 @@ namespace PELDEBEX.Client.Main.Shell
 
         private void PreloadEditor()
         {
-            Thread editor = new Thread(new ThreadStart(() =>
+            BeginInvoke(new ThreadStart(() =>
                 {
                     using (Library.Editor.SimpleEditorForm form = new Library.Editor.SimpleEditorForm())
                     {
@@ -470,10 +433,6 @@ namespace PELDEBEX.Client.Main.Shell
                         form.Close();
                     }
                 }));
-
-            editor.SetApartmentState(ApartmentState.STA);
-            editor.IsBackground = true;
-            editor.Start();
         }
 
         #endregion 
@@ -497,28 +456,23 @@ namespace PELDEBEX.Client.Main.Shell
             PELDEBEX.Library.FormLibrary.Alert.Init();
 
             //initiate alert schedullers
-            Thread mainThread = new Thread(new ThreadStart(() =>
+            BeginInvoke(new ThreadStart(() =>
             {
                 Global.Global.IsFinishedLoading = true;
                 Actions.PerformAction(
                     "Background.Modules.BackgroundManager",
                     "Background.SupportedKeys.Start", this, null);
-                ClientEvent.InstanceOf().CheckQueuedMessages();
+                ClientEvent.Instance.CheckQueuedMessages();
 
                 ModuleInfoCollection.InstanceOf()["Email.Capture.Modules.EmailCaptureClient"].CreateModule(true);
             }));
 
-            mainThread.Name = "Main Form Initialization Thread";
-            mainThread.IsBackground = true;
-
-            mainThread.Start();
-
             this.PreloadEditor();
 
-            Login.Startup.Login.closeFrmStartup();
+            Login.Startup.Login.CloseFrmStartup();
             Global.Global.FrmStartup = null;
 
-            if (Config.Welcome.instanceOf().IfHideOnStartup == false)
+            if (Config.Welcome.InstanceOf().IfHideOnStartup == false)
                 this.ShowWelcome();
             if (Global.Global.IsAdministrator &&
                 Global.Global.ClientUserLicense.IsPartialBackupLicense)

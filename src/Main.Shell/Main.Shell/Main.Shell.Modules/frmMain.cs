@@ -13,7 +13,6 @@ using PELDEBEX.ServerCluster.License;
 
 namespace PELDEBEX.Client.Main.Shell
 {
-	[Module("Main.Shell.Modules.frmMain")]
 	public sealed partial class frmMain : BaseForm
 	{
 		public override void RegisterHandlers()
@@ -39,7 +38,7 @@ namespace PELDEBEX.Client.Main.Shell
 			ModuleInfoCollection.DefaultModule.AddSupportedEvent("Default.EventKeys.AccountSyncException", OnAccountSyncException);
 			ModuleInfoCollection.DefaultModule.AddSupportedEvent("Default.EventKeys.AccountSyncDone", OnAccountSyncDone);
 
-			Events.AddSupportedEvent("Phone.LineManager.Modules.LineManager",
+			PELDEBEX.Client.Framework.Events.AddSupportedEvent("Phone.LineManager.Modules.LineManager",
 				"Phone.LineManager.EventKeys.LineStatusChanged", OnLineStatus);
 			ModuleInfoCollection.DefaultModule.AddSupportedEvent<ServerCluster.Task.Task, TaskMessageType>(TaskMessageType.TaskReminder, OnTaskReminder);
 			ModuleInfoCollection.DefaultModule.AddSupportedEvent<ServerCluster.Opportunity.Opportunity, OpportunityMessageType>(OpportunityMessageType.OppotunityReminder, OnOppotunityReminder);

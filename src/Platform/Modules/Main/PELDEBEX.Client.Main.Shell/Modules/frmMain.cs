@@ -9,12 +9,10 @@ using PELDEBEX.Client.Framework.Main.Shell.Types;
 using PELDEBEX.Client.Framework;
 using PELDEBEX.Client.Framework.Attributes;
 using PELDEBEX.Client.Config;
-using PELDEBEX.Client.Framework.Configuration;
-using PELDEBEX.Client.Framework.Global.Cache;
-using PELDEBEX.Client.Framework.Global;
 using PELDEBEX.Client.Global;
 using PELDEBEX.Client.Framework.Default.EventArgs;
 using PELDEBEX.Client.Framework.Default.Types;
+using EntityType = PELDEBEX.ServerCluster.Object.EntityType;
 
 using PELDEBEX.ServerCluster.Common;
 using PELDEBEX.ServerCluster.Entity;
@@ -33,8 +31,6 @@ using PELDEBEX.ServerCluster.Email.Capture;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraNavBar;
-using PELDEBEX.Client.Framework.Main.BusinessPanel.Types;
-using PELDEBEX.Library.CommonLibrary;
 
 namespace PELDEBEX.Client.Main.Shell
 {
@@ -112,9 +108,9 @@ namespace PELDEBEX.Client.Main.Shell
         private System.EventArgs OnSetLookAndFeel( object key, object sender, System.EventArgs e )
         {
             m_ribbonControl.GetController().PaintStyleName = PELDEBEX.Client.Config.LookAndFeel.MainStyle.ToString();
-            if ( PELDEBEX.Client.Config.LookAndFeel.MainStyle == PELDEBEX.Client.Config.LookAndFeel.MainStyles.Skin )
+            if ( PELDEBEX.Client.Config.LookAndFeel.MainStyle == PELDEBEX.Client.Config.LookAndFeel.MainStyles.DevExpress )
             {
-                DevExpress.LookAndFeel.UserLookAndFeel.Default.SetSkinStyle( Format.getDescription( PELDEBEX.Client.Config.LookAndFeel.SkinName ));
+                DevExpress.LookAndFeel.UserLookAndFeel.Default.SetSkinStyle( PELDEBEX.Utils.Common.Format.GetDescription( PELDEBEX.Client.Config.LookAndFeel.SkinName ));
             }
             else
             {
@@ -125,13 +121,13 @@ namespace PELDEBEX.Client.Main.Shell
                     case PELDEBEX.Client.Config.LookAndFeel.MainStyles.Flat:
                         LookAndFeel.ActiveLookAndFeel.SetFlatStyle();
                         break;
-                    case PELDEBEX.Client.Config.LookAndFeel.MainStyles.Ultra:
+                    case PELDEBEX.Client.Config.LookAndFeel.MainStyles.UltraFlat:
                         LookAndFeel.ActiveLookAndFeel.SetUltraFlatStyle();
                         break;
-                    case PELDEBEX.Client.Config.LookAndFeel.MainStyles.Blue:
+                    case PELDEBEX.Client.Config.LookAndFeel.MainStyles.Style3D:
                         LookAndFeel.ActiveLookAndFeel.SetStyle3D();
                         break;
-                    case PELDEBEX.Client.Config.LookAndFeel.MainStyles.WindowsXP:
+                    case PELDEBEX.Client.Config.LookAndFeel.MainStyles.XP:
                         LookAndFeel.ActiveLookAndFeel.SetWindowsXPStyle();
                         break;
                     default:
@@ -153,7 +149,7 @@ namespace PELDEBEX.Client.Main.Shell
         {
             try
             {
-                IModule module = ModuleInfoCollection.InstanceOf()["Calendar.Main.Modules.SharedStorageList"].PrimaryModule;
+                IModule module = ModuleInfoCollection.InstanceOf()["Calendar.Main.Modules.SharedStorageList"].CreateModule(true);
                 ListSharedCalendarsArgs listSharedCalendarsArgs = ( ListSharedCalendarsArgs )module.PerformAction( "Calendar.Main.SupportedKeys.GetSharedCalendarOwners", this, null );
 
                 for ( int i = m_navBarGroupCalendar.ItemLinks.Count - 1; i > 0; i-- )
@@ -206,7 +202,7 @@ namespace PELDEBEX.Client.Main.Shell
                     {
                         m_navBarGroupCalendar.SelectedLinkIndex = 0;
 
-                        IModule module = ModuleInfoCollection.InstanceOf()["Calendar.Main.Modules.Storage"].PrimaryModule;
+                        IModule module = ModuleInfoCollection.InstanceOf()["Calendar.Main.Modules.Storage"].CreateModule(true);
                         module.PerformAction( "Calendar.Main.SupportedKeys.SetUserId", this, new ParameterEventArgs<Guid>( Global.Global.LoginUserId ) );
 
                         if ( m_navBarGroupCalendar.Expanded )
@@ -242,7 +238,7 @@ namespace PELDEBEX.Client.Main.Shell
                     m_barButtonItemDelete.Tag = ItemButtonType.DeleteContact;
                     m_barButtonItemDelete.Caption = borderAreaEventArgs.IsLeft ? string.Format( LanguageService.GetString( "Common.Button.DeleteEntitySub" ), EntityName.BusinessEntityContactNameSingle ) : LanguageService.GetString( "Common.Button.DeleteLink" );
                     break;
-                case EntityType.Company:
+                case EntityType.Organization:
                     m_barButtonItemEdit.Tag = ItemButtonType.EditCompany;
                     m_barButtonItemEdit.Caption = string.Format( LanguageService.GetString( "Common.Button.EditEntitySub" ), EntityName.BusinessEntityCompanyNameSingle );
                     m_barButtonItemDelete.Tag = ItemButtonType.DeleteCompany;
@@ -303,7 +299,7 @@ namespace PELDEBEX.Client.Main.Shell
                 m_navBarGroupContact.Expanded = true;
                 m_navBarGroupContact.SelectedLink = m_navBarGroupContact.ItemLinks[0];
             }
-            else if ( ( selectedTabPageChangedArgs.Type == EntityType.Company ) && ( m_navBarControl.ActiveGroup != m_navBarGroupCompany ) )
+            else if ( ( selectedTabPageChangedArgs.Type == EntityType.Organization ) && ( m_navBarControl.ActiveGroup != m_navBarGroupCompany ) )
             {
                 m_navBarGroupCompany.Expanded = true;
                 m_navBarGroupCompany.SelectedLink = m_navBarGroupCompany.ItemLinks[0];
@@ -357,7 +353,7 @@ namespace PELDEBEX.Client.Main.Shell
         private System.EventArgs OnReloginDetected( object key, object sender, System.EventArgs e )
         {
             DialogResult result;
-            using ( frmReconnect frmResult = new frmReconnect() )
+            using ( FrmReconnect frmResult = new FrmReconnect() )
             {
                 if ( e != null )
                 {
@@ -413,7 +409,7 @@ namespace PELDEBEX.Client.Main.Shell
         private System.EventArgs OnModuleCreated( object key, object sender, System.EventArgs e )
         {
             ModuleCreatedEventArgs moduleCreatedEventArgs = ( ModuleCreatedEventArgs )e;
-            if ( moduleCreatedEventArgs.Name == "Phone.LineManager.Modules.LineManager" ) Events.AddSupportedEvent( "Phone.LineManager.Modules.LineManager", "Phone.LineManager.EventKeys.LineStatusChanged", OnLineStatus );
+            if ( moduleCreatedEventArgs.Name == "Phone.LineManager.Modules.LineManager" ) PELDEBEX.Client.Framework.Events.AddSupportedEvent( "Phone.LineManager.Modules.LineManager", "Phone.LineManager.EventKeys.LineStatusChanged", OnLineStatus );
 
             return null;
         }
@@ -449,7 +445,7 @@ namespace PELDEBEX.Client.Main.Shell
 
             return null;
         }
-        private void SetSyncMenu( Account account )
+        private void SetSyncMenu( PELDEBEX.ServerCluster.Module.AccountBase account )
         {
             m_barButtonItemSyncOffline.Visibility = BarItemVisibility.Never;
 
@@ -479,7 +475,7 @@ namespace PELDEBEX.Client.Main.Shell
 
             AccountSyncStartArgs args = ( AccountSyncStartArgs )e;
             m_barButtonItemSyncLog.Caption = args.Message;
-            FrmSyncLog.AddMessage( args.Message );
+            FrmSyncLog.Instance.AddMessage( args.Message );
 
             m_barEditItemSyncProgress.Visibility = m_barButtonItemSyncCancel.Visibility = BarItemVisibility.Always;
             m_barButtonItemSyncCancel.Enabled = true;
@@ -496,7 +492,7 @@ namespace PELDEBEX.Client.Main.Shell
 
             m_barButtonItemSyncLog.Caption = "Syncing:";
 
-            FrmSyncLog.AddMessage( args.Message );
+            FrmSyncLog.Instance.AddMessage( args.Message );
 
             return null;
         }
@@ -505,7 +501,7 @@ namespace PELDEBEX.Client.Main.Shell
             AccountSyncExceptionArgs args = ( AccountSyncExceptionArgs )e;
             m_barButtonItemSyncLog.Caption = "Error in sync!";
 
-            FrmSyncLog.AddMessage( args.Message );
+            FrmSyncLog.Instance.AddMessage( args.Message );
 
             return null;
         }
@@ -517,7 +513,7 @@ namespace PELDEBEX.Client.Main.Shell
 
             m_barButtonItemSyncLog.Caption = args.Message;
 
-            FrmSyncLog.AddMessage( args.Message );
+            FrmSyncLog.Instance.AddMessage( args.Message );
 
             m_modSyncCurrent = null;
 
