@@ -5,10 +5,12 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using DevExpress.XtraEditors;
 using DevExpress.XtraNavBar;
 using PELDEBEX.Client.Framework;
 using PELDEBEX.Client.Framework.Main.Shell.EventArgs;
 using PELDEBEX.Client.Language;
+using PELDEBEX.Client.Login.Startup;
 using PELDEBEX.Client.Main.Shell;
 using PELDEBEX.ServerCluster.License;
 
@@ -80,19 +82,31 @@ namespace PELDEBEX.Client.Tests
             return (LoadClientArgs)loader.PerformAction(ActionName.LoadClient, null);
         }
 
+        /// <summary>A licence granting the given features (the server's grants none).</summary>
+        public static UserLicense Licence(params ClientFeatureType[] features)
+        {
+            return new UserLicense { ProductName = "PELDEBEX CRM", ClientFeatureTypes = features.ToList() };
+        }
+
         /// <summary>
         /// Logs the user in and shows the main window; with features, the user's licence grants them from the login on
         /// (the server's licence grants none), so that the main window is built behind the licence check.
         /// </summary>
         public static FrmMain StartAs(string userName, string password, params ClientFeatureType[] features)
         {
+            return StartAs(userName, password, features.Length > 0 ? Licence(features) : null);
+        }
+
+        /// <summary>Logs the user in and shows the main window, built with the given licence (with the server's when null).</summary>
+        public static FrmMain StartAs(string userName, string password, UserLicense licence)
+        {
             LoadClientArgs loaded;
             using (new Ui().When(IsLogin, login =>
             {
                 LogIn(login, userName, password);
-                if (features.Length > 0)
+                if (licence != null)
                 {
-                    Global.Global.ClientUserLicense = new UserLicense { ClientFeatureTypes = features.ToList() };
+                    Global.Global.ClientUserLicense = licence;
                 }
             }))
             {
@@ -104,16 +118,24 @@ namespace PELDEBEX.Client.Tests
             return (FrmMain)loaded.MainForm;
         }
 
-        /// <summary>Closes the main window, answering its confirmation (and the checked-out documents it lists) with Yes.</summary>
+        /// <summary>
+        /// Closes the main window, if still open, answering its confirmation, the checked-out documents it lists and a
+        /// trial reminder.
+        /// </summary>
         public static void Close(Form main)
         {
             using (new Ui()
                 .When(IsExitConfirmation, f => Ui.ButtonOf(f, DialogResult.Yes).PerformClick())
-                .When(f => f is FrmCheckedOutDocuments, f => Ui.ButtonOf(f, DialogResult.Yes).PerformClick()))
+                .When(f => f is FrmCheckedOutDocuments, f => Ui.ButtonOf(f, DialogResult.Yes).PerformClick())
+                .When(f => f is FrmTrialReminder, f => Ui.ButtonOf(f, DialogResult.Cancel).PerformClick()))
             {
-                main.Close();
+                if (!main.IsDisposed)
+                {
+                    main.Close();
+                }
                 Ui.Pump(500);
             }
+            Global.Global.ClientUserLicense = null;
         }
 
         /// <summary>The ribbon, application-menu or status-bar command with the given text, searched through every menu.</summary>
@@ -167,6 +189,60 @@ namespace PELDEBEX.Client.Tests
             Ui.Pump(50);
         }
 
+        /// <summary>Clicks the item as the user does: it must be there and enabled.</summary>
+        public static void Click(ToolStripItem item)
+        {
+            if (!item.Available || !item.Enabled)
+            {
+                throw new InvalidOperationException($"\"{item.Text}\" is not there to click.");
+            }
+            item.PerformClick();
+            Ui.Pump(100);
+        }
+
+        /// <summary>The first item after the given one in its strip that matches.</summary>
+        public static ToolStripItem Next(ToolStripItem item, Func<ToolStripItem, bool> match)
+        {
+            ToolStripItemCollection items = item.Owner.Items;
+            return items.Cast<ToolStripItem>().Skip(items.IndexOf(item) + 1).First(match);
+        }
+
+        /// <summary>Lets the program run until the condition holds (false if it does not within the time).</summary>
+        public static bool WaitFor(Func<bool> condition, int milliseconds)
+        {
+            DateTime end = DateTime.Now.AddMilliseconds(milliseconds);
+            while (!condition())
+            {
+                if (DateTime.Now > end)
+                {
+                    return false;
+                }
+                Ui.Pump(50);
+            }
+            return true;
+        }
+
+        /// <summary>The one sync log window shown, and its text.</summary>
+        public static string ShownSyncLog()
+        {
+            return Application.OpenForms.OfType<FrmSyncLog>().Single(form => form.Visible).Controls.OfType<MemoEdit>().Single().Text;
+        }
+
+        /// <summary>Hides the sync log windows shown, as their close button does.</summary>
+        public static void CloseSyncLogs()
+        {
+            foreach (FrmSyncLog log in Application.OpenForms.OfType<FrmSyncLog>().Where(form => form.Visible).ToList())
+            {
+                log.Close();
+            }
+        }
+
+        /// <summary>One of FrmMain's private methods; only for what no user path reaches.</summary>
+        public static object CallPrivate(FrmMain main, string method, params object[] arguments)
+        {
+            return typeof(FrmMain).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(main, arguments);
+        }
+
         /// <summary>The main window's navigation pane.</summary>
         public static NavBarControl NavBar(Form main)
         {
@@ -218,7 +294,7 @@ namespace PELDEBEX.Client.Tests
         /// <summary>The text of a message box (Mono's message box draws it; no control holds it).</summary>
         public static string MessageOf(Form messageBox)
         {
-            return (string)messageBox.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(messageBox);
+            return (string)messageBox.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(messageBox) ?? messageBox.Text;
         }
 
         /// <summary>One of FrmMain's private fields, to tell which of its controls a test clicks or looks at.</summary>

@@ -37,7 +37,7 @@ namespace PELDEBEX.Client.Tests
         /// <summary>Waits for the alerts the server's news bring, takes what they show, and closes them.</summary>
         private static List<string> TakeAlerts(int count)
         {
-            Assert.True(ClientSession.WaitFor(() => Alerts().Count >= count, 10000), $"{Alerts().Count} of {count} alerts");
+            Assert.True(MainWindow.WaitFor(() => Alerts().Count >= count, 10000), $"{Alerts().Count} of {count} alerts");
             Ui.Pump(300);
             List<string> shown = Alerts().Select(Shown).ToList();
             Alerts().ForEach(alert => alert.Close());
@@ -54,7 +54,7 @@ namespace PELDEBEX.Client.Tests
         /// <summary>Waits for the one alert the server's news bring, checks what it shows, clicks it and checks the item's window.</summary>
         private static void OpenAlert(string shown, string window, string value)
         {
-            Assert.True(ClientSession.WaitFor(() => Alerts().Count == 1, 10000), $"{Alerts().Count} alerts for {shown}");
+            Assert.True(MainWindow.WaitFor(() => Alerts().Count == 1, 10000), $"{Alerts().Count} alerts for {shown}");
             Ui.Pump(300);
             Assert.Equal(new[] { shown }, Alerts().Select(Shown));
             Click(Alerts().Single());
@@ -73,7 +73,7 @@ namespace PELDEBEX.Client.Tests
             try
             {
                 ServerProvider.Server.AccountSyncDB.ForceSync(AdminsGmail);
-                Assert.True(ClientSession.WaitFor(() => Alerts().Count == 4, 10000), $"{Alerts().Count} alerts");
+                Assert.True(MainWindow.WaitFor(() => Alerts().Count == 4, 10000), $"{Alerts().Count} alerts");
                 Form renewal = Alerts().Single(alert => Shown(alert) == "nancy.davolio@northwind.example | Renewal of our support contract");
                 Click(renewal);
                 Assert.DoesNotContain(renewal, Alerts());
@@ -84,7 +84,7 @@ namespace PELDEBEX.Client.Tests
                 // more at once than the user's setting shows: one alert with their count, which has nothing to open
                 NotificationsConfig.InstanceOf().EmailsMaxNumber = 2;
                 ServerProvider.Server.AccountSyncDB.ForceSync(AdminsMicrosoft365);
-                Assert.True(ClientSession.WaitFor(() => Alerts().Count == 1, 10000));
+                Assert.True(MainWindow.WaitFor(() => Alerts().Count == 1, 10000));
                 Ui.Pump(500);
                 Form count = Alerts().Single();
                 Assert.Equal("You have new message(s) | 3 new message(s)", Shown(count));
@@ -138,7 +138,7 @@ namespace PELDEBEX.Client.Tests
         {
             FrmMain main = MainWindow.StartAs("admin", "admin");
             ServerProvider.Server.TaskDB.Save(new TaskListView { Id = Guid.NewGuid(), OwnerId = Admin, Subject = "Shown while open" });
-            Assert.True(ClientSession.WaitFor(() => Alerts().Count == 1, 10000));
+            Assert.True(MainWindow.WaitFor(() => Alerts().Count == 1, 10000));
 
             MainWindow.Close(main);
             Assert.Empty(Alerts());

@@ -25,7 +25,7 @@ using PELDEBEX.ServerCluster.Entity;
 using PELDEBEX.ServerCluster.License;
 using PELDEBEX.ServerCluster.Module;
 using Xunit;
-using static PELDEBEX.Client.Tests.ClientSession;
+using static PELDEBEX.Client.Tests.MainWindow;
 using Timer = System.Windows.Forms.Timer;
 
 namespace PELDEBEX.Client.Tests
@@ -38,6 +38,11 @@ namespace PELDEBEX.Client.Tests
     {
         private static readonly Guid JohnSmith = new Guid("10000000-0000-4000-8000-000000000002");
 
+        public ServerEventTests()
+        {
+            ForgetUser("admin");
+        }
+
         private static void Raise(string key, EventArgs e)
         {
             ModuleInfoCollection.DefaultModule.RaiseSupportedEvent(key, null, e);
@@ -45,7 +50,7 @@ namespace PELDEBEX.Client.Tests
 
         private static bool IsMessageBox(Form form) => form.GetType().Name == "MessageBoxForm";
 
-        private static ToolStripItem StatusCaption(Form main) => Items(main).First(item => item.Text.StartsWith("Server: "));
+        private static ToolStripItem StatusCaption(Form main) => Commands(main).First(item => item.Text.StartsWith("Server: "));
 
         [Fact]
         public void ConnectionPhoneLineSmsAndCalendarShareEventsShowInTheWindow()
@@ -59,7 +64,7 @@ namespace PELDEBEX.Client.Tests
                 Assert.Equal("SMS", FieldOf<NavBarGroup>(main, "SmsGroup").Caption);
 
                 ToolStripItem status = StatusCaption(main);
-                ToolStripItem phone = Item(main, "Phone");
+                ToolStripItem phone = Command(main, "Phone");
                 SoftPhoneConfig.InstanceOf().Enable = true;
                 ClientEvent.Instance.RaiseConnectionStatus(this, new ConnectionStatusEventArgs(ConnectionStatus.NotConnected, "Reconnecting to your database..."));
                 Assert.Equal("Reconnecting to your database...", status.Text);
@@ -73,7 +78,7 @@ namespace PELDEBEX.Client.Tests
                 Assert.StartsWith("PELDEBEX CRM - admin (localhost:", main.Text);
                 Assert.True(phone.Enabled);
                 Assert.Equal("admin", phone.Text);
-                Assert.True(Item(main, "Line Setup").Available);
+                Assert.True(Command(main, "Line Setup").Available);
                 ClientEvent.Instance.RaiseConnectionStatus(this, new ConnectionStatusEventArgs(ConnectionStatus.Closed, null));
                 Assert.Equal("Server: " + ServerProvider.WorkingUrl, status.Text);
                 Assert.False(phone.Enabled);
@@ -254,8 +259,8 @@ namespace PELDEBEX.Client.Tests
                 Assert.Equal(new[] { "Your trial of PELDEBEX CRM ends in 3 day(s). Would you like to buy PELDEBEX CRM now?" }, reminders);
                 Assert.True(backupTimer.Enabled);
 
-                ToolStripItem date = Item(main, DateTime.Now.ToLongDateString());
-                ToolStripItem time = Items(main).First(item => item.Text == DateTime.Now.ToShortTimeString() || item.Text == DateTime.Now.AddMinutes(-1).ToShortTimeString());
+                ToolStripItem date = Command(main, DateTime.Now.ToLongDateString());
+                ToolStripItem time = Commands(main).First(item => item.Text == DateTime.Now.ToShortTimeString() || item.Text == DateTime.Now.AddMinutes(-1).ToShortTimeString());
                 time.Text = date.Text = string.Empty;
                 Ui.Pump(1200);
                 Assert.Contains(time.Text, new[] { DateTime.Now.ToShortTimeString(), DateTime.Now.AddMinutes(-1).ToShortTimeString() });
@@ -280,11 +285,11 @@ namespace PELDEBEX.Client.Tests
 
                 Assert.Equal("[de] Calendars", FieldOf<NavBarGroup>(main, "CalendarGroup").Caption);
                 Assert.Equal("[de] Dashboard", FieldOf<NavBarGroup>(main, "DashboardGroup").Caption);
-                Assert.True(Item(main, "[de] Sync Outlook").Available);
-                Assert.True(Item(main, "[de] View Sync Log").Available);
-                Assert.True(Item(main, "[de] Sync anna.berg@gmail.com").Available);
-                Assert.True(Item(main, "[de] anna.berg@gmail.com Sync Log").Available);
-                Assert.Equal(1, Items(main).Count(item => item.Text == "[de] Cancel Sync"));
+                Assert.True(Command(main, "[de] Sync Outlook").Available);
+                Assert.True(Command(main, "[de] View Sync Log").Available);
+                Assert.True(Command(main, "[de] Sync anna.berg@gmail.com").Available);
+                Assert.True(Command(main, "[de] anna.berg@gmail.com Sync Log").Available);
+                Assert.Equal(1, Commands(main).Count(item => item.Text == "[de] Cancel Sync"));
             }
             finally
             {

@@ -12,7 +12,7 @@ using PELDEBEX.ServerCluster.License;
 using PELDEBEX.ServerCluster.Module;
 using Xunit;
 using Timer = System.Windows.Forms.Timer;
-using static PELDEBEX.Client.Tests.ClientSession;
+using static PELDEBEX.Client.Tests.MainWindow;
 
 namespace PELDEBEX.Client.Tests
 {
@@ -28,14 +28,19 @@ namespace PELDEBEX.Client.Tests
         private static readonly UserLicense SyncLicence = Licence(ClientFeatureType.MailBox, ClientFeatureType.GoogleMailBox,
             ClientFeatureType.Microsoft365MailBox, ClientFeatureType.GoogleCalendars, ClientFeatureType.Microsoft365Calendars);
 
+        public SyncTests()
+        {
+            ForgetUser("admin");
+        }
+
         [Fact]
         public void SyncMenuRunsTheMailboxQuickBooksAndEachAccountsSyncAndEachLogShowsItsOwnLines()
         {
             FrmMain main = StartAs("admin", "admin", SyncLicence);
             try
             {
-                ToolStripItem mailLog = Item(main, "View Sync Log");
-                ToolStripItem syncOutlook = Item(main, "Sync Outlook");
+                ToolStripItem mailLog = Command(main, "View Sync Log");
+                ToolStripItem syncOutlook = Command(main, "Sync Outlook");
                 var answers = new List<string>();
                 using (new Ui().When(form => form.Text == "Busy", form =>
                 {
@@ -68,18 +73,18 @@ namespace PELDEBEX.Client.Tests
                 CloseSyncLogs();
                 foreach (string account in new[] { Google, Microsoft365 })
                 {
-                    Assert.True(Item(main, "Sync " + account).Available);
-                    ToolStripItem log = Item(main, account + " Sync Log");
+                    Assert.True(Command(main, "Sync " + account).Available);
+                    ToolStripItem log = Command(main, account + " Sync Log");
                     Assert.False(Next(log, item => item is ToolStripProgressBar).Available);
                     Assert.False(Next(log, item => item.Text == "Cancel Sync").Available);
                 }
 
-                ToolStripItem quickBooksLog = Item(main, "QuickBooks Sync");
+                ToolStripItem quickBooksLog = Command(main, "QuickBooks Sync");
                 Click(main, "Sync QuickBooks");
                 Click(quickBooksLog);
                 Assert.True(WaitFor(() => ShownSyncLog().Contains("QuickBooks is up to date."), 8000));
                 Assert.Contains("Exported the customer Northwind Traders as QB-", ShownSyncLog());
-                Assert.False(Item(main, "Cancel QuickBooks Sync").Available);
+                Assert.False(Command(main, "Cancel QuickBooks Sync").Available);
                 CloseSyncLogs();
             }
             finally
@@ -97,14 +102,14 @@ namespace PELDEBEX.Client.Tests
             try
             {
                 main = StartAs("admin", "admin", SyncLicence);
-                ToolStripItem googleSync = Item(main, "Sync " + Google);
-                ToolStripItem googleLog = Item(main, Google + " Sync Log");
+                ToolStripItem googleSync = Command(main, "Sync " + Google);
+                ToolStripItem googleLog = Command(main, Google + " Sync Log");
                 ToolStripItem googleCancel = Next(googleLog, item => item.Text == "Cancel Sync");
-                ToolStripItem microsoft365Log = Item(main, Microsoft365 + " Sync Log");
+                ToolStripItem microsoft365Log = Command(main, Microsoft365 + " Sync Log");
                 ToolStripItem microsoft365Cancel = Next(microsoft365Log, item => item.Text == "Cancel Sync");
 
-                ToolStripItem quickBooksLog = Item(main, "QuickBooks Sync");
-                ToolStripItem quickBooksCancel = Item(main, "Cancel QuickBooks Sync");
+                ToolStripItem quickBooksLog = Command(main, "QuickBooks Sync");
+                ToolStripItem quickBooksCancel = Command(main, "Cancel QuickBooks Sync");
 
                 Click(googleSync);
                 Click(main, "Sync " + Microsoft365);
@@ -194,16 +199,16 @@ namespace PELDEBEX.Client.Tests
                 ModuleInfoCollection.DefaultModule.RaiseSupportedEvent("Logout_InitOutlookCategories", null, new AccountSyncChangedArgs(accounts));
 
                 Assert.Equal(new[] { "Sync anna.berg.work@gmail.com", "Sync " + Microsoft365, "anna.berg.work@gmail.com Sync Log", Microsoft365 + " Sync Log" }.OrderBy(text => text),
-                    Items(main).Where(item => item.Text.Contains("@")).Select(item => item.Text).OrderBy(text => text));
-                Assert.Equal(3, Items(main).Count(item => item.Text == "Cancel Sync"));
-                Assert.Equal(4, Items(main).OfType<ToolStripProgressBar>().Count());
+                    Commands(main).Where(item => item.Text.Contains("@")).Select(item => item.Text).OrderBy(text => text));
+                Assert.Equal(3, Commands(main).Count(item => item.Text == "Cancel Sync"));
+                Assert.Equal(4, Commands(main).OfType<ToolStripProgressBar>().Count());
 
                 ModuleInfoCollection.DefaultModule.RaiseSupportedEvent("Logout_InitOutlookCategories", null, new AccountSyncChangedArgs(new List<AccountBase>()));
 
-                Assert.False(Item(main, "Sync").Available);
-                Assert.DoesNotContain(Items(main), item => item.Text.Contains("@"));
-                Assert.Equal(1, Items(main).Count(item => item.Text == "Cancel Sync"));
-                Assert.Equal(2, Items(main).OfType<ToolStripProgressBar>().Count());
+                Assert.False(Command(main, "Sync").Available);
+                Assert.DoesNotContain(Commands(main), item => item.Text.Contains("@"));
+                Assert.Equal(1, Commands(main).Count(item => item.Text == "Cancel Sync"));
+                Assert.Equal(2, Commands(main).OfType<ToolStripProgressBar>().Count());
             }
             finally
             {
