@@ -49,8 +49,7 @@ namespace PELDEBEX.ServerCluster.Opportunity
                 kept.Name = opportunity.Name;
                 kept.OwnerId = opportunity.OwnerId;
                 kept.Version++;
-                kept.Assignees = opportunity.Assignees.Select(assignee => kept.Assignees.FirstOrDefault(old => old.User.Id == assignee.User.Id)
-                    ?? new Assignee { User = assignee.User, Version = kept.Version }).ToList();
+                kept.Assignees = Assignee.Keep(kept.Assignees, opportunity.Assignees, kept.Version);
                 saved = new OpportunityListView { Id = kept.Id, OwnerId = kept.OwnerId, Version = kept.Version, Name = kept.Name, Assignees = kept.Assignees.ToList() };
             }
             _server.Announce(null, saved);

@@ -50,8 +50,7 @@ namespace PELDEBEX.ServerCluster.Task
                 kept.OwnerId = task.OwnerId;
                 kept.IsCompleted = task.Status.IsCompleted;
                 kept.Version++;
-                kept.Assignees = task.Assignees.Select(assignee => kept.Assignees.FirstOrDefault(old => old.User.Id == assignee.User.Id)
-                    ?? new Assignee { User = assignee.User, Version = kept.Version }).ToList();
+                kept.Assignees = Assignee.Keep(kept.Assignees, task.Assignees, kept.Version);
                 saved = new TaskListView
                 {
                     Id = kept.Id,
