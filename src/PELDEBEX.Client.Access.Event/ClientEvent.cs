@@ -10,9 +10,9 @@ using PELDEBEX.Utils.Common;
 namespace PELDEBEX.Client.Access.Event
 {
     // The client's events about its connection to the server. It keeps the state of the connection and raises its
-    // changes on ModuleInfoCollection.DefaultModule, on the main window's thread once there is one. Until the client
-    // has finished loading (CheckQueuedMessages) the changes are queued; after Stop nothing more is raised until the next
-    // login starts a new connection (Start).
+    // changes, and the server's news for the session, on ModuleInfoCollection.DefaultModule, on the main window's thread
+    // once there is one. Until the client has finished loading (CheckQueuedMessages) they are queued; after Stop nothing
+    // more is raised until the next login starts a new connection (Start).
     public sealed class ClientEvent
     {
         // The key under which the main window listens for connection-status changes (Main.Shell/Modules/FrmMain.2.cs
@@ -23,7 +23,7 @@ namespace PELDEBEX.Client.Access.Event
         private static readonly Lazy<ClientEvent> LazyInstance = new Lazy<ClientEvent>(() => new ClientEvent());
 
         private readonly object _lock = new object();
-        private readonly Queue<KeyValuePair<object, ConnectionStatusEventArgs>> _queued = new Queue<KeyValuePair<object, ConnectionStatusEventArgs>>();
+        private readonly Queue<Tuple<string, object, EventArgs>> _queued = new Queue<Tuple<string, object, EventArgs>>();
         private ConnectionStatus? _status;
         private bool _delivering;
         private bool _stopped;
@@ -60,20 +60,33 @@ namespace PELDEBEX.Client.Access.Event
                     return;
                 }
                 _status = e.Connected;
+            }
+            RaiseNews(ConnectionStatusKey, sender, e);
+        }
+
+        // The server's news under the key the main window listens on, raised like the changes of the connection.
+        public void RaiseNews(string key, object sender, EventArgs e)
+        {
+            lock (_lock)
+            {
+                if (_stopped)
+                {
+                    return;
+                }
                 if (!_delivering)
                 {
-                    _queued.Enqueue(new KeyValuePair<object, ConnectionStatusEventArgs>(sender, e));
+                    _queued.Enqueue(Tuple.Create(key, sender, e));
                     return;
                 }
             }
-            Deliver(sender, e);
+            Deliver(key, sender, e);
         }
 
         // Called once the client has finished loading: raises the changes queued until then, and from now on raises
         // each change as it comes.
         public void CheckQueuedMessages()
         {
-            KeyValuePair<object, ConnectionStatusEventArgs>[] queued;
+            Tuple<string, object, EventArgs>[] queued;
             lock (_lock)
             {
                 if (_stopped)
@@ -84,13 +97,13 @@ namespace PELDEBEX.Client.Access.Event
                 queued = _queued.ToArray();
                 _queued.Clear();
             }
-            foreach (KeyValuePair<object, ConnectionStatusEventArgs> message in queued)
+            foreach (Tuple<string, object, EventArgs> message in queued)
             {
-                Deliver(message.Key, message.Value);
+                Deliver(message.Item1, message.Item2, message.Item3);
             }
         }
 
-        // Called when the user has logged in: a new connection, whose changes are queued until the client has
+        // Called when the user logs in: a new connection, whose changes are queued until the client has
         // finished loading (CheckQueuedMessages).
         public void Start()
         {
@@ -115,26 +128,26 @@ namespace PELDEBEX.Client.Access.Event
             }
         }
 
-        private static void Deliver(object sender, ConnectionStatusEventArgs e)
+        private static void Deliver(string key, object sender, EventArgs e)
         {
             Form mainForm = Global.Global.FrmMain;
             if (mainForm != null && !mainForm.IsDisposed && mainForm.IsHandleCreated && mainForm.InvokeRequired)
             {
-                mainForm.BeginInvoke(new Action(() => Raise(sender, e)));
+                mainForm.BeginInvoke(new Action(() => Raise(key, sender, e)));
                 return;
             }
-            Raise(sender, e);
+            Raise(key, sender, e);
         }
 
-        private static void Raise(object sender, ConnectionStatusEventArgs e)
+        private static void Raise(string key, object sender, EventArgs e)
         {
             try
             {
-                ModuleInfoCollection.DefaultModule.RaiseSupportedEvent(ConnectionStatusKey, sender, e);
+                ModuleInfoCollection.DefaultModule.RaiseSupportedEvent(key, sender, e);
             }
             catch (Exception ex)
             {
-                Logger.LogError(ex, "A handler of the connection status {Status} failed.", e.Connected);
+                Logger.LogError(ex, "A handler of {Key} failed.", key);
             }
         }
     }

@@ -7,6 +7,8 @@ using PELDEBEX.Client.Framework;
 using PELDEBEX.Client.Framework.Common;
 using PELDEBEX.Client.Framework.Email.Action.EventArgs;
 using PELDEBEX.Client.Framework.Email.Event;
+using PELDEBEX.Client.Framework.Main.Shell.EventArgs;
+using PELDEBEX.Client.Language;
 using PELDEBEX.ServerCluster.Email.Capture;
 using PELDEBEX.ServerCluster.Module;
 using PELDEBEX.Utils.Common;
@@ -16,8 +18,15 @@ namespace PELDEBEX.Client.Access.Event
     // The server's news of items created or changed for the user, raised on ModuleInfoCollection.DefaultModule on the
     // main window's thread: ItemCustomEvents.ItemUpdated with the tasks, opportunities, tickets or SMS conversations
     // of one kind, EmailCustomEvents.NewEmailArrived with the e-mails captured. Without a main window nothing is raised.
+    // The reminders of due tasks and opportunities and a newer client version are raised through ClientEvent, which
+    // keeps those told at login until the client has finished loading.
     internal static class ItemEvent
     {
+        // The keys under which the main window listens for them (Main.Shell/Modules/FrmMain.2.cs RegisterHandlers).
+        private const string TaskRemindersKey = "GetDocumentCount";
+        private const string OpportunityRemindersKey = "CreateMergeScanDocumentDone";
+        private const string NewVersionKey = "Logout_CheckUpdate";
+
         private static readonly ILogger Logger = AppLogger.CreateLogger(typeof(ItemEvent));
 
         public static void Raise(IList<object> items)
@@ -34,6 +43,26 @@ namespace PELDEBEX.Client.Access.Event
             catch (InvalidOperationException)
             {
                 // the main window closed meanwhile
+            }
+        }
+
+        public static void Remind(IList<object> items)
+        {
+            Remind<TaskListView>(items, TaskRemindersKey);
+            Remind<OpportunityListView>(items, OpportunityRemindersKey);
+        }
+
+        public static void RaiseNewVersion(string version)
+        {
+            ClientEvent.Instance.RaiseNews(NewVersionKey, null, new NewVersionAvailableArgs(LanguageService.ProductName, version));
+        }
+
+        private static void Remind<T>(IList<object> items, string key)
+        {
+            List<T> ofKind = items.OfType<T>().ToList();
+            if (ofKind.Count > 0)
+            {
+                ClientEvent.Instance.RaiseNews(key, null, new ListViewEventArgs<T>(ofKind));
             }
         }
 

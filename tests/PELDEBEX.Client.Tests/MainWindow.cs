@@ -46,7 +46,7 @@ namespace PELDEBEX.Client.Tests
             File.WriteAllText(Path.Combine(UserFolder(userName), "Config.json"), json);
         }
 
-        /// <summary>Gives the server stand-in's settings the given values from its next load on, until disposed.</summary>
+        /// <summary>Gives the server stand-in's settings (or the first of other text values of its data file) the given values from its next load on, until disposed.</summary>
         public static IDisposable ServerSettings(params string[] keysAndValues)
         {
             string original = File.ReadAllText(DataFile);

@@ -11,7 +11,6 @@ using PELDEBEX.Client.Access.Event;
 using PELDEBEX.Client.Access.Proxy;
 using PELDEBEX.Client.Config;
 using PELDEBEX.Client.Framework;
-using PELDEBEX.Client.Framework.Common;
 using PELDEBEX.Client.Framework.Default.EventArgs;
 using PELDEBEX.Client.Framework.Default.Types;
 using PELDEBEX.Client.Framework.Main.Shell.EventArgs;
@@ -100,32 +99,25 @@ namespace PELDEBEX.Client.Tests
         }
 
         [Fact]
-        public void BackupLicenceAndNewVersionNewsAreSaid()
+        public void BackupAndLicenceNewsAreSaid()
         {
             FrmMain main = StartAs("admin", "admin", Licence());
             try
             {
                 var backupTime = new DateTime(2029, 12, 21, 2, 0, 0, DateTimeKind.Utc);
                 var said = new List<string>();
-                string newVersion = null;
                 Action<Form> answer = form =>
                 {
                     said.Add(form.Text + ": " + MessageOf(form));
                     Ui.ButtonOf(form, DialogResult.OK).PerformClick();
                 };
-                using (new Ui().When(IsMessageBox, answer).When(IsMessageBox, answer).When(IsMessageBox, answer).When(IsMessageBox, answer)
-                    .When(form => form is FrmNewVersionAvailable, form =>
-                    {
-                        newVersion = Ui.Find<Control>(form, "labelProduct").Text;
-                        form.Close();
-                    }))
+                using (new Ui().When(IsMessageBox, answer).When(IsMessageBox, answer).When(IsMessageBox, answer).When(IsMessageBox, answer))
                 {
                     Raise("Logout_RestartClent", new BackupStatusUpdatedArgs(true, backupTime));
                     Raise("Logout_RestartClent", new BackupStatusUpdatedArgs(false, backupTime));
                     Raise("Logout_SetStatus", new LicenseUpdatedArgs(false, false));
                     Raise("Logout_SetStatus", new LicenseUpdatedArgs(true, true));
                     Raise("Logout_SetStatus", new LicenseUpdatedArgs(true, false));
-                    Raise("Logout_CheckUpdate", new NewVersionAvailableArgs("PELDEBEX CRM", "9.5.0"));
                 }
 
                 Assert.Equal(new[]
@@ -135,7 +127,6 @@ namespace PELDEBEX.Client.Tests
                     "License Added: A new license has been added. Please restart PELDEBEX CRM to use it.",
                     "License Updated: Your license has been updated."
                 }, said);
-                Assert.Contains("9.5.0", newVersion);
             }
             finally
             {
@@ -200,34 +191,48 @@ namespace PELDEBEX.Client.Tests
         }
 
         [Fact]
-        public void TaskAndOpportunityRemindersOpenTheReminderWindowWithThem()
+        public void ANewerClientVersionTheServerPublishesIsToldAtLogin()
         {
-            FrmMain main = StartAs("admin", "admin", Licence());
+            string told = null;
+            FrmMain main;
+            using (ServerSettings("ClientVersion", "99.1.0.0"))
+            using (new Ui().When(form => form is FrmNewVersionAvailable, form =>
+            {
+                told = Ui.Find<Control>(form, "labelProduct").Text;
+                form.Close();
+            }))
+            {
+                main = StartAs("admin", "admin");
+                WaitFor(() => told != null, 10000);
+            }
+            Close(main);
+
+            Assert.Contains("PELDEBEX CRM", told);
+            Assert.Contains("99.1.0.0", told);
+        }
+
+        [Fact]
+        public void DueTasksAndOpportunitiesAreRemindedAtLoginAndAsTheirTimeComes()
+        {
+            FrmMain main;
+            using (ServerSettings("DueDate", "2020-01-15T09:00:00Z", "ReminderTime", "2020-01-10T09:00:00Z"))
+            {
+                main = StartAs("admin", "admin");
+            }
             try
             {
-                var tasks = ServerProvider.Server.TaskDB.LoadAll().Take(2).Select(task => new TaskListView
-                {
-                    Id = task.Id,
-                    Subject = task.Subject,
-                    ReminderViewModel = new ReminderViewModel { Id = task.Id, Subject = task.Subject, ReminderTime = task.DueDate }
-                }).ToList();
-                var opportunities = ServerProvider.Server.OpportunityDB.LoadAll().Take(1).Select(opportunity => new OpportunityListView
-                {
-                    Id = opportunity.Id,
-                    Name = opportunity.Name,
-                    ReminderViewModel = new ReminderViewModel { Id = opportunity.Id, Subject = opportunity.Name, ReminderTime = DateTime.UtcNow }
-                }).ToList();
-
-                Raise("GetDocumentCount", new ListViewEventArgs<TaskListView>(tasks));
-                Raise("CreateMergeScanDocumentDone", new ListViewEventArgs<OpportunityListView>(opportunities));
-                Ui.Pump(200);
-
-                string[][] shown = Application.OpenForms.OfType<ReminderWindow>().Where(window => window.Visible)
+                string[] Reminded(string subject) => Application.OpenForms.OfType<ReminderWindow>().Where(window => window.Visible)
                     .Select(window => Ui.All(window).OfType<DataGridView>().Single().Rows.Cast<DataGridViewRow>().Select(row => row.Cells[0].Value.ToString()).ToArray())
-                    .OrderBy(subjects => subjects.Length).ToArray();
-                Assert.Equal(2, shown.Length);
-                Assert.Equal(opportunities.Select(opportunity => opportunity.Name), shown[0]);
-                Assert.Equal(tasks.Select(task => task.Subject), shown[1]);
+                    .FirstOrDefault(subjects => subjects.Contains(subject));
+                Assert.True(WaitFor(() => Reminded("Call Nancy about the renewal") != null && Reminded("Northwind support contract") != null, 10000));
+                Assert.Equal(new[] { "Call Nancy about the renewal" }, Reminded("Call Nancy about the renewal"));
+                Assert.Equal(new[] { "Northwind support contract" }, Reminded("Northwind support contract"));
+
+                ServerProvider.Server.TaskDB.Save(new TaskListView { Id = Guid.NewGuid(), OwnerId = Global.Global.LoginUserId, Subject = "Call back", DueDate = DateTime.UtcNow.AddSeconds(3) });
+                Ui.Pump(1000);
+                Assert.Null(Reminded("Call back"));
+                Assert.True(WaitFor(() => Reminded("Call back") != null, 10000));
+                Assert.Equal(new[] { "Call back" }, Reminded("Call back"));
             }
             finally
             {

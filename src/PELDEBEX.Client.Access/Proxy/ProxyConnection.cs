@@ -15,6 +15,9 @@ namespace PELDEBEX.Client.Access.Proxy
             _session = session;
             Server = new ClientImpl(session);
             session.ItemsUpdated += ItemEvent.Raise;
+            session.RemindersDue += ItemEvent.Remind;
+            session.NewVersionAvailable += ItemEvent.RaiseNewVersion;
+            session.Listen(typeof(ProxyConnection).Assembly.GetName().Version);
         }
 
         public IClientImpl Server { get; }

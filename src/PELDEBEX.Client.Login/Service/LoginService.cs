@@ -29,6 +29,7 @@ namespace PELDEBEX.Client.Login.Service
 
         public static void LogOn(string url, string userName, string password)
         {
+            ClientEvent.Instance.Start();
             ProxyConnection connection = ServerProvider.Connect(url, userName, password);
             Global.Global.LoginUserId = connection.UserId;
             Global.Global.LoginContactId = connection.ContactId;
@@ -40,7 +41,6 @@ namespace PELDEBEX.Client.Login.Service
                 Username = connection.UserName
             };
             Global.Global.ClientUserLicense = connection.Server.UserLicense.GetUserLicense(connection.UserId);
-            ClientEvent.Instance.Start();
         }
     }
 }

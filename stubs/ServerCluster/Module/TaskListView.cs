@@ -14,6 +14,8 @@ namespace PELDEBEX.ServerCluster.Module
 
         public string Subject { get; set; }
 
+        public DateTime DueDate { get; set; }
+
         public IList<Assignee> Assignees { get; set; } = new List<Assignee>();
 
         public TaskStatusItem Status { get; set; } = new TaskStatusItem();

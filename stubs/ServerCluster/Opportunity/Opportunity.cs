@@ -15,6 +15,9 @@ namespace PELDEBEX.ServerCluster.Opportunity
 
         public decimal Amount { get; set; }
 
+        // When the user is to be reminded of it (MinValue: never).
+        public DateTime ReminderTime { get; set; }
+
         // Counts the saves, from 1 when created.
         public int Version { get; set; }
 

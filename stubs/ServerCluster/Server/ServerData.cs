@@ -32,6 +32,9 @@ namespace PELDEBEX.ServerCluster.Server
 
         public string Organization { get; private set; }
 
+        // The client version the server publishes: a client older than it hears of it at login.
+        public string ClientVersion { get; private set; }
+
         public List<UserRecord> Users { get; } = new List<UserRecord>();
 
         public List<ContactOwner> Contacts { get; } = new List<ContactOwner>();
@@ -78,7 +81,7 @@ namespace PELDEBEX.ServerCluster.Server
         {
             string path = Path.Combine(Path.GetDirectoryName(typeof(ServerData).Assembly.Location) ?? ".", FileName);
             var root = (Dictionary<string, object>)JsonReader.Parse(File.ReadAllText(path));
-            var data = new ServerData { Organization = Text(root, "Organization") };
+            var data = new ServerData { Organization = Text(root, "Organization"), ClientVersion = Text(root, "ClientVersion") };
 
             foreach (var user in Items(root, "Users"))
             {
@@ -125,7 +128,8 @@ namespace PELDEBEX.ServerCluster.Server
                 Id = Id(opportunity, "Id"),
                 Name = Text(opportunity, "Name"),
                 OwnerId = Id(opportunity, "OwnerId"),
-                Amount = Convert.ToDecimal(opportunity.TryGetValue("Amount", out object amount) ? amount : 0d, CultureInfo.InvariantCulture)
+                Amount = Convert.ToDecimal(opportunity.TryGetValue("Amount", out object amount) ? amount : 0d, CultureInfo.InvariantCulture),
+                ReminderTime = Date(opportunity, "ReminderTime") ?? DateTime.MinValue
             }));
             data.Documents.AddRange(Items(root, "Documents").Select(document => new DocumentLong
             {

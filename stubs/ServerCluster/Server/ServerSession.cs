@@ -1,6 +1,7 @@
 // Stands in for the CRM server's side of a connection: the logged-on user and the server objects the client uses.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using PELDEBEX.ServerCluster.Accounting;
 using PELDEBEX.ServerCluster.Calendar;
 using PELDEBEX.ServerCluster.Document;
@@ -18,6 +19,8 @@ namespace PELDEBEX.ServerCluster.Server
     public sealed class ServerSession
     {
         private readonly CrmServer _server;
+        private readonly HashSet<Guid> _reminded = new HashSet<Guid>();
+        private System.Threading.Timer _reminderTimer;
         private bool _closed;
 
         internal ServerSession(CrmServer server, UserRecord user)
@@ -54,6 +57,12 @@ namespace PELDEBEX.ServerCluster.Server
 
         // The tasks, opportunities, tickets, SMS conversations and captured e-mails created or changed for the user.
         public event Action<IList<object>> ItemsUpdated;
+
+        // The reminders of the user's open tasks and opportunities whose time has come, each once in the session.
+        public event Action<IList<object>> RemindersDue;
+
+        // The client version the server publishes, when it is newer than the client's.
+        public event Action<string> NewVersionAvailable;
 
         public string Url { get; }
 
@@ -114,8 +123,49 @@ namespace PELDEBEX.ServerCluster.Server
                 return;
             }
             _closed = true;
+            _reminderTimer?.Dispose();
             _server.Announced -= OnAnnounced;
             ServerHost.Disconnect();
+        }
+
+        // The client of the given version listens to the session: it hears at once of a newer client version and of
+        // the reminders already due, then of the others as they come due.
+        public void Listen(Version clientVersion)
+        {
+            if (Version.TryParse(_server.Data.ClientVersion, out Version published) && published > clientVersion)
+            {
+                NewVersionAvailable?.Invoke(published.ToString());
+            }
+            _reminderTimer = new System.Threading.Timer(state => RemindDue(), null, 0, 1000);
+        }
+
+        private void RemindDue()
+        {
+            var due = new List<object>();
+            lock (_server.Data)
+            {
+                DateTime now = DateTime.UtcNow;
+                bool IsDue(Guid id, Guid ownerId, DateTime time) => ownerId == UserId && time != DateTime.MinValue && time <= now && _reminded.Add(id);
+                due.AddRange(_server.Data.Tasks.Where(task => !task.IsCompleted && IsDue(task.Id, task.OwnerId, task.DueDate)).Select(task => new TaskListView
+                {
+                    Id = task.Id,
+                    OwnerId = task.OwnerId,
+                    Subject = task.Subject,
+                    DueDate = task.DueDate,
+                    ReminderViewModel = new ReminderViewModel { Id = task.Id, Subject = task.Subject, ReminderTime = task.DueDate }
+                }));
+                due.AddRange(_server.Data.Opportunities.Where(opportunity => IsDue(opportunity.Id, opportunity.OwnerId, opportunity.ReminderTime)).Select(opportunity => new OpportunityListView
+                {
+                    Id = opportunity.Id,
+                    OwnerId = opportunity.OwnerId,
+                    Name = opportunity.Name,
+                    ReminderViewModel = new ReminderViewModel { Id = opportunity.Id, Subject = opportunity.Name, ReminderTime = opportunity.ReminderTime }
+                }));
+            }
+            if (due.Count > 0)
+            {
+                RemindersDue?.Invoke(due);
+            }
         }
 
         private void OnAnnounced(Guid? userId, object[] items)

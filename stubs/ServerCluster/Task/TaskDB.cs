@@ -48,6 +48,7 @@ namespace PELDEBEX.ServerCluster.Task
                 }
                 kept.Subject = task.Subject;
                 kept.OwnerId = task.OwnerId;
+                kept.DueDate = task.DueDate;
                 kept.IsCompleted = task.Status.IsCompleted;
                 kept.Version++;
                 kept.Assignees = Assignee.Keep(kept.Assignees, task.Assignees, kept.Version);
