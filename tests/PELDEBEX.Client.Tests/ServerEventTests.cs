@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Diagnostics;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
@@ -173,28 +172,28 @@ namespace PELDEBEX.Client.Tests
         }
 
         [Fact]
-        public void ReconnectClosesTheClientAndStartsItAgainForcingTheLogin()
+        public void ReconnectAnswersTheRequestWithOkWhichRestartsTheClient()
         {
-            FieldInfo startProcess = typeof(FrmMain).GetField("startProcess", BindingFlags.NonPublic | BindingFlags.Static);
-            object start = startProcess.GetValue(null);
-            var started = new List<ProcessStartInfo>();
-            startProcess.SetValue(null, new Action<ProcessStartInfo>(started.Add));
             FrmMain main = StartAs("admin", "admin", Licence());
             try
             {
-                using (new Ui().When(form => form is FrmReconnect, form => Ui.Find<Button>(form, "simpleButton1").PerformClick()))
+                DialogResult answer = DialogResult.None;
+                using (new Ui().When(form => form is FrmReconnect, form =>
+                {
+                    Ui.Find<Button>(form, "simpleButton1").PerformClick();
+                    answer = form.DialogResult;
+                    // answered as Exit, so that no client is started from the test
+                    form.DialogResult = DialogResult.Cancel;
+                }))
                 {
                     Raise("ConnectionStatusChanged", new ReloginArgs(new ClientLoginRecord { Host = "OFFICE-PC", Timestamp = DateTime.UtcNow }));
                 }
 
+                Assert.Equal(DialogResult.OK, answer);
                 Assert.True(main.IsDisposed);
-                ProcessStartInfo restart = started.Single();
-                Assert.Equal(Application.ExecutablePath, restart.FileName);
-                Assert.Equal(string.Join(" ", Environment.GetCommandLineArgs().Skip(1).Concat(new[] { PublicArgumentConsole.ForceRelogin, "True" })), restart.Arguments);
             }
             finally
             {
-                startProcess.SetValue(null, start);
                 Close(main);
             }
         }

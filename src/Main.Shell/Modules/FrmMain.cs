@@ -42,7 +42,7 @@ namespace PELDEBEX.Client.Main.Shell
         private Action<BackupStatusUpdatedArgs> backupStatusUpdated;
         private Action<NewVersionAvailableArgs> newVersionAvailable;
 
-        private static readonly object gsRTAH2B4E = new object();
+        private static readonly object RegistrationLock = new object();
         private static bool isRegistered;
 
         private readonly object QueueLock;
@@ -50,7 +50,7 @@ namespace PELDEBEX.Client.Main.Shell
         private bool isBusy;
         private int pendingCount;
 
-        private int edFTYWBLUN;
+        private int tickCount;
         private System.ComponentModel.IContainer components;
         private DevExpress.XtraBars.Ribbon.RibbonControl m_ribbonControl;
         private DevExpress.XtraBars.Ribbon.RibbonControl q54TErTUSO => m_ribbonControl;

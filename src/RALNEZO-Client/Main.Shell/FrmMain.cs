@@ -62,10 +62,10 @@ namespace PELDEBEX.Client.Main.Shell
                     ServerProvider.Instance.Server.QuickBooksSyncDB.GetProgressList(LastProgressId);
                 if (progressById.Count == 0)
                 {
-                    edFTYWBLUN++;
-                    if (edFTYWBLUN >= 5)
+                    tickCount++;
+                    if (tickCount >= 5)
                     {
-                        edFTYWBLUN = 5;
+                        tickCount = 5;
                         pendingCount = 3;
                     }
                     else
@@ -76,7 +76,7 @@ namespace PELDEBEX.Client.Main.Shell
                 else
                 {
                     pendingCount = 0;
-                    edFTYWBLUN = 0;
+                    tickCount = 0;
                 }
 
                 Invoke(new Action(() => UpdateAllAccountsProgress(progressById)));

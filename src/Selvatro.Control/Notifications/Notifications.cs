@@ -1,6 +1,5 @@
 #region Using
 
-using DevExpress.Skins;
 using DevExpress.XtraEditors;
 using System;
 using System.Linq;

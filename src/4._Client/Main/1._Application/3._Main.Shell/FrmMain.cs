@@ -4,11 +4,9 @@ using System;
 using System.Linq;
 using Vanara.PInvoke;
 using DevExpress.XtraEditors;
-using DevExpress.XtraBars.Helpers;
 using DevExpress.XtraBars.Ribbon;
 
 using BarItemLink = DevExpress.XtraBars.BarItemLink;
-using DevExpress.XtraBars.Docking;
 using DevExpress.XtraBars;
 
 using PELDEBEX.Client.Config;

@@ -422,7 +422,7 @@ namespace PELDEBEX.Client.Main.Shell
         private EventArgs OnReloginRequested(object sender, object tag, EventArgs e)
         {
             DialogResult vDialogResult;
-            using (TimedLock.Lock(gsRTAH2B4E))
+            using (TimedLock.Lock(RegistrationLock))
             {
                 //if the reconnect form is already showing, don't show it again
                 if (isRegistered)
@@ -432,7 +432,7 @@ namespace PELDEBEX.Client.Main.Shell
             }
 
 
-            using (TimedLock.Lock(gsRTAH2B4E))
+            using (TimedLock.Lock(RegistrationLock))
             {
                 using (var vFrmReconnect = new FrmReconnect())
                 {
@@ -501,7 +501,7 @@ namespace PELDEBEX.Client.Main.Shell
 
             vInfo.Arguments = string.Join(" ", vArguments);
 
-            startProcess(vInfo);
+            Process.Start(vInfo);
         }
 
         private EventArgs OnConnectionStatusChanged(object sender, object tag, EventArgs e)

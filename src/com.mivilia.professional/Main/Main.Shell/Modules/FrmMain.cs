@@ -21,7 +21,6 @@ using PELDEBEX.Client.Framework.Default.Types;
 using PELDEBEX.Client.Icon;
 using PELDEBEX.Client.Framework.Utilities;
 using PELDEBEX.Client.Login.Startup;
-using DevExpress.Utils.Design;
 
 #endregion
 
