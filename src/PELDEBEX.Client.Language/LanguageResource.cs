@@ -1,7 +1,7 @@
 namespace PELDEBEX.Client.Language
 {
-    // Used by Main.Shell/Main.Shell/FrmMain.cs for the account-sync captions. SingleMailBox_StatusSyncTimeElapsed is both shown as
-    // it is and passed to LanguageService.GetString with the account name, so it is a text that is also a key of the language
+    // Used by Main.Shell/Main.Shell/FrmMain.cs for the account-sync captions. SingleMailBox_StatusSyncTimeElapsed is passed to
+    // LanguageService.GetString with what is synced, so it is a text (the older window shows it) that is also a key of the language
     // file; SingleMailBox_StatusSyncTimeElapsedException is only shown; the others are keys.
     public static class LanguageResource
     {

@@ -42,13 +42,13 @@ namespace PELDEBEX.Client.Main.Shell
                 {
                     syncAllProgressItem.Visibility = btnExit.Visibility = BarItemVisibility.Always;
                     btnExit.Enabled = true;
-                    btnClose.Caption = LanguageResource.SingleMailBox_StatusSyncTimeElapsed;
+                    btnClose.Caption = LanguageService.GetString(LanguageResource.SingleMailBox_StatusSyncTimeElapsed, "QuickBooks");
                 }
                 else
                 {
                     syncAllProgressItem.Visibility = btnExit.Visibility = BarItemVisibility.Never;
                     btnExit.Enabled = false;
-                    btnClose.Caption = LanguageService.GetString(LanguageResource.SingleMailBox_StatusSyncTimeElapsedDone);
+                    btnClose.Caption = LanguageService.GetString(LanguageResource.SingleMailBox_StatusSyncTimeElapsedDone, "QuickBooks");
                 }
 
                 // Progress
@@ -380,7 +380,7 @@ namespace PELDEBEX.Client.Main.Shell
             repositoryItemProgressBar1.Maximum = args.Total;
             progressEdit.EditValue = args.Current;
 
-            btnExportPdf.Caption = LanguageResource.SingleMailBox_StatusSyncTimeElapsed;
+            btnExportPdf.Caption = LanguageService.GetString(LanguageResource.SingleMailBox_StatusSyncTimeElapsed, args.Current + "/" + args.Total);
             GetSyncLogForm().AddMessage(args.Message);
 
             return null;
@@ -401,7 +401,7 @@ namespace PELDEBEX.Client.Main.Shell
             var args = (AccountSyncDoneArgs)e;
 
             progressEdit.Visibility = QuickBooksSyncBarButton.Visibility = BarItemVisibility.Never;
-            btnExportPdf.Caption = args.Message;
+            btnExportPdf.Caption = LanguageService.GetString(StringLookup.StringLookup.Get(23438));
             GetSyncLogForm().AddMessage(args.Message);
             
             return null;
