@@ -2,13 +2,15 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
+using DevExpress.XtraNavBar;
 using PELDEBEX.Utils.Json;
 
 namespace PELDEBEX.Client.Config
 {
     /// <summary>
     /// Saves and restores the layout of windows and controls (a window's bounds and state, the sizes of the docked
-    /// panels that splitters resize) in the user's folder, by section and key.
+    /// panels that splitters resize, a navigation bar's active group and selected link) in the user's folder, by section
+    /// and key.
     /// </summary>
     public sealed class Layout
     {
@@ -96,6 +98,11 @@ namespace PELDEBEX.Client.Config
                 {
                     values[childPath] = child.Height;
                 }
+                if (child is NavBarControl navBar)
+                {
+                    values[childPath + "/ActiveGroup"] = navBar.Groups.IndexOf(navBar.ActiveGroup);
+                    values[childPath + "/SelectedLink"] = navBar.ActiveGroup?.SelectedLinkIndex ?? -1;
+                }
                 CollectDockedSizes(child, childPath, values);
             }
         }
@@ -115,6 +122,11 @@ namespace PELDEBEX.Client.Config
                     {
                         child.Height = size;
                     }
+                }
+                if (child is NavBarControl navBar && values.TryGetValue(childPath + "/ActiveGroup", out int group) && group >= 0)
+                {
+                    navBar.Groups[group].SelectedLinkIndex = values[childPath + "/SelectedLink"];
+                    navBar.ActiveGroup = navBar.Groups[group];
                 }
                 ApplyDockedSizes(child, childPath, values);
             }

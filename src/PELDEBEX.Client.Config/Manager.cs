@@ -43,6 +43,18 @@ namespace PELDEBEX.Client.Config
             }
         }
 
+        // Writes T's section, as InstanceOf() holds it now, into the settings file.
+        internal static void Save<T>() where T : new()
+        {
+            lock (Lock)
+            {
+                JObject saved = File.Exists(FilePath) ? JObject.Parse(File.ReadAllText(FilePath)) : new JObject();
+                saved[typeof(T).Name] = _settings[typeof(T).Name] = JToken.FromObject(Get<T>());
+                Directory.CreateDirectory(Path.GetDirectoryName(FilePath));
+                File.WriteAllText(FilePath, saved.ToString());
+            }
+        }
+
         internal static T Get<T>() where T : new()
         {
             lock (Lock)

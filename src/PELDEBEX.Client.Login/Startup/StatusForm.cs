@@ -59,7 +59,7 @@ namespace PELDEBEX.Client.Login.Startup
         internal void ShowNow()
         {
             Show();
-            Refresh();
+            Application.DoEvents();
         }
 
         internal void CloseNow()
