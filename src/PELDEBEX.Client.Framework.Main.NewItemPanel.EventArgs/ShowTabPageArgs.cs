@@ -40,6 +40,10 @@ namespace PELDEBEX.Client.Framework.Main.NewItemPanel.EventArgs
                     return ItemType.PhoneNote;
                 case PELDEBEX.ServerCluster.Common.ItemType.PhoneRecord:
                     return ItemType.PBXCallLog;
+                case PELDEBEX.ServerCluster.Common.ItemType.Opportunity:
+                    return ItemType.Opportunity;
+                case PELDEBEX.ServerCluster.Common.ItemType.SalesOrder:
+                    return ItemType.SalesOrder;
                 default:
                     return ItemType.Task;
             }

@@ -1,20 +1,26 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Globalization;
 using System.Windows.Forms;
 using PELDEBEX.Client.Access.Proxy;
 using PELDEBEX.Client.Config;
 using PELDEBEX.Client.Framework;
 using PELDEBEX.Client.Framework.Attributes;
 using PELDEBEX.Client.Framework.Business;
+using PELDEBEX.Client.Framework.Default.EventArgs;
 using PELDEBEX.Client.Framework.Main.BusinessPanel.EventArgs;
 using PELDEBEX.Client.Framework.Main.Shell.EventArgs;
 using PELDEBEX.Client.Framework.Main.Shell.Types;
 using PELDEBEX.Client.Global;
 using PELDEBEX.Client.Language;
+using PELDEBEX.Client.Map;
 using PELDEBEX.Library.FormLibrary;
 using PELDEBEX.ServerCluster.Entity;
+using PELDEBEX.ServerCluster.Module;
 using PELDEBEX.ServerCluster.Object;
+using Shell.Modules;
+using NewItemTabPageArgs = PELDEBEX.Client.Framework.Main.NewItemPanel.EventArgs.ShowTabPageArgs;
 
 namespace PELDEBEX.Client.Main.BusinessPanel
 {
@@ -72,6 +78,9 @@ namespace PELDEBEX.Client.Main.BusinessPanel
         // The kinds the panel shows, one tab each, in the order of its tabs.
         private static readonly EntityType[] Kinds = { EntityType.Person, EntityType.Organization, EntityType.Category, EntityType.Project };
 
+        // The kinds the options show, in the order of the tabs.
+        private readonly EntityType[] _kinds;
+
         private readonly TabControl _tabs;
         private readonly ListBox _list;
         private EntityType _type = EntityType.Person;
@@ -85,15 +94,17 @@ namespace PELDEBEX.Client.Main.BusinessPanel
         {
             _list = new ListBox { Name = "lstRecords", Dock = DockStyle.Fill, IntegralHeight = false };
             _tabs = new TabControl { Name = "tabKinds", Dock = DockStyle.Top, Height = 24 };
-            _tabs.TabPages.AddRange(Kinds.Select(kind => new TabPage(PluralName(kind)) { Tag = kind }).ToArray());
+            bool[] shown = { options?.ShowContacts ?? true, options?.ShowCompanies ?? true, options?.ShowCategories ?? true, options?.ShowProjects ?? true };
+            _kinds = Kinds.Where((kind, index) => shown[index]).ToArray();
+            _tabs.TabPages.AddRange(_kinds.Select(kind => new TabPage(PluralName(kind)) { Tag = kind }).ToArray());
             Controls.Add(_list);
             Controls.Add(_tabs);
             _list.SelectedIndexChanged += (sender, e) => RaiseItemState();
             _tabs.SelectedIndexChanged += (sender, e) =>
             {
-                if ((EntityType)_tabs.SelectedTab.Tag != _type)
+                if (_tabs.SelectedTab?.Tag is EntityType kind && kind != _type)
                 {
-                    ShowType((EntityType)_tabs.SelectedTab.Tag, false);
+                    ShowType(kind, false);
                 }
             };
             RegisterHandlers();
@@ -145,6 +156,18 @@ namespace PELDEBEX.Client.Main.BusinessPanel
             else if (tag == ItemButtonType.Delete || tag == DeleteButtons[_type])
             {
                 DeleteSelected();
+            }
+            else if (SelectedRecord != null && (tag == ItemButtonType.Task || tag == ItemButtonType.Scan))
+            {
+                NewActivity(tag == ItemButtonType.Task ? ItemType.Task : ItemType.Opportunity, SelectedRecord);
+            }
+            else if (SelectedRecord != null && tag == ItemButtonType.PBXCallLog)
+            {
+                SendSms(SelectedRecord);
+            }
+            else if (SelectedRecord != null && tag == ItemButtonType.Settings)
+            {
+                ModulePanelManager.ShowModule("Map.Modules.ctrlMain").PerformAction(MapView.ACTION_SHOWRECORD, this, new ParameterEventArgs<Guid>(SelectedRecord.Id));
             }
             return System.EventArgs.Empty;
         }
@@ -207,6 +230,59 @@ namespace PELDEBEX.Client.Main.BusinessPanel
             _list.SelectedItem = _list.Items.Cast<PanelRecord>().FirstOrDefault(item => item.Id == id);
         }
 
+        // Opens the form of a new task (subject and due date) or opportunity (name and amount) of the record and saves
+        // it on the server for the logged-in user; the new-item panel then lists the record's items of that kind.
+        private void NewActivity(ItemType type, PanelRecord record)
+        {
+            bool task = type == ItemType.Task;
+            var dueDate = new DateTimePicker
+            {
+                Name = "dtpDueDate",
+                Format = DateTimePickerFormat.Custom,
+                CustomFormat = CultureInfo.CurrentCulture.DateTimeFormat.ShortDatePattern + " " + CultureInfo.CurrentCulture.DateTimeFormat.ShortTimePattern,
+                Value = DateTime.Now.AddHours(1)
+            };
+            var amount = new NumericUpDown { Name = "numAmount", Maximum = 1000000000, DecimalPlaces = 2, ThousandsSeparator = true };
+            using (var form = new ItemForm(LanguageService.GetString("1010", task ? ItemName.Task : ItemName.Opportunity),
+                task ? "Subject" : "Name", "", task ? "DueDate" : "Amount", task ? (Control)dueDate : amount))
+            {
+                if (form.ShowDialog(FindForm()) != DialogResult.OK)
+                {
+                    return;
+                }
+                IClientImpl server = ServerProvider.Server;
+                bool saved = task
+                    ? server.TaskDB.Save(new TaskListView { Id = Guid.NewGuid(), OwnerId = Global.Global.LoginUserId, RecordId = record.Id, Subject = form.ItemName, DueDate = dueDate.Value.ToUniversalTime() })
+                    : server.OpportunityDB.Save(new OpportunityListView { Id = Guid.NewGuid(), OwnerId = Global.Global.LoginUserId, RecordId = record.Id, Name = form.ItemName, Amount = amount.Value });
+                ShowItems(saved, form.Text, type);
+            }
+        }
+
+        // Opens a text message to the record, to the number of its conversation if it has one, and sends it through the
+        // server, which keeps it in that conversation; the new-item panel then lists the conversations.
+        private void SendSms(PanelRecord record)
+        {
+            IClientImpl server = ServerProvider.Server;
+            string number = server.SMSDB.LoadAll().FirstOrDefault(conversation => conversation.CustomerName == record.Name)?.CustomerNumber ?? "";
+            var message = new TextBox { Name = "txtMessage", Multiline = true, Height = 60 };
+            using (var form = new ItemForm(LanguageService.GetString("1010", ItemName.SMSPlural) + " – " + record.Name, "Number", number, "Message", message))
+            {
+                if (form.ShowDialog(FindForm()) == DialogResult.OK)
+                {
+                    ShowItems(server.SMSDB.Send(record.Name, form.ItemName, message.Text.Trim()), form.Text, ItemType.SMS);
+                }
+            }
+        }
+
+        private void ShowItems(bool saved, string caption, ItemType type)
+        {
+            if (!saved)
+            {
+                PELDEBEXMessageBox.Show(FindForm(), LanguageService.GetString("BusinessPanel.SaveRefused"), caption, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            }
+            Actions.PerformAction(Constants.MODULE_HISTORY_PANEL, Constants.ACTION_SHOWTAB, this, new NewItemTabPageArgs(false, type));
+        }
+
         private void DeleteSelected()
         {
             PanelRecord record = SelectedRecord;
@@ -243,7 +319,7 @@ namespace PELDEBEX.Client.Main.BusinessPanel
         {
             bool changed = type != _type;
             _type = type;
-            _tabs.SelectedIndex = Array.IndexOf(Kinds, type);
+            _tabs.SelectedIndex = Array.IndexOf(_kinds, type);
             _list.BeginUpdate();
             _list.Items.Clear();
             _list.Items.AddRange(LoadRecords(type).Cast<object>().ToArray());

@@ -81,13 +81,13 @@ namespace PELDEBEX.Client.Main.NewItemPanel
             _caption.Text = _record == null ? type : type + " – " + _record.Name;
             _list.BeginUpdate();
             _list.Items.Clear();
-            _list.Items.AddRange(LoadRecords(_type).Cast<object>().ToArray());
+            _list.Items.AddRange(LoadRecords(_type, _record).Cast<object>().ToArray());
             _list.EndUpdate();
             RaiseSupportedEvent(EVENT_ITEMSELECTED, this, System.EventArgs.Empty);
         }
 
-        // The server keeps tasks and documents; it keeps no items of the other kinds.
-        private static IEnumerable<PanelRecord> LoadRecords(ItemType type)
+        // The server's items of the kind; the tasks and opportunities of the record when one is selected.
+        private static IEnumerable<PanelRecord> LoadRecords(ItemType type, PanelRecord record)
         {
             IClientImpl server = ServerProvider.Server;
             if (server == null)
@@ -97,10 +97,24 @@ namespace PELDEBEX.Client.Main.NewItemPanel
             switch (type)
             {
                 case ItemType.Task:
-                    return server.TaskDB.LoadAll().Select(t => new PanelRecord(t.Id, t.Subject, t.DueDate.ToLocalTime().ToString("g")));
+                    return server.TaskDB.LoadAll().Where(t => record == null || t.RecordId == record.Id)
+                        .Select(t => new PanelRecord(t.Id, t.Subject, t.DueDate.ToLocalTime().ToString("g")));
+                case ItemType.Opportunity:
+                    return server.OpportunityDB.LoadAll().Where(o => record == null || o.RecordId == record.Id)
+                        .Select(o => new PanelRecord(o.Id, o.Name, o.Amount.ToString("N2")));
+                case ItemType.SalesOrder:
+                    return server.InvoiceDB.LoadAll().Select(i => new PanelRecord(i.Id, i.Number, i.Amount.ToString("N2")));
                 case ItemType.Document:
                 case ItemType.Folder:
                     return server.DocumentDB.LoadAll().Select(d => new PanelRecord(d.Id, d.Name, ""));
+                case ItemType.Event:
+                case ItemType.Recurrence:
+                    return server.CalendarDB.LoadEntries(Global.Global.LoginUserId).Select(c => new PanelRecord(c.Id, c.Subject, c.Start.ToLocalTime().ToString("g")));
+                case ItemType.SMS:
+                case ItemType.SMSMessage:
+                    return server.SMSDB.LoadAll().Select(s => new PanelRecord(s.Id, s.CustomerName, s.LastMessageSummary));
+                case ItemType.Ticket:
+                    return server.TicketDB.LoadAll().Select(t => new PanelRecord(t.Id, t.Subject, ""));
                 default:
                     return Enumerable.Empty<PanelRecord>();
             }

@@ -42,6 +42,16 @@ namespace PELDEBEX.Client.Tests
 
         private static string[] Names(ListBox list) => list.Items.Cast<object>().Select(o => o.ToString()).ToArray();
 
+        private static ListBox Items(Form main) => (ListBox)Part(main, "lstItems");
+
+        private static void Select(ListBox list, string name)
+        {
+            list.SelectedItem = list.Items.Cast<object>().Single(o => o.ToString() == name);
+            Ui.Pump(100);
+        }
+
+        private static readonly Guid Nancy = new Guid("20000000-0000-4000-8000-000000000004");
+
         [Fact]
         public void EachLinkShowsItsHalvesAndEachLayoutIsKeptPerModeEntityAndItemType()
         {
@@ -93,7 +103,8 @@ namespace PELDEBEX.Client.Tests
         [Fact]
         public void TheSelectionSetsTheItemButtonsAndChangingTheTabSelectsItsNavigationGroup()
         {
-            FrmMain main = MainWindow.StartAs("admin", "admin");
+            // the Projects tab is the time-segment feature's
+            FrmMain main = MainWindow.StartAs("admin", "admin", ClientFeatureType.TimeSegment);
             try
             {
                 Open(main, "DashboardFullItem");
@@ -183,6 +194,124 @@ namespace PELDEBEX.Client.Tests
                 }
                 Assert.Contains(ServerProvider.Server.EntityDB.LoadCompanies(), c => c.Name == "Analytical Engines Ltd");
                 Assert.Equal(("Companies", "Analytical Engines Ltd"), (Tab(main), Records(main).SelectedItem.ToString()));
+            }
+            finally
+            {
+                MainWindow.Close(main);
+            }
+        }
+
+        [Fact]
+        public void TheActivityButtonsCreateATaskAndAnOpportunitySendATextAndShowTheMapOfTheSelectedRecord()
+        {
+            FrmMain main = MainWindow.StartAs("admin", "admin");
+            try
+            {
+                Open(main, "DashboardFullItem");
+                Select(Records(main), "Nancy Davolio");
+                DateTime due = DateTime.Now.AddDays(2);
+                using (new Ui().When(f => f.Text == "New Task", f =>
+                {
+                    Ui.Find<TextBox>(f, "txtName").Text = "Send the renewal offer";
+                    Ui.Find<DateTimePicker>(f, "dtpDueDate").Value = due;
+                    Ui.ButtonOf(f, DialogResult.OK).PerformClick();
+                }))
+                {
+                    MainWindow.Click(main, "New Task");
+                    Ui.Pump(300);
+                }
+                var task = ServerProvider.Server.TaskDB.LoadAll().Single(t => t.Subject == "Send the renewal offer");
+                Assert.Equal((Nancy, Global.Global.LoginUserId, due.ToUniversalTime().ToString("g")), (task.RecordId, task.OwnerId, task.DueDate.ToString("g")));
+                Assert.Contains("Send the renewal offer", Names(Items(main)));
+                Assert.True(MainWindow.WaitFor(() => Application.OpenForms.OfType<AlertForm>().Any(), 10000));
+                Assert.Contains("Send the renewal offer", Ui.Find<Label>(Application.OpenForms.OfType<AlertForm>().Single(), "lblText").Text);
+                Application.OpenForms.OfType<AlertForm>().Single().Close();
+
+                using (new Ui().When(f => f.Text == "New Opportunity", f =>
+                {
+                    Ui.Find<TextBox>(f, "txtName").Text = "Northwind training";
+                    Ui.Find<NumericUpDown>(f, "numAmount").Value = 2500;
+                    Ui.ButtonOf(f, DialogResult.OK).PerformClick();
+                }))
+                {
+                    MainWindow.Click(main, "New Opportunity");
+                    Ui.Pump(300);
+                }
+                var opportunity = ServerProvider.Server.OpportunityDB.LoadAll().Single(o => o.Name == "Northwind training");
+                Assert.Equal((Nancy, 2500m), (opportunity.RecordId, opportunity.Amount));
+                Assert.Contains("Northwind training", Names(Items(main)));
+                Assert.True(MainWindow.WaitFor(() => Application.OpenForms.OfType<AlertForm>().Any(), 10000));
+                Application.OpenForms.OfType<AlertForm>().Single().Close();
+
+                // the text goes to the number of Nancy's conversation, whose last message it becomes
+                using (new Ui().When(f => f.Text == "New SMS – Nancy Davolio", f =>
+                {
+                    Assert.Equal("+1 555 0142", Ui.Find<TextBox>(f, "txtName").Text);
+                    Ui.Find<TextBox>(f, "txtMessage").Text = "Friday at ten suits me.";
+                    Ui.ButtonOf(f, DialogResult.OK).PerformClick();
+                }))
+                {
+                    MainWindow.Click(main, "New SMS");
+                    Ui.Pump(300);
+                }
+                Assert.Equal("Friday at ten suits me.", ServerProvider.Server.SMSDB.LoadAll().Single(s => s.CustomerName == "Nancy Davolio").LastMessageSummary);
+
+                MainWindow.Click(main, "Show Map");
+                Assert.Equal("Map.Modules.ctrlMain", MainWindow.ContentModule(main));
+                DataGridView map = Ui.All(MainWindow.Content(main)).OfType<DataGridView>().Single();
+                Assert.Equal(new object[] { "Northwind Traders", "Nancy Davolio" }, map.Rows.Cast<DataGridViewRow>().Single().Cells.Cast<DataGridViewCell>().Select(c => c.Value));
+            }
+            finally
+            {
+                MainWindow.Close(main);
+            }
+        }
+
+        [Fact]
+        public void TheTasksAndOpportunitiesItemsListTheServersTasksAndOpportunities()
+        {
+            FrmMain main = MainWindow.StartAs("admin", "admin");
+            try
+            {
+                Open(main, "TaskItem");
+                Assert.Equal(ServerProvider.Server.TaskDB.LoadAll().Select(t => t.Subject), Names(Items(main)));
+                Open(main, "AdditionalItem");
+                Assert.Equal(ServerProvider.Server.OpportunityDB.LoadAll().Select(o => o.Name), Names(Items(main)));
+            }
+            finally
+            {
+                MainWindow.Close(main);
+            }
+        }
+
+        [Fact]
+        public void TheHistoryPanelListsTheItemsOfTheSelectedRecord()
+        {
+            FrmMain main = MainWindow.StartAs("admin", "admin");
+            try
+            {
+                Open(main, "DashboardFullItem");
+                Select(Records(main), "Nancy Davolio");
+                Assert.Equal(new[] { "Call Nancy about the renewal" }, Names(Items(main)));
+                Select(Records(main), "Pieter de Vries");
+                Assert.Empty(Items(main).Items);
+                Open(main, "AdditionalItem");
+                Assert.Equal(new[] { "Contoso ERP licences" }, Names(Items(main)));
+            }
+            finally
+            {
+                MainWindow.Close(main);
+            }
+        }
+
+        [Fact]
+        public void TheProjectsTabIsTheLicencesOnly()
+        {
+            FrmMain main = MainWindow.StartAs("admin", "admin");
+            try
+            {
+                Open(main, "ContactItem");
+                Assert.Equal(new[] { "Contacts", "Companies", "Categories" }, ((TabControl)Part(main, "tabKinds")).TabPages.Cast<TabPage>().Select(p => p.Text));
             }
             finally
             {

@@ -5,6 +5,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.XtraBars;
 using DevExpress.XtraNavBar;
+using PELDEBEX.Client.Access.Event;
 using PELDEBEX.Client.Access.Proxy;
 using PELDEBEX.Client.Framework;
 using PELDEBEX.Client.Framework.Default.EventArgs;
@@ -163,6 +164,10 @@ namespace PELDEBEX.Client.Tests
                 IModule businessPanel = ModuleInfoCollection.InstanceOf()["Main.BusinessPanel.Modules.ctrlBusinessPanel"].PrimaryModule;
                 IModule newItemPanel = ModuleInfoCollection.InstanceOf()["Main.NewItemPanel.Modules.ctrlNewItemPanel"].PrimaryModule;
                 Assert.Equal(PELDEBEX.ServerCluster.Object.ItemType.StickyNote, Field<PELDEBEX.ServerCluster.Object.ItemType>(newItemPanel, "_type"));
+                Open(old, "m_navBarGroupOpp", "m_navBarItemOpp");
+                Assert.Equal(PELDEBEX.ServerCluster.Object.ItemType.Opportunity, Field<PELDEBEX.ServerCluster.Object.ItemType>(newItemPanel, "_type"));
+                Open(old, "m_navBarGroupSales", "m_navBarItemSales");
+                Assert.Equal(PELDEBEX.ServerCluster.Object.ItemType.SalesOrder, Field<PELDEBEX.ServerCluster.Object.ItemType>(newItemPanel, "_type"));
                 MainWindow.ClickGroup(old, Field<NavBarGroup>(old, "m_navBarGroupCompany"));
                 Assert.Equal(PELDEBEX.ServerCluster.Object.EntityType.Organization, Field<PELDEBEX.ServerCluster.Object.EntityType>(businessPanel, "_type"));
 
@@ -228,10 +233,11 @@ namespace PELDEBEX.Client.Tests
             IModule events = ModuleInfoCollection.DefaultModule;
             try
             {
-                events.RaiseSupportedEvent("Default.EventKeys.ConnectionStatus", null, new ConnectionStatusEventArgs(ConnectionStatus.Connected, null));
+                // logged in, it says so, as FrmMain does; the client's connection changes reach it
                 Assert.Equal(LanguageService.GetString("Form.Main.Shell.frmMain.Toolbar.StatusMsg.Connected", ServerProvider.WorkingUrl), Field<BarItem>(old, "m_barStaticItemStatus").Caption);
                 Assert.StartsWith(LanguageService.ProductName + " - admin [", old.Text);
-                events.RaiseSupportedEvent("Default.EventKeys.ConnectionStatus", null, new ConnectionStatusEventArgs(ConnectionStatus.Reconnecting, null));
+                ClientEvent.Instance.RaiseConnectionStatus(this, new ConnectionStatusEventArgs(ConnectionStatus.Reconnecting, null));
+                Ui.Pump(300);
                 Assert.Equal(LanguageService.GetString("Form.Main.Shell.frmMain.Toolbar.StatusMsg.Reconnecting", ServerProvider.WorkingUrl), Field<BarItem>(old, "m_barStaticItemStatus").Caption);
 
                 BarItem syncLog = Field<BarItem>(old, "m_barButtonItemSyncLog");

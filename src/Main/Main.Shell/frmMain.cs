@@ -198,7 +198,7 @@ namespace PELDEBEX.Client.Main.Shell
 
         private void DisplayConnectionStatus(ConnectionStatus status, string message)
         {
-            if (status == ConnectionStatus.Connected)
+            if (status == ConnectionStatus.Connected || status == ConnectionStatus.LoggedIn)
             {
                 m_barButtonItemStatusConnection.Glyph = ControlIconList.ImageList.Images[ControlIconList.Online];
                 m_barStaticItemStatus.Caption = LanguageService.GetString("Form.Main.Shell.frmMain.Toolbar.StatusMsg.Connected", ServerProvider.WorkingUrl);
@@ -229,7 +229,7 @@ namespace PELDEBEX.Client.Main.Shell
         {
             ModuleInfoCollection.DefaultModule.RemoveSupportedEvent("Default.EventKeys.EntityNameChanged", new EventModuleHandler(OnEntityNameChanged));
             ModuleInfoCollection.DefaultModule.RemoveSupportedEvent("Default.EventKeys.ReloginDetected", new EventModuleHandler(OnReloginDetected));
-            ModuleInfoCollection.DefaultModule.RemoveSupportedEvent("Default.EventKeys.ConnectionStatus", new EventModuleHandler(OnConnectionStatus));
+            ModuleInfoCollection.DefaultModule.RemoveSupportedEvent("NotificationAlert", new EventModuleHandler(OnConnectionStatus));
             ModuleInfoCollection.DefaultModule.RemoveSupportedEvent("Default.EventKeys.ModuleCreated", new EventModuleHandler(OnModuleCreated));
             ModuleInfoCollection.DefaultModule.RemoveSupportedEvent("Main.Shell.SupportedKeys.LicenseUpdated", new EventModuleHandler(OnLicenseUpdated));
             ModuleInfoCollection.DefaultModule.RemoveSupportedEvent("Main.Shell.SupportedKeys.NewVersoionAvailabe", new EventModuleHandler(OnNewVersoionAvailabe));

@@ -14,6 +14,10 @@ namespace PELDEBEX.ServerCluster.Module
 
         public string Name { get; set; }
 
+        public Guid? RecordId { get; set; }
+
+        public decimal Amount { get; set; }
+
         public IList<Assignee> Assignees { get; set; } = new List<Assignee>();
 
         public ReminderViewModel ReminderViewModel { get; set; }

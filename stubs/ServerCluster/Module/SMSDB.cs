@@ -1,4 +1,5 @@
 // Stands in for the CRM server's SMS service: the text-message conversations the user may list.
+using System;
 using System.Collections.Generic;
 using System.Linq;
 using PELDEBEX.ServerCluster.Server;
@@ -40,6 +41,27 @@ namespace PELDEBEX.ServerCluster.Module
             lock (_server.Data)
             {
                 return _server.Data.Users.Where(user => user.SmsNumber != null).Select(user => new UserSMSNumber { SMSNumber = user.SmsNumber, UserId = user.Id }).ToList();
+            }
+        }
+
+        // A text message is sent to a customer: it is kept as the last message of the conversation with the customer's
+        // number, a new one from the user's number when there is none. False when the user may not send text messages.
+        public bool Send(string customerName, string customerNumber, string text)
+        {
+            lock (_server.Data)
+            {
+                if (!_user.MayUpdate("SMSMessage"))
+                {
+                    return false;
+                }
+                SMSMainListView conversation = _server.Data.SmsConversations.FirstOrDefault(kept => kept.CustomerNumber == customerNumber);
+                if (conversation == null)
+                {
+                    conversation = new SMSMainListView { Id = Guid.NewGuid(), IsRead = true, SMSNumber = _user.SmsNumber, CustomerName = customerName, CustomerNumber = customerNumber };
+                    _server.Data.SmsConversations.Add(conversation);
+                }
+                conversation.LastMessageSummary = text;
+                return true;
             }
         }
 

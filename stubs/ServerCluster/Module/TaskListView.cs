@@ -14,6 +14,8 @@ namespace PELDEBEX.ServerCluster.Module
 
         public string Subject { get; set; }
 
+        public Guid? RecordId { get; set; }
+
         public DateTime DueDate { get; set; }
 
         public IList<Assignee> Assignees { get; set; } = new List<Assignee>();

@@ -20,6 +20,8 @@ namespace PELDEBEX.ServerCluster.Object
         PBXCallLog,
         Client,
         Scan,
-        Ticket
+        Ticket,
+        Opportunity,
+        SalesOrder
     }
 }

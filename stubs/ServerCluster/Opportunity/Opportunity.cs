@@ -13,6 +13,9 @@ namespace PELDEBEX.ServerCluster.Opportunity
 
         public Guid OwnerId { get; set; }
 
+        // The contact, company, category or project it belongs to.
+        public Guid? RecordId { get; set; }
+
         public decimal Amount { get; set; }
 
         // When the user is to be reminded of it (MinValue: never).

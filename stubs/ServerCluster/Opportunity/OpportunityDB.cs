@@ -23,7 +23,7 @@ namespace PELDEBEX.ServerCluster.Opportunity
             {
                 return _user.MayList("Opportunity")
                     ? _server.Data.Opportunities.OrderByDescending(opportunity => opportunity.Amount)
-                        .Select(opportunity => new Opportunity { Id = opportunity.Id, Name = opportunity.Name, OwnerId = opportunity.OwnerId, Amount = opportunity.Amount })
+                        .Select(opportunity => new Opportunity { Id = opportunity.Id, Name = opportunity.Name, OwnerId = opportunity.OwnerId, RecordId = opportunity.RecordId, Amount = opportunity.Amount })
                         .ToList()
                     : new List<Opportunity>();
             }
@@ -48,6 +48,8 @@ namespace PELDEBEX.ServerCluster.Opportunity
                 }
                 kept.Name = opportunity.Name;
                 kept.OwnerId = opportunity.OwnerId;
+                kept.RecordId = opportunity.RecordId;
+                kept.Amount = opportunity.Amount;
                 kept.Version++;
                 kept.Assignees = Assignee.Keep(kept.Assignees, opportunity.Assignees, kept.Version);
                 saved = new OpportunityListView { Id = kept.Id, OwnerId = kept.OwnerId, Version = kept.Version, Name = kept.Name, Assignees = kept.Assignees.ToList() };

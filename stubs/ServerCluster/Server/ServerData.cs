@@ -120,6 +120,7 @@ namespace PELDEBEX.ServerCluster.Server
                 Id = Id(task, "Id"),
                 Subject = Text(task, "Subject"),
                 OwnerId = Id(task, "OwnerId"),
+                RecordId = OptionalId(task, "RecordId"),
                 DueDate = Date(task, "DueDate") ?? DateTime.MinValue,
                 IsCompleted = task.TryGetValue("IsCompleted", out object completed) && Equals(completed, true)
             }));
@@ -128,6 +129,7 @@ namespace PELDEBEX.ServerCluster.Server
                 Id = Id(opportunity, "Id"),
                 Name = Text(opportunity, "Name"),
                 OwnerId = Id(opportunity, "OwnerId"),
+                RecordId = OptionalId(opportunity, "RecordId"),
                 Amount = Convert.ToDecimal(opportunity.TryGetValue("Amount", out object amount) ? amount : 0d, CultureInfo.InvariantCulture),
                 ReminderTime = Date(opportunity, "ReminderTime") ?? DateTime.MinValue
             }));

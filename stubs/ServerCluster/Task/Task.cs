@@ -13,6 +13,9 @@ namespace PELDEBEX.ServerCluster.Task
 
         public Guid OwnerId { get; set; }
 
+        // The contact, company, category or project it belongs to.
+        public Guid? RecordId { get; set; }
+
         public DateTime DueDate { get; set; }
 
         public bool IsCompleted { get; set; }

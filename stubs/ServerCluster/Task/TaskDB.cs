@@ -23,7 +23,7 @@ namespace PELDEBEX.ServerCluster.Task
             {
                 return _user.MayList("Task")
                     ? _server.Data.Tasks.OrderBy(task => task.DueDate)
-                        .Select(task => new Task { Id = task.Id, Subject = task.Subject, OwnerId = task.OwnerId, DueDate = task.DueDate, IsCompleted = task.IsCompleted })
+                        .Select(task => new Task { Id = task.Id, Subject = task.Subject, OwnerId = task.OwnerId, RecordId = task.RecordId, DueDate = task.DueDate, IsCompleted = task.IsCompleted })
                         .ToList()
                     : new List<Task>();
             }
@@ -48,6 +48,7 @@ namespace PELDEBEX.ServerCluster.Task
                 }
                 kept.Subject = task.Subject;
                 kept.OwnerId = task.OwnerId;
+                kept.RecordId = task.RecordId;
                 kept.DueDate = task.DueDate;
                 kept.IsCompleted = task.Status.IsCompleted;
                 kept.Version++;

@@ -26,7 +26,7 @@ namespace PELDEBEX.Client.Main.Shell
 			m_modMergedView.AddSupportedEvent("Main.Shell.EventKeys.SelectedTabPageChanged", OnSelectedTabPageChanged);
 			ModuleInfoCollection.DefaultModule.AddSupportedEvent("Default.EventKeys.EntityNameChanged", OnEntityNameChanged);
 			ModuleInfoCollection.DefaultModule.AddSupportedEvent("Default.EventKeys.ReloginDetected", OnReloginDetected);
-			ModuleInfoCollection.DefaultModule.AddSupportedEvent("Default.EventKeys.ConnectionStatus", OnConnectionStatus);
+			ModuleInfoCollection.DefaultModule.AddSupportedEvent("NotificationAlert", OnConnectionStatus);
 			ModuleInfoCollection.DefaultModule.AddSupportedEvent("Default.EventKeys.ModuleCreated", OnModuleCreated);
 			ModuleInfoCollection.DefaultModule.AddSupportedEvent("Main.Shell.SupportedKeys.LicenseUpdated", OnLicenseUpdated);
 

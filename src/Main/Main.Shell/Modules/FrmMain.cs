@@ -451,7 +451,7 @@ namespace PELDEBEX.Client.Main.Shell
             }
             else if (sender == TaskItem)
             {
-                ShowNewItemPanel(ItemType.StickyNote);
+                ShowNewItemPanel(ItemType.Task);
                 RaiseNavigationChanged(NavigationType.PaneStickyNote);
             }
             else if (sender == BulkEmailItem)
@@ -461,7 +461,7 @@ namespace PELDEBEX.Client.Main.Shell
             }
             else if (sender == AdditionalItem)
             {
-                ShowNewItemPanel(ItemType.Shortcut);
+                ShowNewItemPanel(ItemType.Opportunity);
                 RaiseNavigationChanged(NavigationType.PaneShortcut);
             }
             else if (sender == SavedSearchesItem)
