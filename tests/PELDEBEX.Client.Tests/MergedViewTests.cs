@@ -103,8 +103,8 @@ namespace PELDEBEX.Client.Tests
         [Fact]
         public void TheSelectionSetsTheItemButtonsAndChangingTheTabSelectsItsNavigationGroup()
         {
-            // the Projects tab is the time-segment feature's
-            FrmMain main = MainWindow.StartAs("admin", "admin", ClientFeatureType.TimeSegment);
+            // the Projects tab is the time-segment feature's, the projects group the e-mail feature's
+            FrmMain main = MainWindow.StartAs("admin", "admin", ClientFeatureType.TimeSegment, ClientFeatureType.Email);
             try
             {
                 Open(main, "DashboardFullItem");

@@ -3,6 +3,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors.Controls;
 
@@ -99,11 +100,12 @@ namespace DevExpress.XtraNavBar
         {
             get
             {
-                if (_activeGroup != null && Groups.Contains(_activeGroup))
+                // a hidden group is not the active one: the first group shown is
+                if (_activeGroup != null && Groups.Contains(_activeGroup) && _activeGroup.Visible)
                 {
                     return _activeGroup;
                 }
-                return Groups.Count > 0 ? Groups[0] : null;
+                return Groups.FirstOrDefault(group => group.Visible) ?? (Groups.Count > 0 ? Groups[0] : null);
             }
             set
             {
