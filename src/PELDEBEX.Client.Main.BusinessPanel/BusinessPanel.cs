@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
-using System.Linq;
 using System.Globalization;
+using System.Linq;
 using System.Windows.Forms;
 using PELDEBEX.Client.Access.Proxy;
 using PELDEBEX.Client.Config;
@@ -235,16 +235,17 @@ namespace PELDEBEX.Client.Main.BusinessPanel
         private void NewActivity(ItemType type, PanelRecord record)
         {
             bool task = type == ItemType.Task;
-            var dueDate = new DateTimePicker
-            {
-                Name = "dtpDueDate",
-                Format = DateTimePickerFormat.Custom,
-                CustomFormat = CultureInfo.CurrentCulture.DateTimeFormat.ShortDatePattern + " " + CultureInfo.CurrentCulture.DateTimeFormat.ShortTimePattern,
-                Value = DateTime.Now.AddHours(1)
-            };
-            var amount = new NumericUpDown { Name = "numAmount", Maximum = 1000000000, DecimalPlaces = 2, ThousandsSeparator = true };
+            Control detail = task
+                ? new DateTimePicker
+                {
+                    Name = "dtpDueDate",
+                    Format = DateTimePickerFormat.Custom,
+                    CustomFormat = CultureInfo.CurrentCulture.DateTimeFormat.ShortDatePattern + " " + CultureInfo.CurrentCulture.DateTimeFormat.ShortTimePattern,
+                    Value = DateTime.Now.AddHours(1)
+                }
+                : (Control)new NumericUpDown { Name = "numAmount", Maximum = 1000000000, DecimalPlaces = 2, ThousandsSeparator = true };
             using (var form = new ItemForm(LanguageService.GetString("1010", task ? ItemName.Task : ItemName.Opportunity),
-                task ? "Subject" : "Name", "", task ? "DueDate" : "Amount", task ? (Control)dueDate : amount))
+                task ? "Subject" : "Name", "", task ? "DueDate" : "Amount", detail))
             {
                 if (form.ShowDialog(FindForm()) != DialogResult.OK)
                 {
@@ -252,8 +253,8 @@ namespace PELDEBEX.Client.Main.BusinessPanel
                 }
                 IClientImpl server = ServerProvider.Server;
                 bool saved = task
-                    ? server.TaskDB.Save(new TaskListView { Id = Guid.NewGuid(), OwnerId = Global.Global.LoginUserId, RecordId = record.Id, Subject = form.ItemName, DueDate = dueDate.Value.ToUniversalTime() })
-                    : server.OpportunityDB.Save(new OpportunityListView { Id = Guid.NewGuid(), OwnerId = Global.Global.LoginUserId, RecordId = record.Id, Name = form.ItemName, Amount = amount.Value });
+                    ? server.TaskDB.Save(new TaskListView { Id = Guid.NewGuid(), OwnerId = Global.Global.LoginUserId, RecordId = record.Id, Subject = form.ItemName, DueDate = ((DateTimePicker)detail).Value.ToUniversalTime() })
+                    : server.OpportunityDB.Save(new OpportunityListView { Id = Guid.NewGuid(), OwnerId = Global.Global.LoginUserId, RecordId = record.Id, Name = form.ItemName, Amount = ((NumericUpDown)detail).Value });
                 ShowItems(saved, form.Text, type);
             }
         }
