@@ -53,7 +53,7 @@ namespace PELDEBEX.Client.Tests
                     syncOutlook.PerformClick();
                 }
                 Assert.Equal(new[] { "Another sync is currently in progress, please try again later." }, answers);
-                Assert.True(WaitFor(() => mailLog.Text == "View Sync Log", 5000));
+                Assert.True(WaitFor(() => mailLog.Text == "info@samplecompany.example is synchronized.", 5000));
                 Assert.False(Next(mailLog, item => item.Text == "Cancel Sync").Available);
                 Click(mailLog);
                 Assert.Contains("Captured \"Request for a quote\" from keiko.tanaka@fabrikam.example.", ShownSyncLog());

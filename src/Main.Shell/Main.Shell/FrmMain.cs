@@ -401,7 +401,7 @@ namespace PELDEBEX.Client.Main.Shell
             var args = (AccountSyncDoneArgs)e;
 
             progressEdit.Visibility = QuickBooksSyncBarButton.Visibility = BarItemVisibility.Never;
-            btnExportPdf.Caption = LanguageService.GetString(StringLookup.StringLookup.Get(23438));
+            btnExportPdf.Caption = args.Message;
             GetSyncLogForm().AddMessage(args.Message);
             
             return null;
