@@ -16,6 +16,8 @@ using PELDEBEX.Client.Global;
 using PELDEBEX.Client.Language;
 using PELDEBEX.Client.Map;
 using PELDEBEX.Library.FormLibrary;
+using PELDEBEX.ServerCluster.Accounting;
+using PELDEBEX.ServerCluster.Calendar;
 using PELDEBEX.ServerCluster.Entity;
 using PELDEBEX.ServerCluster.Module;
 using PELDEBEX.ServerCluster.Object;
@@ -75,6 +77,30 @@ namespace PELDEBEX.Client.Main.BusinessPanel
             ItemButtonType.Delete, ItemButtonType.DeleteContact, ItemButtonType.DeleteCompany, ItemButtonType.DeleteCategory, ItemButtonType.DeleteProject
         };
 
+        // The item buttons of kinds nothing keeps (notes, estimates, shipments, templates, rosters): always disabled.
+        private static readonly ItemButtonType[] DisabledButtons =
+        {
+            ItemButtonType.SMSMessage, ItemButtonType.Backup, ItemButtonType.Shipment, ItemButtonType.Quote, ItemButtonType.StorageDevice, ItemButtonType.StorageMedium
+        };
+
+        // The older main window's activity buttons, by the tags of the current window's buttons that do the same.
+        private static readonly Dictionary<ItemButtonType, ItemButtonType> OlderActivityButtons = new Dictionary<ItemButtonType, ItemButtonType>
+        {
+            { ItemButtonType.Email, ItemButtonType.Email },
+            { ItemButtonType.BulkEmail, ItemButtonType.Order },
+            { ItemButtonType.Appointment, ItemButtonType.Client },
+            { ItemButtonType.Opportunity, ItemButtonType.Scan },
+            { ItemButtonType.Task, ItemButtonType.Task },
+            { ItemButtonType.Map, ItemButtonType.Settings }
+        };
+
+        // The older main window's activity buttons of kinds nothing keeps: always disabled.
+        private static readonly ItemButtonType[] OlderDisabledButtons =
+        {
+            ItemButtonType.EmailTemplate, ItemButtonType.Fax, ItemButtonType.Recording, ItemButtonType.Phone, ItemButtonType.Note, ItemButtonType.SkypeCall,
+            ItemButtonType.SkypeIM, ItemButtonType.FacebookIM, ItemButtonType.TwitterIM, ItemButtonType.LinkedInIM, ItemButtonType.GooglePlusIM, ItemButtonType.Website
+        };
+
         // The kinds the panel shows, one tab each, in the order of its tabs.
         private static readonly EntityType[] Kinds = { EntityType.Person, EntityType.Organization, EntityType.Category, EntityType.Project };
 
@@ -100,6 +126,8 @@ namespace PELDEBEX.Client.Main.BusinessPanel
             Controls.Add(_list);
             Controls.Add(_tabs);
             _list.SelectedIndexChanged += (sender, e) => RaiseItemState();
+            // the main window listens once the panel is built: it gets the item state when the panel is shown
+            HandleCreated += (sender, e) => RaiseItemState();
             _tabs.SelectedIndexChanged += (sender, e) =>
             {
                 if (_tabs.SelectedTab?.Tag is EntityType kind && kind != _type)
@@ -157,19 +185,47 @@ namespace PELDEBEX.Client.Main.BusinessPanel
             {
                 DeleteSelected();
             }
-            else if (SelectedRecord != null && (tag == ItemButtonType.Task || tag == ItemButtonType.Scan))
+            else if (tag == ItemButtonType.Category)
             {
-                NewActivity(tag == ItemButtonType.Task ? ItemType.Task : ItemType.Opportunity, SelectedRecord);
+                // New Project: the Category tag is Edit's while categories are shown
+                Edit(EntityType.Project, null);
             }
-            else if (SelectedRecord != null && tag == ItemButtonType.PBXCallLog)
+            else if (SelectedRecord != null)
             {
-                SendSms(SelectedRecord);
-            }
-            else if (SelectedRecord != null && tag == ItemButtonType.Settings)
-            {
-                ModulePanelManager.ShowModule("Map.Modules.ctrlMain").PerformAction(MapView.ACTION_SHOWRECORD, this, new ParameterEventArgs<Guid>(SelectedRecord.Id));
+                ClickActivity(tag, SelectedRecord);
             }
             return System.EventArgs.Empty;
+        }
+
+        // The activity buttons, for the selected record.
+        private void ClickActivity(ItemButtonType tag, PanelRecord record)
+        {
+            switch (tag)
+            {
+                case ItemButtonType.Task:
+                case ItemButtonType.Scan:
+                    NewActivity(tag == ItemButtonType.Task ? ItemType.Task : ItemType.Opportunity, record);
+                    break;
+                case ItemButtonType.Email:
+                    NewEmail(record);
+                    break;
+                case ItemButtonType.Client:
+                    NewCalendarEntry(record);
+                    break;
+                case ItemButtonType.Invoice:
+                    NewInvoice(record);
+                    break;
+                case ItemButtonType.FormBuilder:
+                case ItemButtonType.Order:
+                    NewTicketOrBulkEmail(tag == ItemButtonType.FormBuilder, record);
+                    break;
+                case ItemButtonType.PBXCallLog:
+                    SendSms(record);
+                    break;
+                case ItemButtonType.Settings:
+                    ModulePanelManager.ShowModule("Map.Modules.ctrlMain").PerformAction(MapView.ACTION_SHOWRECORD, this, new ParameterEventArgs<Guid>(record.Id));
+                    break;
+            }
         }
 
         private System.EventArgs OnOlderClickItem(string key, object sender, System.EventArgs e)
@@ -189,6 +245,10 @@ namespace PELDEBEX.Client.Main.BusinessPanel
             else if (OlderDeleteButtons.Contains(tag))
             {
                 DeleteSelected();
+            }
+            else if (OlderActivityButtons.TryGetValue(tag, out ItemButtonType activity) && SelectedRecord != null)
+            {
+                ClickActivity(activity, SelectedRecord);
             }
             return System.EventArgs.Empty;
         }
@@ -257,6 +317,82 @@ namespace PELDEBEX.Client.Main.BusinessPanel
                     : server.OpportunityDB.Save(new OpportunityListView { Id = Guid.NewGuid(), OwnerId = Global.Global.LoginUserId, RecordId = record.Id, Name = form.ItemName, Amount = ((NumericUpDown)detail).Value });
                 ShowItems(saved, form.Text, type);
             }
+        }
+
+        // Opens an e-mail (subject and text) to the record's address and sends it through the server, which keeps it in the
+        // user's first mailbox; the new-item panel then lists the record's e-mails.
+        private void NewEmail(PanelRecord record)
+        {
+            var text = new TextBox { Name = "txtMessage", Multiline = true, Height = 60 };
+            using (var form = new ItemForm(LanguageService.GetString("1010", ItemName.Email) + " – " + record.Name, "Subject", "", "Message", text))
+            {
+                if (form.ShowDialog(FindForm()) == DialogResult.OK)
+                {
+                    ShowItems(ServerProvider.Server.AccountDB.SendEmail(record.Detail, form.ItemName, text.Text.Trim()), form.Text, ItemType.Email);
+                }
+            }
+        }
+
+        // Opens a calendar entry (subject and start, an hour long) about the record and saves it in the user's calendar.
+        private void NewCalendarEntry(PanelRecord record)
+        {
+            var start = new DateTimePicker
+            {
+                Name = "dtpStart",
+                Format = DateTimePickerFormat.Custom,
+                CustomFormat = CultureInfo.CurrentCulture.DateTimeFormat.ShortDatePattern + " " + CultureInfo.CurrentCulture.DateTimeFormat.ShortTimePattern,
+                Value = DateTime.Now.AddHours(1)
+            };
+            using (var form = new ItemForm(LanguageService.GetString("1010", LanguageService.GetString("1058")), "Subject", "", "Start", start))
+            {
+                if (form.ShowDialog(FindForm()) == DialogResult.OK)
+                {
+                    DateTime begin = start.Value.ToUniversalTime();
+                    var entry = new CalendarEntry { Id = Guid.NewGuid(), OwnerUserId = Global.Global.LoginUserId, RecordId = record.Id, Subject = form.ItemName, Start = begin, End = begin.AddHours(1) };
+                    ShowItems(ServerProvider.Server.CalendarDB.Save(entry), form.Text, ItemType.Event);
+                }
+            }
+        }
+
+        // Opens an invoice (number and amount) to the record's company (a contact's, or the record itself) and saves it.
+        private void NewInvoice(PanelRecord record)
+        {
+            var amount = new NumericUpDown { Name = "numAmount", Maximum = 1000000000, DecimalPlaces = 2, ThousandsSeparator = true };
+            using (var form = new ItemForm(LanguageService.GetString("1010", ItemName.Invoice), "Number", "", "Amount", amount))
+            {
+                if (form.ShowDialog(FindForm()) == DialogResult.OK)
+                {
+                    var invoice = new Invoice { Id = Guid.NewGuid(), Number = form.ItemName, CompanyId = CompanyOf(record), Amount = amount.Value };
+                    ShowItems(ServerProvider.Server.InvoiceDB.Save(invoice), form.Text, ItemType.SalesOrder);
+                }
+            }
+        }
+
+        // Opens a ticket about the record, or an email blast to it, by its subject, and saves it on the server.
+        private void NewTicketOrBulkEmail(bool ticket, PanelRecord record)
+        {
+            using (var form = new ItemForm(LanguageService.GetString("1010", LanguageService.GetString(ticket ? "1280" : "1300")), "Subject", "", null, null))
+            {
+                if (form.ShowDialog(FindForm()) != DialogResult.OK)
+                {
+                    return;
+                }
+                IClientImpl server = ServerProvider.Server;
+                if (ticket)
+                {
+                    ShowItems(server.TicketDB.Save(new TicketListView { Id = Guid.NewGuid(), OwnerId = Global.Global.LoginUserId, RecordId = record.Id, Subject = form.ItemName }), form.Text, ItemType.Ticket);
+                }
+                else if (!server.BulkEmailDB.Send(form.ItemName, new[] { record.Id }))
+                {
+                    PELDEBEXMessageBox.Show(FindForm(), LanguageService.GetString("BusinessPanel.SaveRefused"), form.Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                }
+            }
+        }
+
+        /// <summary>The company an invoice to the record names: a contact's company, or the record itself.</summary>
+        internal static Guid CompanyOf(PanelRecord record)
+        {
+            return ServerProvider.Server.ContactDB.LoadAll().FirstOrDefault(contact => contact.Id == record.Id)?.CompanyId ?? record.Id;
         }
 
         // Opens a text message to the record, to the number of its conversation if it has one, and sends it through the
@@ -351,10 +487,16 @@ namespace PELDEBEX.Client.Main.BusinessPanel
             {
                 state[tag] = true;
             }
+            foreach (ItemButtonType tag in DisabledButtons)
+            {
+                state[tag] = false;
+            }
+            // New Project, but Edit while categories are shown
+            state[ItemButtonType.Category] = true;
             state[EditButtons[_type]] = selected;
             state[DeleteButtons[_type]] = selected;
             RaiseSupportedEvent(Constants.EVENT_BUSINESSPANELCHANGED, this, new ItemStateChangedArgs(_type, true, state));
-            var olderState = state.Keys.ToDictionary(tag => tag, tag => selected || OlderNewButtons.ContainsKey(tag));
+            var olderState = state.Keys.ToDictionary(tag => tag, tag => (selected || OlderNewButtons.ContainsKey(tag)) && !OlderDisabledButtons.Contains(tag));
             RaiseSupportedEvent("Main.BusinessPanel.EventKeys.ItemStateChanged", this, new ItemStateChangedArgs(_type, true, olderState));
         }
 

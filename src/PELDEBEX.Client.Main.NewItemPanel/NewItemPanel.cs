@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
@@ -86,7 +87,7 @@ namespace PELDEBEX.Client.Main.NewItemPanel
             RaiseSupportedEvent(EVENT_ITEMSELECTED, this, System.EventArgs.Empty);
         }
 
-        // The server's items of the kind; the tasks and opportunities of the record when one is selected.
+        // The server's items of the kind; when a record is selected, only its own of each kind that names one.
         private static IEnumerable<PanelRecord> LoadRecords(ItemType type, PanelRecord record)
         {
             IClientImpl server = ServerProvider.Server;
@@ -94,6 +95,7 @@ namespace PELDEBEX.Client.Main.NewItemPanel
             {
                 return Enumerable.Empty<PanelRecord>();
             }
+            Guid? company = record == null ? (Guid?)null : BusinessPanel.BusinessPanel.CompanyOf(record);
             switch (type)
             {
                 case ItemType.Task:
@@ -102,19 +104,22 @@ namespace PELDEBEX.Client.Main.NewItemPanel
                 case ItemType.Opportunity:
                     return server.OpportunityDB.LoadAll().Where(o => record == null || o.RecordId == record.Id)
                         .Select(o => new PanelRecord(o.Id, o.Name, o.Amount.ToString("N2")));
+                case ItemType.Email:
+                    return server.AccountDB.LoadEmails().Where(m => record == null || string.Equals(m.From, record.Detail, StringComparison.OrdinalIgnoreCase) || string.Equals(m.To, record.Detail, StringComparison.OrdinalIgnoreCase))
+                        .Select(m => new PanelRecord(m.Id, m.Subject, m.To ?? m.From));
                 case ItemType.SalesOrder:
-                    return server.InvoiceDB.LoadAll().Select(i => new PanelRecord(i.Id, i.Number, i.Amount.ToString("N2")));
+                    return server.InvoiceDB.LoadAll().Where(i => record == null || i.CompanyId == company).Select(i => new PanelRecord(i.Id, i.Number, i.Amount.ToString("N2")));
                 case ItemType.Document:
                 case ItemType.Folder:
                     return server.DocumentDB.LoadAll().Select(d => new PanelRecord(d.Id, d.Name, ""));
                 case ItemType.Event:
                 case ItemType.Recurrence:
-                    return server.CalendarDB.LoadEntries(Global.Global.LoginUserId).Select(c => new PanelRecord(c.Id, c.Subject, c.Start.ToLocalTime().ToString("g")));
+                    return server.CalendarDB.LoadEntries(Global.Global.LoginUserId).Where(c => record == null || c.RecordId == record.Id).Select(c => new PanelRecord(c.Id, c.Subject, c.Start.ToLocalTime().ToString("g")));
                 case ItemType.SMS:
                 case ItemType.SMSMessage:
-                    return server.SMSDB.LoadAll().Select(s => new PanelRecord(s.Id, s.CustomerName, s.LastMessageSummary));
+                    return server.SMSDB.LoadAll().Where(s => record == null || s.CustomerName == record.Name).Select(s => new PanelRecord(s.Id, s.CustomerName, s.LastMessageSummary));
                 case ItemType.Ticket:
-                    return server.TicketDB.LoadAll().Select(t => new PanelRecord(t.Id, t.Subject, ""));
+                    return server.TicketDB.LoadAll().Where(t => record == null || t.RecordId == record.Id).Select(t => new PanelRecord(t.Id, t.Subject, ""));
                 default:
                     return Enumerable.Empty<PanelRecord>();
             }

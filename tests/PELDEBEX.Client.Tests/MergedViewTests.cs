@@ -8,6 +8,7 @@ using PELDEBEX.Client.Framework;
 using PELDEBEX.Client.Framework.Main.Shell.EventArgs;
 using PELDEBEX.Client.Main.Shell;
 using PELDEBEX.ServerCluster.License;
+using PELDEBEX.ServerCluster.Module;
 using Xunit;
 
 namespace PELDEBEX.Client.Tests
@@ -51,6 +52,22 @@ namespace PELDEBEX.Client.Tests
         }
 
         private static readonly Guid Nancy = new Guid("20000000-0000-4000-8000-000000000004");
+
+        private static readonly ClientFeatureType[] AllFeatures = System.Enum.GetValues(typeof(ClientFeatureType)).Cast<ClientFeatureType>().ToArray();
+
+        /// <summary>Clicks the ribbon command and fills in and confirms the form it opens.</summary>
+        private static void Answer(Form main, string command, string title, Action<Form> fill)
+        {
+            using (new Ui().When(f => f.Text == title, f =>
+            {
+                fill(f);
+                Ui.ButtonOf(f, DialogResult.OK).PerformClick();
+            }))
+            {
+                MainWindow.Click(main, command);
+                Ui.Pump(300);
+            }
+        }
 
         [Fact]
         public void EachLinkShowsItsHalvesAndEachLayoutIsKeptPerModeEntityAndItemType()
@@ -268,6 +285,113 @@ namespace PELDEBEX.Client.Tests
         }
 
         [Fact]
+        public void EveryOtherActivityButtonCreatesItsItemForTheSelectedRecordAndNewProjectAProject()
+        {
+            FrmMain main = MainWindow.StartAs("admin", "admin", AllFeatures);
+            try
+            {
+                IClientImpl server = ServerProvider.Server;
+                Open(main, "DashboardFullItem");
+                Select(Records(main), "Nancy Davolio");
+                Answer(main, "New Email", "New Email – Nancy Davolio", f =>
+                {
+                    Ui.Find<TextBox>(f, "txtName").Text = "Renewal offer";
+                    Ui.Find<TextBox>(f, "txtMessage").Text = "Our offer is attached.";
+                });
+                var email = server.AccountDB.LoadEmails().Single(m => m.Subject == "Renewal offer");
+                Assert.Equal(("info@samplecompany.example", "nancy.davolio@northwind.example", "Our offer is attached."), (email.From, email.To, email.Text));
+                Assert.Equal(new[] { "Renewal offer" }, Names(Items(main)));
+
+                Answer(main, "New Calendar Entry", "New Calendar Entry", f =>
+                {
+                    Ui.Find<TextBox>(f, "txtName").Text = "Renewal lunch";
+                    Ui.Find<DateTimePicker>(f, "dtpStart").Value = DateTime.Now.AddDays(3);
+                });
+                var entry = server.CalendarDB.LoadEntries(Global.Global.LoginUserId).Single(c => c.Subject == "Renewal lunch");
+                Assert.Equal((Nancy, TimeSpan.FromHours(1)), (entry.RecordId, entry.End - entry.Start));
+                Assert.Contains("Renewal lunch", Names(Items(main)));
+
+                Answer(main, "New Invoice", "New Invoice", f =>
+                {
+                    Ui.Find<TextBox>(f, "txtName").Text = "2030-001";
+                    Ui.Find<NumericUpDown>(f, "numAmount").Value = 980;
+                });
+                var invoice = server.InvoiceDB.LoadAll().Single(i => i.Number == "2030-001");
+                Assert.Equal((new Guid("30000000-0000-4000-8000-000000000001"), 980m), (invoice.CompanyId, invoice.Amount));
+                Assert.Equal(new[] { "2029-112", "2030-001" }, Names(Items(main)));
+
+                Answer(main, "New Ticket", "New Ticket", f => Ui.Find<TextBox>(f, "txtName").Text = "Login fails");
+                Assert.Equal(Nancy, server.TicketDB.LoadAll().Single(t => t.Subject == "Login fails").RecordId);
+                Assert.Equal(new[] { "Login fails" }, Names(Items(main)));
+                Assert.True(MainWindow.WaitFor(() => Application.OpenForms.OfType<AlertForm>().Any(), 10000));
+                Application.OpenForms.OfType<AlertForm>().Single().Close();
+
+                Answer(main, "New Bulk Email", "New Bulk Email", f => Ui.Find<TextBox>(f, "txtName").Text = "Spring price list");
+                Assert.Equal(new[] { Nancy }, server.BulkEmailDB.LoadLog().Single(b => b.Subject == "Spring price list").RecipientIds);
+
+                // the Category tag is New Project's while contacts are shown
+                Answer(main, "New Project", "New Project", f => Ui.Find<TextBox>(f, "txtName").Text = "Northwind renewal");
+                Assert.Contains(server.EntityDB.LoadProjects(), p => p.Name == "Northwind renewal");
+            }
+            finally
+            {
+                MainWindow.Close(main);
+            }
+        }
+
+        [Fact]
+        public void TheActivityButtonsWaitForARecordAndThoseOfKindsNothingKeepsStayDisabled()
+        {
+            FrmMain main = MainWindow.StartAs("admin", "admin", AllFeatures);
+            try
+            {
+                string[] activities = { "New Email", "New SMS", "New Task", "New Opportunity", "Show Map" };
+                string[] unkept = { "New Note", "New Estimate", "New Shipment", "New Template", "New Roster", "Add to Roster" };
+                foreach (string command in activities.Concat(unkept))
+                {
+                    Assert.False(MainWindow.Command(main, command).Enabled, command);
+                }
+                Open(main, "DashboardFullItem");
+                Select(Records(main), "Nancy Davolio");
+                foreach (string command in activities)
+                {
+                    Assert.True(MainWindow.Command(main, command).Enabled, command);
+                }
+                foreach (string command in unkept)
+                {
+                    Assert.True(MainWindow.IsShown(MainWindow.Command(main, command)), command);
+                    Assert.False(MainWindow.Command(main, command).Enabled, command);
+                }
+            }
+            finally
+            {
+                MainWindow.Close(main);
+            }
+        }
+
+        [Fact]
+        public void TheEmailsTicketsAndInvoicesItemsListTheirKind()
+        {
+            FrmMain main = MainWindow.StartAs("admin", "admin", AllFeatures);
+            try
+            {
+                IClientImpl server = ServerProvider.Server;
+                server.AccountDB.SendEmail("nancy.davolio@northwind.example", "Renewal offer", "");
+                server.TicketDB.Save(new TicketListView { Id = Guid.NewGuid(), Subject = "Login fails" });
+                Open(main, "EmailItem");
+                Assert.Equal(new[] { "Renewal offer" }, Names(Items(main)));
+                Open(main, "ExpensesListItem");
+                Assert.Equal(new[] { "Login fails" }, Names(Items(main)));
+                Open(main, "InvoiceItem");
+                Assert.Equal(server.InvoiceDB.LoadAll().Select(i => i.Number), Names(Items(main)));
+            }
+            finally
+            {
+                MainWindow.Close(main);
+            }
+        }
+
+        [Fact]
         public void TheTasksAndOpportunitiesItemsListTheServersTasksAndOpportunities()
         {
             FrmMain main = MainWindow.StartAs("admin", "admin");
@@ -287,12 +411,23 @@ namespace PELDEBEX.Client.Tests
         [Fact]
         public void TheHistoryPanelListsTheItemsOfTheSelectedRecord()
         {
-            FrmMain main = MainWindow.StartAs("admin", "admin");
+            FrmMain main = MainWindow.StartAs("admin", "admin", AllFeatures);
             try
             {
+                ServerProvider.Server.AccountDB.SendEmail("nancy.davolio@northwind.example", "Renewal offer", "");
+                ServerProvider.Server.AccountDB.SendEmail("luis.ortega@contoso.example", "Meeting notes", "");
                 Open(main, "DashboardFullItem");
                 Select(Records(main), "Nancy Davolio");
                 Assert.Equal(new[] { "Call Nancy about the renewal" }, Names(Items(main)));
+                Open(main, "SmsItem");
+                Assert.Equal(new[] { "Nancy Davolio" }, Names(Items(main)));
+                Open(main, "EmailItem");
+                Assert.Equal(new[] { "Renewal offer" }, Names(Items(main)));
+                Open(main, "DocumentsListItem"); // calendar entries
+                Assert.Equal(new[] { "Renewal meeting with Northwind" }, Names(Items(main)));
+                Open(main, "InvoiceItem"); // her company's
+                Assert.Equal(new[] { "2029-112" }, Names(Items(main)));
+                Open(main, "DashboardFullItem");
                 Select(Records(main), "Pieter de Vries");
                 Assert.Empty(Items(main).Items);
                 Open(main, "AdditionalItem");

@@ -41,8 +41,24 @@ namespace PELDEBEX.ServerCluster.Calendar
                     throw new UnauthorizedAccessException($"The user {ownerUserId} does not share a calendar with {_user.UserName}.");
                 }
                 return _server.Data.CalendarEntries.Where(entry => entry.OwnerUserId == ownerUserId).OrderBy(entry => entry.Start)
-                    .Select(entry => new CalendarEntry { Id = entry.Id, OwnerUserId = entry.OwnerUserId, Subject = entry.Subject, Start = entry.Start, End = entry.End })
+                    .Select(entry => new CalendarEntry { Id = entry.Id, OwnerUserId = entry.OwnerUserId, RecordId = entry.RecordId, Subject = entry.Subject, Start = entry.Start, End = entry.End })
                     .ToList();
+            }
+        }
+
+        // Adds an entry to the logged-on user's calendar, or changes the one with its id there; false when the user may not
+        // change calendar entries.
+        public bool Save(CalendarEntry entry)
+        {
+            lock (_server.Data)
+            {
+                if (!_user.MayUpdate("Event"))
+                {
+                    return false;
+                }
+                _server.Data.CalendarEntries.RemoveAll(kept => kept.Id == entry.Id && kept.OwnerUserId == _user.Id);
+                _server.Data.CalendarEntries.Add(new CalendarEntry { Id = entry.Id, OwnerUserId = _user.Id, RecordId = entry.RecordId, Subject = entry.Subject, Start = entry.Start, End = entry.End });
+                return true;
             }
         }
     }

@@ -9,6 +9,9 @@ namespace PELDEBEX.ServerCluster.Calendar
 
         public Guid OwnerUserId { get; set; }
 
+        // The contact, company, category or project the entry is about; null when none.
+        public Guid? RecordId { get; set; }
+
         public string Subject { get; set; }
 
         public DateTime Start { get; set; }

@@ -12,6 +12,9 @@ namespace PELDEBEX.ServerCluster.Module
 
         public string Subject { get; set; }
 
+        // The contact, company, category or project the ticket is about; null when none.
+        public Guid? RecordId { get; set; }
+
         public IList<Assignee> Assignees { get; set; } = new List<Assignee>();
     }
 }

@@ -171,6 +171,7 @@ namespace PELDEBEX.ServerCluster.Server
             {
                 Id = Id(entry, "Id"),
                 OwnerUserId = Id(entry, "OwnerUserId"),
+                RecordId = OptionalId(entry, "RecordId"),
                 Subject = Text(entry, "Subject"),
                 Start = Date(entry, "Start") ?? DateTime.MinValue,
                 End = Date(entry, "End") ?? DateTime.MinValue

@@ -320,7 +320,7 @@ namespace PELDEBEX.Client.Main.Shell
             }
             else if (sender == EmailItem)
             {
-                ShowNewItemPanel(ItemType.Event);
+                ShowNewItemPanel(ItemType.Email);
                 RaiseNavigationChanged(NavigationType.PaneEvent);
             }
             else if (sender == DocumentsListItem)
@@ -335,7 +335,7 @@ namespace PELDEBEX.Client.Main.Shell
             }
             else if (sender == InvoiceItem)
             {
-                ShowNewItemPanel(ItemType.ResearchData);
+                ShowNewItemPanel(ItemType.SalesOrder);
                 RaiseNavigationChanged(NavigationType.PaneMarket);
             }
             else if (sender == PaymentsListItem)
@@ -345,7 +345,7 @@ namespace PELDEBEX.Client.Main.Shell
             }
             else if (sender == ExpensesListItem)
             {
-                ShowNewItemPanel(ItemType.Email);
+                ShowNewItemPanel(ItemType.Ticket);
                 RaiseNavigationChanged(NavigationType.PaneEmail);
             }
             else if (sender == BudgetsListItem)

@@ -1,4 +1,5 @@
-// Stands in for the CRM server's contract: an email a sync has captured into the CRM, linked to its sender's contact.
+// Stands in for the CRM server's contract: an email a sync has captured into the CRM, linked to its sender's contact, or
+// one the user sent.
 using System;
 using PELDEBEX.ServerCluster.Account.Action;
 
@@ -15,6 +16,11 @@ namespace PELDEBEX.ServerCluster.Email.Capture
         public string Subject { get; set; }
 
         public string From { get; set; }
+
+        // The address a sent e-mail went to; null for one that came in.
+        public string To { get; set; }
+
+        public string Text { get; set; }
 
         public DateTime SentOn { get; set; }
 
