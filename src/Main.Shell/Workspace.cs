@@ -24,6 +24,9 @@ namespace Shell.Modules
         {
             m_parent = parent;
             m_panel = panel;
+            // a new window's panel holds no module yet, whatever a window disposed before it showed
+            m_activeControl = null;
+            m_activeCustomControl = null;
         }
 
         public static void AddLoadedControlHandler(LoadedControlDelegate handler)
