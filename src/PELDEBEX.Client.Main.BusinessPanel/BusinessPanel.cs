@@ -295,15 +295,7 @@ namespace PELDEBEX.Client.Main.BusinessPanel
         private void NewActivity(ItemType type, PanelRecord record)
         {
             bool task = type == ItemType.Task;
-            Control detail = task
-                ? new DateTimePicker
-                {
-                    Name = "dtpDueDate",
-                    Format = DateTimePickerFormat.Custom,
-                    CustomFormat = CultureInfo.CurrentCulture.DateTimeFormat.ShortDatePattern + " " + CultureInfo.CurrentCulture.DateTimeFormat.ShortTimePattern,
-                    Value = DateTime.Now.AddHours(1)
-                }
-                : (Control)new NumericUpDown { Name = "numAmount", Maximum = 1000000000, DecimalPlaces = 2, ThousandsSeparator = true };
+            Control detail = task ? TimePicker("dtpDueDate") : (Control)AmountBox();
             using (var form = new ItemForm(LanguageService.GetString("1010", task ? ItemName.Task : ItemName.Opportunity),
                 task ? "Subject" : "Name", "", task ? "DueDate" : "Amount", detail))
             {
@@ -336,13 +328,7 @@ namespace PELDEBEX.Client.Main.BusinessPanel
         // Opens a calendar entry (subject and start, an hour long) about the record and saves it in the user's calendar.
         private void NewCalendarEntry(PanelRecord record)
         {
-            var start = new DateTimePicker
-            {
-                Name = "dtpStart",
-                Format = DateTimePickerFormat.Custom,
-                CustomFormat = CultureInfo.CurrentCulture.DateTimeFormat.ShortDatePattern + " " + CultureInfo.CurrentCulture.DateTimeFormat.ShortTimePattern,
-                Value = DateTime.Now.AddHours(1)
-            };
+            DateTimePicker start = TimePicker("dtpStart");
             using (var form = new ItemForm(LanguageService.GetString("1010", LanguageService.GetString("1058")), "Subject", "", "Start", start))
             {
                 if (form.ShowDialog(FindForm()) == DialogResult.OK)
@@ -357,7 +343,7 @@ namespace PELDEBEX.Client.Main.BusinessPanel
         // Opens an invoice (number and amount) to the record's company (a contact's, or the record itself) and saves it.
         private void NewInvoice(PanelRecord record)
         {
-            var amount = new NumericUpDown { Name = "numAmount", Maximum = 1000000000, DecimalPlaces = 2, ThousandsSeparator = true };
+            NumericUpDown amount = AmountBox();
             using (var form = new ItemForm(LanguageService.GetString("1010", ItemName.Invoice), "Number", "", "Amount", amount))
             {
                 if (form.ShowDialog(FindForm()) == DialogResult.OK)
@@ -387,6 +373,23 @@ namespace PELDEBEX.Client.Main.BusinessPanel
                     PELDEBEXMessageBox.Show(FindForm(), LanguageService.GetString("BusinessPanel.SaveRefused"), form.Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 }
             }
+        }
+
+        // A date and time an hour from now, for a due date or a start.
+        private static DateTimePicker TimePicker(string name)
+        {
+            return new DateTimePicker
+            {
+                Name = name,
+                Format = DateTimePickerFormat.Custom,
+                CustomFormat = CultureInfo.CurrentCulture.DateTimeFormat.ShortDatePattern + " " + CultureInfo.CurrentCulture.DateTimeFormat.ShortTimePattern,
+                Value = DateTime.Now.AddHours(1)
+            };
+        }
+
+        private static NumericUpDown AmountBox()
+        {
+            return new NumericUpDown { Name = "numAmount", Maximum = 1000000000, DecimalPlaces = 2, ThousandsSeparator = true };
         }
 
         /// <summary>The company an invoice to the record names: a contact's company, or the record itself.</summary>

@@ -95,7 +95,6 @@ namespace PELDEBEX.Client.Main.NewItemPanel
             {
                 return Enumerable.Empty<PanelRecord>();
             }
-            Guid? company = record == null ? (Guid?)null : BusinessPanel.BusinessPanel.CompanyOf(record);
             switch (type)
             {
                 case ItemType.Task:
@@ -108,6 +107,7 @@ namespace PELDEBEX.Client.Main.NewItemPanel
                     return server.AccountDB.LoadEmails().Where(m => record == null || string.Equals(m.From, record.Detail, StringComparison.OrdinalIgnoreCase) || string.Equals(m.To, record.Detail, StringComparison.OrdinalIgnoreCase))
                         .Select(m => new PanelRecord(m.Id, m.Subject, m.To ?? m.From));
                 case ItemType.SalesOrder:
+                    Guid? company = record == null ? (Guid?)null : BusinessPanel.BusinessPanel.CompanyOf(record);
                     return server.InvoiceDB.LoadAll().Where(i => record == null || i.CompanyId == company).Select(i => new PanelRecord(i.Id, i.Number, i.Amount.ToString("N2")));
                 case ItemType.Document:
                 case ItemType.Folder:
