@@ -659,7 +659,7 @@ namespace PELDEBEX.Client.Main.Shell
             // 
             // accountSyncMenu
             // 
-            this.accountSyncMenu.Caption = "Sync &amp; SMS";
+            this.accountSyncMenu.Caption = "Sync && SMS";
             this.accountSyncMenu.Id = 73;
             this.accountSyncMenu.ImageOptions.Image = global::PELDEBEX.Client.Main.Shell.Properties.Resources.email_sync;
             this.accountSyncMenu.ImageOptions.LargeImage = global::PELDEBEX.Client.Main.Shell.Properties.Resources.email_sync;
@@ -744,7 +744,7 @@ namespace PELDEBEX.Client.Main.Shell
             // 
             // btnExportPdf
             // 
-            this.btnExportPdf.Caption = "Sync &amp; SMS";
+            this.btnExportPdf.Caption = "Sync && SMS";
             this.btnExportPdf.Hint = StringLookup.StringLookup.Ue6b4rBxgv(28048);
             this.btnExportPdf.Id = 79;
             this.btnExportPdf.ImageOptions.Image = global::PELDEBEX.Client.Main.Shell.Properties.Resources.email_sync;
@@ -753,7 +753,7 @@ namespace PELDEBEX.Client.Main.Shell
             // 
             // btnManageUsers
             // 
-            this.btnManageUsers.Caption = "Email &amp; SMS";
+            this.btnManageUsers.Caption = "Email && SMS";
             this.btnManageUsers.Id = 81;
             this.btnManageUsers.ImageOptions.LargeImage = global::PELDEBEX.Client.Main.Shell.Properties.Resources.PostureDoc;
             this.btnManageUsers.Name = "m_btnSubItemEmail";
@@ -971,7 +971,7 @@ namespace PELDEBEX.Client.Main.Shell
             // 
             this.adminGroup.ItemLinks.Add(this.accountSyncMenu);
             this.adminGroup.Name = "m_ribbonPageGroupAdminFunc";
-            this.adminGroup.Text = "Sync &amp; SMS";
+            this.adminGroup.Text = "Sync && SMS";
             // 
             // groupImport
             // 
@@ -983,7 +983,7 @@ namespace PELDEBEX.Client.Main.Shell
             // 
             this.accountGroup.ItemLinks.Add(this.btnManageUsers);
             this.accountGroup.Name = StringLookup.StringLookup.Ue6b4rBxgv(29968);
-            this.accountGroup.Text = "Email &amp; SMS";
+            this.accountGroup.Text = "Email && SMS";
             // 
             // groupView
             // 

@@ -147,8 +147,12 @@ public class FrmSyncLog : XtraForm
 
     private void FrmSyncLog_FormClosing(object? sender, FormClosingEventArgs e)
     {
-        e.Cancel = true;
-        Hide();
+        // the user's close only hides the log; its owner's close, an application exit or a shutdown closes it
+        if (e.CloseReason == CloseReason.UserClosing)
+        {
+            e.Cancel = true;
+            Hide();
+        }
     }
 
     protected override void Dispose(bool disposing)

@@ -163,7 +163,9 @@ namespace Shell.Modules
                         if (m_activeControl.ModuleInfo.Name != "wtECommerce" &&
                             m_activeControl.ModuleInfo.Name != "wtLists" &&
                             m_activeControl.ModuleInfo.Name != "wtSearch" && 
-                            m_activeControl.ModuleInfo.GadgetDescription != "Gadget to display notes")
+                            m_activeControl.ModuleInfo.GadgetDescription != "Gadget to display notes" &&
+                            m_activeControl.ModuleInfo.Name != "wtOpportunities" &&
+                            m_activeControl.ModuleInfo.Name != "Main.Shell.Modules.CtrlMergedView")
                         {
                             try
                             {

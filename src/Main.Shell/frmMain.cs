@@ -382,7 +382,7 @@ namespace PELDEBEX.Client.Main.Shell
             this.m_barButtonItemSyncCancel,
             this.m_barButtonItemNewOpp});
             this.m_ribbonControl.Location = new System.Drawing.Point(0, 0);
-            this.m_ribbonControl.MaxItemId = 87;
+            this.m_ribbonControl.MaxItemId = 90;
             this.m_ribbonControl.Name = "m_ribbonControl";
             this.m_ribbonControl.PageHeaderItemLinks.Add(this.m_barStaticItemPlace2);
             this.m_ribbonControl.PageHeaderItemLinks.Add(this.m_barEditItemSearch, true);
@@ -473,7 +473,7 @@ namespace PELDEBEX.Client.Main.Shell
             // 
             this.m_barButtonItemNewTask.Caption = "New\r\nTask";
             this.m_barButtonItemNewTask.Glyph = global::PELDEBEX.Client.Main.Shell.Properties.Resources.NewTask;
-            this.m_barButtonItemNewTask.Id = 8;
+            this.m_barButtonItemNewTask.Id = 87;
             this.m_barButtonItemNewTask.LargeGlyph = global::PELDEBEX.Client.Main.Shell.Properties.Resources.NewTask;
             this.m_barButtonItemNewTask.Name = "m_barButtonItemNewTask";
             // 
@@ -894,7 +894,7 @@ namespace PELDEBEX.Client.Main.Shell
             // m_barEditItemSyncProgress
             // 
             this.m_barEditItemSyncProgress.Edit = this.m_repositoryItemSyncProgress;
-            this.m_barEditItemSyncProgress.Id = 77;
+            this.m_barEditItemSyncProgress.Id = 88;
             this.m_barEditItemSyncProgress.Name = "m_barEditItemSyncProgress";
             this.m_barEditItemSyncProgress.Width = 100;
             // 
@@ -922,7 +922,7 @@ namespace PELDEBEX.Client.Main.Shell
             // 
             this.m_barButtonItemHelp.Caption = "Getting Started";
             this.m_barButtonItemHelp.Glyph = global::PELDEBEX.Client.Main.Shell.Properties.Resources.help;
-            this.m_barButtonItemHelp.Id = 82;
+            this.m_barButtonItemHelp.Id = 89;
             this.m_barButtonItemHelp.LargeGlyph = global::PELDEBEX.Client.Main.Shell.Properties.Resources.help;
             this.m_barButtonItemHelp.Name = "m_barButtonItemHelp";
             // 
@@ -1488,7 +1488,7 @@ namespace PELDEBEX.Client.Main.Shell
             this.m_navBarGroupEventLog.ItemLinks.AddRange(new DevExpress.XtraNavBar.NavBarItemLink[] {
             new DevExpress.XtraNavBar.NavBarItemLink(this.m_navBarItemEventLog)});
             this.m_navBarGroupEventLog.Name = "m_navBarGroupEventLog";
-            this.m_navBarGroupEventLog.SelectedLinkIndex = 1;
+            this.m_navBarGroupEventLog.SelectedLinkIndex = 0;
             // 
             // m_navBarItemEventLog
             // 

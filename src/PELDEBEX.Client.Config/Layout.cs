@@ -123,7 +123,7 @@ namespace PELDEBEX.Client.Config
                         child.Height = size;
                     }
                 }
-                if (child is NavBarControl navBar && values.TryGetValue(childPath + "/ActiveGroup", out int group) && group >= 0)
+                if (child is NavBarControl navBar && values.TryGetValue(childPath + "/ActiveGroup", out int group) && group >= 0 && group < navBar.Groups.Count)
                 {
                     navBar.Groups[group].SelectedLinkIndex = values[childPath + "/SelectedLink"];
                     navBar.ActiveGroup = navBar.Groups[group];

@@ -136,7 +136,7 @@ namespace PELDEBEX.Client.Main.BusinessPanel
                 }
             };
             RegisterHandlers();
-            ShowType(EntityType.Person, options?.SelectFirst ?? false);
+            ShowType(_kinds.DefaultIfEmpty(EntityType.Person).First(), options?.SelectFirst ?? false);
         }
 
         public event EventHandler<BusinessPanelChangedEventArgs> BusinessPanelChanged;

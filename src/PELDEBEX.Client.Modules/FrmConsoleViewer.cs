@@ -61,7 +61,14 @@ namespace PELDEBEX.Client.Modules
         {
             if (IsHandleCreated && !IsDisposed)
             {
-                BeginInvoke(new Action(LoadRecords));
+                try
+                {
+                    BeginInvoke(new Action(LoadRecords));
+                }
+                catch (InvalidOperationException)
+                {
+                    // the window closed after the check: nothing is left to show the line in
+                }
             }
         }
 

@@ -18,7 +18,7 @@ namespace PELDEBEX.Library.XML
 
         public static void ToXmlFile(object value, string path)
         {
-            Directory.CreateDirectory(Path.GetDirectoryName(path));
+            Directory.CreateDirectory(Path.GetDirectoryName(Path.GetFullPath(path)));
             using (FileStream stream = File.Create(path))
             {
                 new XmlSerializer(value.GetType()).Serialize(stream, value);

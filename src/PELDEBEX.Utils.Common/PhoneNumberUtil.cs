@@ -23,7 +23,7 @@ namespace PELDEBEX.Utils.Common
                 return (parsed.CountryCode,
                     PhoneNumberToCarrierMapper.GetInstance().GetNameForNumber(parsed, Locale.English),
                     PhoneNumberOfflineGeocoder.GetInstance().GetDescriptionForNumber(parsed, Locale.English),
-                    parsed.NationalNumber.ToString());
+                    Numbers.GetNationalSignificantNumber(parsed));
             }
             catch (NumberParseException)
             {

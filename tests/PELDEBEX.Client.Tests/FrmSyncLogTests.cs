@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using PELDEBEX.Client.Main.Shell;
 using Xunit;
@@ -44,6 +45,10 @@ namespace PELDEBEX.Client.Tests
                 Assert.False(form.Visible);
                 Assert.False(form.IsDisposed);
                 Assert.Contains("second", LogText(form));
+                // a close the application asks for, on its exit or the system's shutdown, is not stopped
+                var exit = new FormClosingEventArgs(CloseReason.ApplicationExitCall, false);
+                typeof(Form).GetMethod("OnFormClosing", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { exit });
+                Assert.False(exit.Cancel);
 
                 form.Show();
                 FindToolItem(form, "Clear").PerformClick();

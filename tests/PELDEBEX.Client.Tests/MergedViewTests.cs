@@ -72,8 +72,8 @@ namespace PELDEBEX.Client.Tests
         [Fact]
         public void EachLinkShowsItsHalvesAndEachLayoutIsKeptPerModeEntityAndItemType()
         {
-            // the tasks and recurrences links are the ticket feature's
-            FrmMain main = MainWindow.StartAs("admin", "admin", ClientFeatureType.Ticket, ClientFeatureType.TicketSatisfactionSurvey);
+            // the tasks and recurrences links are the ticket feature's, the calendar the human resource feature's
+            FrmMain main = MainWindow.StartAs("admin", "admin", ClientFeatureType.Ticket, ClientFeatureType.TicketSatisfactionSurvey, ClientFeatureType.HumanResource);
             try
             {
                 Open(main, "DashboardFullItem");
@@ -110,6 +110,12 @@ namespace PELDEBEX.Client.Tests
                 Open(main, "DashboardFullItem");
                 Assert.True(Part(main, "m_pnlDatabase").Visible && Part(main, "m_pnlLog").Visible);
                 Assert.Equal(200, Part(main, "m_pnlDatabase").Height);
+
+                // the calendar is a control of its own: the merged view it replaces is kept for the way back
+                Control database = Part(main, "m_pnlDatabase");
+                Open(main, "m_navBarItemCalendar");
+                Open(main, "DashboardFullItem");
+                Assert.Same(database, Part(main, "m_pnlDatabase"));
             }
             finally
             {
@@ -472,7 +478,7 @@ namespace PELDEBEX.Client.Tests
                 Assert.Equal(doubled, left.Width);
 
                 Actions.PerformAction(StringLookup.StringLookup.Get(8366), "Main.Shell.SupportedKeys.SetBusinessRelationsWidth", main, new SetBusinessRelationsWidthArgs(false));
-                Assert.Equal(doubled / 2, left.Width);
+                Assert.Equal(300, left.Width);
             }
             finally
             {

@@ -118,14 +118,18 @@ namespace PELDEBEX.Client.Tests
                 server.OpportunityDB.Save(new OpportunityListView { Id = Guid.NewGuid(), OwnerId = Admin, Name = "Fabrikam redesign" });
                 OpenAlert("New Opportunity | New opportunity created: Fabrikam redesign", "Opportunity", "Fabrikam redesign");
 
-                server.TicketDB.Save(new TicketListView { Id = Guid.NewGuid(), OwnerId = JohnSmith, Subject = "Printer offline", Assignees = { To(Admin) } });
+                var ticket = new TicketListView { Id = Guid.NewGuid(), OwnerId = JohnSmith, Subject = "Printer offline", Assignees = { To(Admin) } };
+                server.TicketDB.Save(ticket);
                 OpenAlert("New Ticket | New ticket assigned to you: Printer offline", "Ticket", "Printer offline");
+                server.TicketDB.Save(ticket); // a change of a ticket assigned to the user
 
                 // text messages: unread ones to the user's number, from the customer's name or the number as people write it
                 server.SMSDB.Receive(new SMSMainListView { Id = Guid.NewGuid(), SMSNumber = "+1 555 0100", CustomerNumber = "6502530000", LastMessageSummary = "Call me back" });
                 server.SMSDB.Receive(new SMSMainListView { Id = Guid.NewGuid(), SMSNumber = "+1 555 0100", CustomerName = "Nancy Davolio", LastMessageSummary = "Read it", IsRead = true });
                 server.SMSDB.Receive(new SMSMainListView { Id = Guid.NewGuid(), SMSNumber = "+1 555 0199", CustomerName = "Luis Ortega", LastMessageSummary = "Not to me" });
                 OpenAlert("+1 650-253-0000 (Mountain View, CA) | Call me back", "SMS", "Call me back");
+                server.SMSDB.Receive(new SMSMainListView { Id = Guid.NewGuid(), SMSNumber = "+1 555 0100", CustomerNumber = "+39 02 1234 5678", LastMessageSummary = "Ci sentiamo" });
+                Assert.Equal(new[] { "+39 02 1234 5678 (Milan) | Ci sentiamo" }, TakeAlerts(1));
             }
             finally
             {

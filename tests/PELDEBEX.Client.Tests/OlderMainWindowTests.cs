@@ -269,6 +269,17 @@ namespace PELDEBEX.Client.Tests
                 NavBarGroup calendars = Field<NavBarGroup>(old, "m_navBarGroupCalendar");
                 UserShort owner = ServerProvider.Server.CalendarDB.GetSharedCalendarOwners().First();
                 Assert.Contains(calendars.ItemLinks.Cast<NavBarItemLink>(), link => link.ItemName == "m_sharedCalendar" + owner.Id);
+                // asked for the personal calendar, it selects the calendar the calendar module is on: the owner's once it was shown
+                NavBarItem shared = calendars.ItemLinks.Cast<NavBarItemLink>().Single(link => link.ItemName == "m_sharedCalendar" + owner.Id).Item;
+                if (!calendars.Expanded)
+                {
+                    MainWindow.ClickGroup(old, calendars);
+                }
+                MainWindow.ClickLink(old, shared);
+                Open(old, "m_navBarGroupMain", "m_navBarItemDashboard");
+                Actions.PerformAction("Main.Shell.Modules.frmMain", "Main.Shell.SupportedKeys.ShowNavBarItem", null, new ShowNavBarItemArgs(PELDEBEX.Client.Framework.Main.Shell.Types.NavBarItemType.PersonalCalendar));
+                Assert.Same(shared, calendars.SelectedLink.Item);
+                Assert.Equal("Calendar.Main.Modules.Storage", MainWindow.ContentModule(old));
                 events.RaiseSupportedEvent("Default.EventKeys.SynchronizeCalendar", null, new SynchronizeCalendarArgs(owner.Id, CalendarMessageType.ConnectOutLook));
                 Assert.DoesNotContain(calendars.ItemLinks.Cast<NavBarItemLink>(), link => link.ItemName == "m_sharedCalendar" + owner.Id);
 

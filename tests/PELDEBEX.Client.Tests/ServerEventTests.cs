@@ -53,7 +53,7 @@ namespace PELDEBEX.Client.Tests
         [Fact]
         public void ConnectionPhoneLineSmsAndCalendarShareEventsShowInTheWindow()
         {
-            FrmMain main = StartAs("admin", "admin", Licence(ClientFeatureType.Phone, ClientFeatureType.SMS, ClientFeatureType.Calendar));
+            FrmMain main = StartAs("admin", "admin", Licence(ClientFeatureType.Phone, ClientFeatureType.SMS, ClientFeatureType.Calendar, ClientFeatureType.HumanResource));
             try
             {
                 Raise("GetSmsStatusDone", new SMSStatusEventArgs(1));
@@ -86,6 +86,13 @@ namespace PELDEBEX.Client.Tests
 
                 NavBarGroup calendars = FieldOf<NavBarGroup>(main, "CalendarGroup");
                 Assert.Contains("John Smith's Calendar", calendars.ItemLinks.Cast<NavBarItemLink>().Select(link => link.Item.Caption));
+                // asked for the calendar the calendar module is on, the window selects and shows John Smith's once it was shown
+                NavBarItem johns = calendars.ItemLinks.Cast<NavBarItemLink>().Single(link => link.Item.Caption == "John Smith's Calendar").Item;
+                ClickGroup(main, calendars);
+                ClickLink(main, johns);
+                ClickGroup(main, FieldOf<NavBarGroup>(main, "SmsGroup"));
+                ((IModule)main).PerformAction("DoubleClick", null, new ShowNavBarItemArgs(PELDEBEX.Client.Framework.Main.Shell.Types.NavBarItemType.HTMLViewCustom));
+                Assert.Same(johns, calendars.SelectedLink.Item);
                 Raise("Logout_CheckUpdateResult", new SynchronizeCalendarArgs(Global.Global.LoginUserId, CalendarMessageType.DeleteShare));
                 Raise("Logout_CheckUpdateResult", new SynchronizeCalendarArgs(JohnSmith, CalendarMessageType.DeleteShare));
                 Assert.Equal(new[] { "Maria Lee's Calendar" }, calendars.ItemLinks.Cast<NavBarItemLink>().Skip(1).Select(link => link.Item.Caption));

@@ -129,6 +129,9 @@ namespace PELDEBEX.Client.Tests
             Assert.Null(ServerProvider.Instance);
             Assert.Null(Login.Startup.Login.FrmClose);
             Assert.True(PELDEBEX.Client.Config.Layout.InstanceOf().Exists());
+            // a navigation group the pane no longer has is passed over
+            string layout = Path.Combine(MainWindow.UserFolder("admin"), "Layout.json");
+            File.WriteAllText(layout, System.Text.RegularExpressions.Regex.Replace(File.ReadAllText(layout), "(/ActiveGroup\":\\s*)\\d+", "${1}99"));
 
             Form next = MainWindow.StartAs("admin", "admin");
             try

@@ -355,6 +355,8 @@ namespace PELDEBEX.Client.Main.Shell
             q54TErTUSO.Items.Remove(accountItem.GetSyncButton());
             accountItem.GetSyncButton().Dispose();
 
+            accountItem.GetSyncLogForm().Dispose();
+
             accountSyncMenu.Refresh();
             ribbonStatusBar.Refresh();
             q54TErTUSO.Refresh();

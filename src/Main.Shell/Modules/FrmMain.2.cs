@@ -141,7 +141,7 @@ namespace PELDEBEX.Client.Main.Shell
 				ClientEvent.Instance.RaiseConnectionStatus(this, arg);
 				if (InvokeRequired)
 				{
-					Invoke(new Action(RaiseLoadedEvent));
+					Invoke(new Action(() => OnReloginRequested(null, this, null)));
 				}
 				else
 				{

@@ -112,7 +112,7 @@ namespace PELDEBEX.Client.Main.Shell
             {
                 m_logger.Error("Could not show Import wizard form.", ex);
                 PELDEBEXMessageBox.Show(this, LanguageService.GetString("Form.Main.Shell.frmMain.Dialog.FailedImportWizard.Message"),
-                             LanguageService.GetString("Form.Main.Shell.frmMain.Dialog.FailedGetStarted.Caption"), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                             LanguageService.GetString("Form.Main.Shell.frmMain.Dialog.FailedImportWizard.Caption"), MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
@@ -412,8 +412,8 @@ namespace PELDEBEX.Client.Main.Shell
             {
                 //Default shares personal calendar
                 IModule module = ModuleInfoCollection.InstanceOf()["Calendar.Main.Modules.Storage"].CreateModule(true);
-                ParameterEventArgs<int> e =
-                    (ParameterEventArgs<int>)
+                ParameterEventArgs<Guid> e =
+                    (ParameterEventArgs<Guid>)
                     module.PerformAction("Calendar.Main.SupportedKeys.GetUserId", this, null);
 
                 foreach (NavBarItemLink itemLink in m_navBarGroupCalendar.ItemLinks)

@@ -103,7 +103,7 @@ namespace PELDEBEX.Client.Main.Shell
       NewEmailEventArgsList args = m as NewEmailEventArgsList;
       if (args == null) return EventArgs.Empty;
 
-      DateTime MaxDays = DateTime.Now.Date.AddDays(-ActivityLog.EmailDaysToKeep).ToUniversalTime();
+      DateTime MaxDays = DateTime.Now.Date.AddDays(-ActivityLog.EmailDaysToKeep);
 
       var msgs = args.ArgsList.Where(x => x.Email.SentOn.Date >= MaxDays && x.ItemDirection == ItemDirection.Incoming).ToList();
 
@@ -155,13 +155,13 @@ namespace PELDEBEX.Client.Main.Shell
       {
         foreach (TicketListView tic in lv.ListViews)
         {
-          if (tic.Assignees.Any(u => u.User.Id == Global.Global.LoginUserId))
+          if (tic.Assignees.Any(u => u.User.Id == Global.Global.LoginUserId && u.Version == 1))
           {
             string title = LanguageService.GetString("UI_NEW_OBJECT_ALERT_TITLE", ItemName.Ticket);
             string message = string.Format(LanguageService.GetString("BODY_MSG_TASK_ASSIGN"), ItemName.Ticket.ToLower(), tic.Subject);
             new TicketAlerter(Global.Global.FrmMain, tic, title, message).Show();
           }
-          else if (tic.OwnerId == Global.Global.LoginUserId)
+          else if (tic.OwnerId == Global.Global.LoginUserId && tic.Version == 1)
           {
             string title = LanguageService.GetString("UI_NEW_OBJECT_ALERT_TITLE", ItemName.Ticket);
             string message = string.Format(LanguageService.GetString("BODY_MSG_TASK_CREATED"), ItemName.Ticket.ToLower(), tic.Subject);

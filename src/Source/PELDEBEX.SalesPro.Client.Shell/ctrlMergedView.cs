@@ -49,6 +49,8 @@ namespace PELDEBEX.Client.Main.Shell
         private ShowMode m_showMode = ShowMode.None;
 
         private bool m_ifBusinessRelationsDouble = false;
+        // the width before it was doubled, which un-doubling restores
+        private int m_iSingleWidth;
 
         #endregion
 
@@ -144,6 +146,7 @@ namespace PELDEBEX.Client.Main.Shell
             {
                 if (args.IfDouble)
                 {
+                    m_iSingleWidth = m_ctrlDatabase.BusinessRelationsWidth;
                     int iDoubleWidth = m_ctrlDatabase.BusinessRelationsWidth * 2;
                     int ioneTenthBarsWidth = Convert.ToInt32(((Control)m_ctrlDatabase).ClientSize.Width * 0.9);
                     int iRealWidth = ioneTenthBarsWidth < iDoubleWidth ? ioneTenthBarsWidth : iDoubleWidth;
@@ -151,7 +154,7 @@ namespace PELDEBEX.Client.Main.Shell
                     m_ctrlDatabase.BusinessRelationsWidth = iRealWidth;
                 }
                 else
-                    m_ctrlDatabase.BusinessRelationsWidth = m_ctrlDatabase.BusinessRelationsWidth / 2;
+                    m_ctrlDatabase.BusinessRelationsWidth = m_iSingleWidth;
 
                 m_ifBusinessRelationsDouble = args.IfDouble;
             }
@@ -246,6 +249,10 @@ namespace PELDEBEX.Client.Main.Shell
                 {
                     components.Dispose();
                 }
+                // the panels and the splitter the current mode took out of the view
+                m_pnlDatabase.Dispose();
+                m_pnlLog.Dispose();
+                m_splitter.Dispose();
             }
             base.Dispose(disposing);
         }

@@ -1,4 +1,4 @@
-// Stands in for the CRM server's contract: a user a record is assigned to, with the record's version at assignment.
+// Stands in for the CRM server's contract: a user a record is assigned to, with the version of the assignment.
 using System.Collections.Generic;
 using System.Linq;
 using PELDEBEX.ServerCluster.Entity;
@@ -11,12 +11,15 @@ namespace PELDEBEX.ServerCluster.Module
 
         public int Version { get; set; }
 
-        // The users a record is now assigned to: those it had keep the version of their assignment, the others get the
-        // record's version.
-        internal static IList<Assignee> Keep(IList<Assignee> kept, IList<Assignee> given, int version)
+        // The users a record is now assigned to, as a save of the record leaves them: a user newly assigned has the
+        // assignment's first version, a user it had one more than before.
+        internal static IList<Assignee> Keep(IList<Assignee> kept, IList<Assignee> given)
         {
-            return given.Select(assignee => kept.FirstOrDefault(old => old.User.Id == assignee.User.Id)
-                ?? new Assignee { User = assignee.User, Version = version }).ToList();
+            return given.Select(assignee => new Assignee
+            {
+                User = assignee.User,
+                Version = (kept.FirstOrDefault(old => old.User.Id == assignee.User.Id)?.Version ?? 0) + 1
+            }).ToList();
         }
     }
 }

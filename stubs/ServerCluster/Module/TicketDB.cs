@@ -24,7 +24,8 @@ namespace PELDEBEX.ServerCluster.Module
             }
         }
 
-        // Adds a ticket, or replaces the one with its id, and tells the clients; false when the user may not change tickets.
+        // Adds a ticket, or replaces the one with its id, and tells the clients; each save counts the ticket's version and
+        // that of each assignment. False when the user may not change tickets.
         public bool Save(TicketListView ticket)
         {
             lock (_server.Data)
@@ -33,7 +34,10 @@ namespace PELDEBEX.ServerCluster.Module
                 {
                     return false;
                 }
-                _server.Data.Tickets.RemoveAll(kept => kept.Id == ticket.Id);
+                TicketListView kept = _server.Data.Tickets.FirstOrDefault(candidate => candidate.Id == ticket.Id);
+                ticket.Version = (kept?.Version ?? 0) + 1;
+                ticket.Assignees = Assignee.Keep(kept?.Assignees ?? new List<Assignee>(), ticket.Assignees);
+                _server.Data.Tickets.RemoveAll(candidate => candidate.Id == ticket.Id);
                 _server.Data.Tickets.Add(ticket);
             }
             _server.Announce(null, ticket);

@@ -12,6 +12,9 @@ namespace PELDEBEX.ServerCluster.Module
 
         public string Subject { get; set; }
 
+        // The ticket's version: 1 when new, one more with each save.
+        public int Version { get; set; }
+
         // The contact, company, category or project the ticket is about; null when none.
         public Guid? RecordId { get; set; }
 

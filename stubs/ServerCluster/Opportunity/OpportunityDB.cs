@@ -29,8 +29,8 @@ namespace PELDEBEX.ServerCluster.Opportunity
             }
         }
 
-        // Adds an opportunity, or renames the one with its id, and tells the clients; a user it is assigned to keeps the
-        // version it had when the user was added. False when the user may not change opportunities.
+        // Adds an opportunity, or renames the one with its id, and tells the clients; each save counts the opportunity's
+        // version and that of each assignment. False when the user may not change opportunities.
         public bool Save(OpportunityListView opportunity)
         {
             OpportunityListView saved;
@@ -51,7 +51,7 @@ namespace PELDEBEX.ServerCluster.Opportunity
                 kept.RecordId = opportunity.RecordId;
                 kept.Amount = opportunity.Amount;
                 kept.Version++;
-                kept.Assignees = Assignee.Keep(kept.Assignees, opportunity.Assignees, kept.Version);
+                kept.Assignees = Assignee.Keep(kept.Assignees, opportunity.Assignees);
                 saved = new OpportunityListView { Id = kept.Id, OwnerId = kept.OwnerId, Version = kept.Version, Name = kept.Name, Assignees = kept.Assignees.ToList() };
             }
             _server.Announce(null, saved);

@@ -29,8 +29,8 @@ namespace PELDEBEX.ServerCluster.Task
             }
         }
 
-        // Adds a task, or changes the one with its id, and tells the clients; a user it is assigned to keeps the version
-        // the task had when the user was added. False when the user may not change tasks.
+        // Adds a task, or changes the one with its id, and tells the clients; each save counts the task's version and
+        // that of each assignment. False when the user may not change tasks.
         public bool Save(TaskListView task)
         {
             TaskListView saved;
@@ -52,7 +52,7 @@ namespace PELDEBEX.ServerCluster.Task
                 kept.DueDate = task.DueDate;
                 kept.IsCompleted = task.Status.IsCompleted;
                 kept.Version++;
-                kept.Assignees = Assignee.Keep(kept.Assignees, task.Assignees, kept.Version);
+                kept.Assignees = Assignee.Keep(kept.Assignees, task.Assignees);
                 saved = new TaskListView
                 {
                     Id = kept.Id,

@@ -530,7 +530,7 @@ namespace PELDEBEX.Client.Main.Shell
             if (parameter == NavBarItemType.HTMLViewCustom)
             {
                 // find calendar item by ID
-                ParameterEventArgs<int> eventArgs = (ParameterEventArgs<int>)Framework.ModuleInfoCollection.InstanceOf()[StringLookup.StringLookup.Get(12830)].PrimaryModule.PerformAction(StringLookup.StringLookup.Get(17442), this, EventArgs.Empty);
+                ParameterEventArgs<Guid> eventArgs = (ParameterEventArgs<Guid>)Framework.ModuleInfoCollection.InstanceOf()[StringLookup.StringLookup.Get(12830)].PrimaryModule.PerformAction(StringLookup.StringLookup.Get(17442), this, EventArgs.Empty);
 
                 foreach (NavBarItemLink link in CalendarGroup.ItemLinks)
                 {

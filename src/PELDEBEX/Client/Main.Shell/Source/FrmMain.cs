@@ -50,8 +50,8 @@ namespace PELDEBEX.Client.Main.Shell
 
                 btnNewCategory.Enabled = PermissionDB.IsAuthorized(new OwnerEntity(EntityType.License, Global.Global.LoginUserId), AccessRight.View);
                 btnNewCompany.Enabled = PermissionDB.IsAuthorized(new OwnerEntity(EntityType.Account, Global.Global.LoginUserId), AccessRight.View);
-                btnNewContact.Enabled = PermissionDB.IsAuthorized(new OwnerEntity(EntityType.Category, Global.Global.LoginUserId), AccessRight.View);
-                aboutButton.Enabled = PermissionDB.IsAuthorized(new OwnerEntity(EntityType.Opportunity, Global.Global.LoginUserId), AccessRight.View);
+                btnNewContact.Enabled = PermissionDB.IsAuthorized(new OwnerEntity(EntityType.Opportunity, Global.Global.LoginUserId), AccessRight.View);
+                aboutButton.Enabled = PermissionDB.IsAuthorized(new OwnerEntity(EntityType.Category, Global.Global.LoginUserId), AccessRight.View);
 
                 debugButton.Enabled = false;
                 deleteButton.Enabled = false;

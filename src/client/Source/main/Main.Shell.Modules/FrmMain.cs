@@ -429,27 +429,28 @@ namespace PELDEBEX.Client.Main.Shell
                 {
                     return null;
                 }
+                isRegistered = true;
+            }
+
+
+            // the dialog is shown outside the lock: another request finds the form registered and returns
+            using (var vFrmReconnect = new FrmReconnect())
+            {
+                if (e != null)
+                {
+                    ReloginArgs vRelogin = (ReloginArgs) e;
+                    vFrmReconnect.ClientLoginRecord = vRelogin.ClientLoginRecord;
+                }
+
+                vFrmReconnect.TopMost = true;
+                vFrmReconnect.BringToFront();
+                vDialogResult = vFrmReconnect.ShowDialog(this);
+                vFrmReconnect.TopMost = false;
             }
 
 
             using (TimedLock.Lock(RegistrationLock))
             {
-                using (var vFrmReconnect = new FrmReconnect())
-                {
-                    if (e != null)
-                    {
-                        ReloginArgs vRelogin = (ReloginArgs) e;
-                        vFrmReconnect.ClientLoginRecord = vRelogin.ClientLoginRecord;
-                    }
-
-                    isRegistered = true;
-                    vFrmReconnect.TopMost = true;
-                    vFrmReconnect.BringToFront();
-                    vDialogResult = vFrmReconnect.ShowDialog(this);
-                    vFrmReconnect.TopMost = false;
-                }
-
-
                 isRegistered = false;
             }
             
@@ -499,7 +500,7 @@ namespace PELDEBEX.Client.Main.Shell
             }
 
 
-            vInfo.Arguments = string.Join(" ", vArguments);
+            vInfo.Arguments = string.Join(" ", vArguments.Select(vArg => vArg.Contains(" ") ? "\"" + vArg + "\"" : vArg));
 
             Process.Start(vInfo);
         }

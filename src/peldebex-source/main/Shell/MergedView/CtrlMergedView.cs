@@ -41,6 +41,8 @@ namespace PELDEBEX.Client.Main.Shell
         private ViewMode m_curCtlDispMode = ViewMode.None;
 
         private bool m_ifDouble;
+        // the width before it was doubled, which un-doubling restores
+        private int m_singleWidth;
 
         private System.ComponentModel.Container components;
 
@@ -146,6 +148,7 @@ namespace PELDEBEX.Client.Main.Shell
                 if (args.IfDouble)
                 {
                     // set to double the current width
+                    m_singleWidth = m_ctrlDatabase.BusinessRelationsWidth;
                     var maxWidth = m_ctrlDatabase.BusinessRelationsWidth * 2;
                     var newWidth = Convert.ToInt32(m_ctrlDatabase.ClientSize.Width * 0.9);
                     var assignWidth = newWidth < maxWidth ? newWidth : maxWidth;
@@ -153,7 +156,7 @@ namespace PELDEBEX.Client.Main.Shell
                 }
                 else
                 {
-                    m_ctrlDatabase.BusinessRelationsWidth = m_ctrlDatabase.BusinessRelationsWidth / 2;
+                    m_ctrlDatabase.BusinessRelationsWidth = m_singleWidth;
                 }
 
                 m_ifDouble = args.IfDouble;
