@@ -237,22 +237,22 @@ namespace PELDEBEX.Client.Main.Shell
             ExpensesGroup.Caption = PELDEBEX.Client.Language.LanguageService.GetString(StringLookup.StringLookup.Get(20198));
             ExpensesListItem.Caption = PELDEBEX.Client.Language.LanguageService.GetString(StringLookup.StringLookup.Get(20198));
             BulkEmailGroup.Caption = PELDEBEX.Client.Language.LanguageService.GetString(StringLookup.StringLookup.Get(20254));
-            R0igrdrPou.Caption = PELDEBEX.Client.Language.LanguageService.GetString(StringLookup.StringLookup.Get(20304));
+            BulkEmailItem.Caption = PELDEBEX.Client.Language.LanguageService.GetString(StringLookup.StringLookup.Get(20304));
             CalendarGroup.Caption = PELDEBEX.Client.Language.LanguageService.GetString(StringLookup.StringLookup.Get(20366));
-            SYigeAUrq2.Caption = PELDEBEX.Client.Language.LanguageService.GetString(StringLookup.StringLookup.Get(20426));
+            m_navBarItemCalendar.Caption = PELDEBEX.Client.Language.LanguageService.GetString(StringLookup.StringLookup.Get(20426));
             EmailGroup.Caption = PELDEBEX.Client.Language.LanguageService.GetString(StringLookup.StringLookup.Get(20478));
             EmailListItem.Caption = PELDEBEX.Client.Language.LanguageService.GetString(StringLookup.StringLookup.Get(20478));
             TasksGroup.Caption = PELDEBEX.Client.Config.ItemName.TaskPlural;
             TaskItem.Caption = PELDEBEX.Client.Config.ItemName.TaskPlural;
             AdditionalGroup.Caption = PELDEBEX.Client.Config.ItemName.OpportunityPlural;
-            HigsVJUdwr.Caption = PELDEBEX.Client.Config.ItemName.OpportunityPlural;
+            AdditionalItem.Caption = PELDEBEX.Client.Config.ItemName.OpportunityPlural;
             LeadsGroup.Caption = PELDEBEX.Client.Language.LanguageService.GetString(StringLookup.StringLookup.Get(20530));
             LeadsListItem.Caption = PELDEBEX.Client.Language.LanguageService.GetString(StringLookup.StringLookup.Get(20530));
             MapGroup.Caption = PELDEBEX.Client.Language.LanguageService.GetString(StringLookup.StringLookup.Get(20584));
             MapItem.Caption = PELDEBEX.Client.Language.LanguageService.GetString(StringLookup.StringLookup.Get(20584));
             OrdersGroup.Caption = PELDEBEX.Client.Language.LanguageService.GetString(StringLookup.StringLookup.Get(20634));
             OrdersListItem.Caption = PELDEBEX.Client.Language.LanguageService.GetString(StringLookup.StringLookup.Get(20634));
-            wHjgUsapDo.Caption = PELDEBEX.Client.Language.LanguageService.GetString(StringLookup.StringLookup.Get(20702));
+            SearchGroup.Caption = PELDEBEX.Client.Language.LanguageService.GetString(StringLookup.StringLookup.Get(20702));
             ContractsListItem.Caption = PELDEBEX.Client.Language.LanguageService.GetString(StringLookup.StringLookup.Get(20702));
             InvoicesGroupOld.Caption = PELDEBEX.Client.Language.LanguageService.GetString(StringLookup.StringLookup.Get(20746));
             InvoicesListItem.Caption = PELDEBEX.Client.Language.LanguageService.GetString(StringLookup.StringLookup.Get(20746));
@@ -267,7 +267,7 @@ namespace PELDEBEX.Client.Main.Shell
             SavedSearchesItem.Caption = PELDEBEX.Client.Language.LanguageService.GetString(StringLookup.StringLookup.Get(21022));
             LanguageBarButton.Caption = PELDEBEX.Client.Language.LanguageService.GetString(StringLookup.StringLookup.Get(21092));
             SavedSearchPluralItem.Caption = PELDEBEX.Client.Config.ItemName.SavedSearchPlural;
-            Nufs7vIpnb.Caption = PELDEBEX.Client.Config.ItemName.SMSPlural;
+            SmsGroup.Caption = PELDEBEX.Client.Config.ItemName.SMSPlural;
             SmsItem.Caption = PELDEBEX.Client.Config.ItemName.SMSPlural;
         }
     }

@@ -484,7 +484,7 @@ namespace PELDEBEX.Client.Main.Shell
             // 
             // accountButton
             // 
-            this.accountButton.Caption = StringLookup.StringLookup.Ue6b4rBxgv(25750);
+            this.accountButton.Caption = StringLookup.StringLookup.Get(25750);
             this.accountButton.Id = 28;
             this.accountButton.ImageOptions.Image = global::PELDEBEX.Client.Main.Shell.Properties.Resources.phone;
             this.accountButton.Name = "m_btnLogon";
@@ -554,53 +554,53 @@ namespace PELDEBEX.Client.Main.Shell
             // 
             // btnBackgroundManager
             // 
-            this.btnBackgroundManager.Caption = StringLookup.StringLookup.Ue6b4rBxgv(26362);
+            this.btnBackgroundManager.Caption = StringLookup.StringLookup.Get(26362);
             this.btnBackgroundManager.Id = 39;
             this.btnBackgroundManager.ImageOptions.Image = global::PELDEBEX.Client.Main.Shell.Properties.Resources.background_manager;
             this.btnBackgroundManager.ImageOptions.LargeImage = global::PELDEBEX.Client.Main.Shell.Properties.Resources.background_manager;
-            this.btnBackgroundManager.Name = StringLookup.StringLookup.Ue6b4rBxgv(26392);
+            this.btnBackgroundManager.Name = StringLookup.StringLookup.Get(26392);
             this.btnBackgroundManager.RibbonStyle = DevExpress.XtraBars.Ribbon.RibbonItemStyles.SmallWithText;
             // 
             // accountsMenuItem
             // 
-            this.accountsMenuItem.Caption = StringLookup.StringLookup.Ue6b4rBxgv(26450);
+            this.accountsMenuItem.Caption = StringLookup.StringLookup.Get(26450);
             this.accountsMenuItem.Id = 44;
             this.accountsMenuItem.ImageOptions.Image = global::PELDEBEX.Client.Main.Shell.Properties.Resources.email_sync;
             this.accountsMenuItem.ImageOptions.LargeImage = global::PELDEBEX.Client.Main.Shell.Properties.Resources.email_sync;
-            this.accountsMenuItem.Name = StringLookup.StringLookup.Ue6b4rBxgv(26478);
+            this.accountsMenuItem.Name = StringLookup.StringLookup.Get(26478);
             this.accountsMenuItem.RibbonStyle = DevExpress.XtraBars.Ribbon.RibbonItemStyles.SmallWithText;
             // 
             // btnNewQuote
             // 
-            this.btnNewQuote.Caption = StringLookup.StringLookup.Ue6b4rBxgv(26534);
+            this.btnNewQuote.Caption = StringLookup.StringLookup.Get(26534);
             this.btnNewQuote.Id = 48;
             this.btnNewQuote.ImageOptions.Image = global::PELDEBEX.Client.Main.Shell.Properties.Resources.document;
             this.btnNewQuote.ImageOptions.LargeImage = global::PELDEBEX.Client.Main.Shell.Properties.Resources.document;
-            this.btnNewQuote.Name = StringLookup.StringLookup.Ue6b4rBxgv(26564);
+            this.btnNewQuote.Name = StringLookup.StringLookup.Get(26564);
             // 
             // auditButton
             // 
-            this.auditButton.Caption = StringLookup.StringLookup.Ue6b4rBxgv(26620);
+            this.auditButton.Caption = StringLookup.StringLookup.Get(26620);
             this.auditButton.Id = 53;
             this.auditButton.ImageOptions.Image = global::PELDEBEX.Client.Main.Shell.Properties.Resources.import_export;
             this.auditButton.ImageOptions.LargeImage = global::PELDEBEX.Client.Main.Shell.Properties.Resources.import_export;
-            this.auditButton.Name = StringLookup.StringLookup.Ue6b4rBxgv(26636);
+            this.auditButton.Name = StringLookup.StringLookup.Get(26636);
             // 
             // btnExportExcel
             // 
-            this.btnExportExcel.Caption = StringLookup.StringLookup.Ue6b4rBxgv(5396);
+            this.btnExportExcel.Caption = StringLookup.StringLookup.Get(5396);
             this.btnExportExcel.Id = 55;
             this.btnExportExcel.ImageOptions.Image = global::PELDEBEX.Client.Main.Shell.Properties.Resources.about_us;
             this.btnExportExcel.ImageOptions.LargeImage = global::PELDEBEX.Client.Main.Shell.Properties.Resources.about_us;
             this.btnExportExcel.ItemAppearance.Disabled.Font = new System.Drawing.Font("Tahoma", 9.25F);
             this.btnExportExcel.ItemAppearance.Disabled.Options.UseFont = true;
-            this.btnExportExcel.Name = StringLookup.StringLookup.Ue6b4rBxgv(26682);
+            this.btnExportExcel.Name = StringLookup.StringLookup.Get(26682);
             // 
             // clockStatusItem
             // 
             this.clockStatusItem.AutoSize = DevExpress.XtraBars.BarStaticItemSize.Spring;
             this.clockStatusItem.Id = 56;
-            this.clockStatusItem.Name = StringLookup.StringLookup.Ue6b4rBxgv(26726);
+            this.clockStatusItem.Name = StringLookup.StringLookup.Get(26726);
             // 
             // btnSearch
             // 
@@ -635,15 +635,15 @@ namespace PELDEBEX.Client.Main.Shell
             // 
             // messageButton
             // 
-            this.messageButton.Caption = StringLookup.StringLookup.Ue6b4rBxgv(27070);
+            this.messageButton.Caption = StringLookup.StringLookup.Get(27070);
             this.messageButton.Id = 66;
             this.messageButton.ImageOptions.Image = global::PELDEBEX.Client.Main.Shell.Properties.Resources.linked_in;
-            this.messageButton.Name = StringLookup.StringLookup.Ue6b4rBxgv(27090);
+            this.messageButton.Name = StringLookup.StringLookup.Get(27090);
             // 
             // fileMenu
             // 
             this.fileMenu.Id = 93;
-            this.fileMenu.Name = StringLookup.StringLookup.Ue6b4rBxgv(27140);
+            this.fileMenu.Name = StringLookup.StringLookup.Get(27140);
             // 
             // editMenu
             // 
@@ -670,18 +670,18 @@ namespace PELDEBEX.Client.Main.Shell
             // 
             // applyFilterButton
             // 
-            this.applyFilterButton.Caption = StringLookup.StringLookup.Ue6b4rBxgv(27320);
+            this.applyFilterButton.Caption = StringLookup.StringLookup.Get(27320);
             this.applyFilterButton.Id = 99;
             this.applyFilterButton.ImageOptions.Image = global::PELDEBEX.Client.Main.Shell.Properties.Resources.email_sync;
-            this.applyFilterButton.Name = StringLookup.StringLookup.Ue6b4rBxgv(27354);
+            this.applyFilterButton.Name = StringLookup.StringLookup.Get(27354);
             // 
             // btnSettings
             // 
-            this.btnSettings.Caption = StringLookup.StringLookup.Ue6b4rBxgv(27416);
+            this.btnSettings.Caption = StringLookup.StringLookup.Get(27416);
             this.btnSettings.Id = 74;
             this.btnSettings.ImageOptions.Image = global::PELDEBEX.Client.Main.Shell.Properties.Resources.Map;
             this.btnSettings.ImageOptions.LargeImage = global::PELDEBEX.Client.Main.Shell.Properties.Resources.Map32;
-            this.btnSettings.Name = StringLookup.StringLookup.Ue6b4rBxgv(27438);
+            this.btnSettings.Name = StringLookup.StringLookup.Get(27438);
             // 
             // helpMenu
             // 
@@ -700,52 +700,52 @@ namespace PELDEBEX.Client.Main.Shell
             // 
             // refreshAllButton
             // 
-            this.refreshAllButton.Caption = StringLookup.StringLookup.Ue6b4rBxgv(27550);
+            this.refreshAllButton.Caption = StringLookup.StringLookup.Get(27550);
             this.refreshAllButton.Id = 184;
             this.refreshAllButton.ImageOptions.Image = global::PELDEBEX.Client.Main.Shell.Properties.Resources.import_export;
-            this.refreshAllButton.Name = StringLookup.StringLookup.Ue6b4rBxgv(27580);
+            this.refreshAllButton.Name = StringLookup.StringLookup.Get(27580);
             // 
             // btnUserRoles
             // 
-            this.btnUserRoles.Caption = StringLookup.StringLookup.Ue6b4rBxgv(27644);
+            this.btnUserRoles.Caption = StringLookup.StringLookup.Get(27644);
             this.btnUserRoles.Id = 90;
             this.btnUserRoles.ImageOptions.Image = global::PELDEBEX.Client.Main.Shell.Properties.Resources.project;
-            this.btnUserRoles.Name = StringLookup.StringLookup.Ue6b4rBxgv(27680);
+            this.btnUserRoles.Name = StringLookup.StringLookup.Get(27680);
             // 
             // btnAuditLog
             // 
-            this.btnAuditLog.Caption = StringLookup.StringLookup.Ue6b4rBxgv(27744);
+            this.btnAuditLog.Caption = StringLookup.StringLookup.Get(27744);
             this.btnAuditLog.Id = 91;
             this.btnAuditLog.ImageOptions.Image = global::PELDEBEX.Client.Main.Shell.Properties.Resources.category_root;
-            this.btnAuditLog.Name = StringLookup.StringLookup.Ue6b4rBxgv(27782);
+            this.btnAuditLog.Name = StringLookup.StringLookup.Get(27782);
             // 
             // dashboardMenu
             // 
-            this.dashboardMenu.Caption = StringLookup.StringLookup.Ue6b4rBxgv(27844);
+            this.dashboardMenu.Caption = StringLookup.StringLookup.Get(27844);
             this.dashboardMenu.Id = 77;
             this.dashboardMenu.ImageOptions.Image = global::PELDEBEX.Client.Main.Shell.Properties.Resources.dashboard;
             this.dashboardMenu.ImageOptions.LargeImage = global::PELDEBEX.Client.Main.Shell.Properties.Resources.dashboard;
             this.dashboardMenu.LinksPersistInfo.AddRange(new DevExpress.XtraBars.LinkPersistInfo[] {
             new DevExpress.XtraBars.LinkPersistInfo(this.btnSearch),
             new DevExpress.XtraBars.LinkPersistInfo(this.EditModeBarButton)});
-            this.dashboardMenu.Name = StringLookup.StringLookup.Ue6b4rBxgv(27862);
+            this.dashboardMenu.Name = StringLookup.StringLookup.Get(27862);
             // 
             // progressEdit
             // 
             this.progressEdit.Edit = this.repositoryItemProgressBar1;
             this.progressEdit.EditWidth = 100;
             this.progressEdit.Id = 77;
-            this.progressEdit.Name = StringLookup.StringLookup.Ue6b4rBxgv(27904);
+            this.progressEdit.Name = StringLookup.StringLookup.Get(27904);
             // 
             // repositoryItemProgressBar1
             // 
-            this.repositoryItemProgressBar1.Name = StringLookup.StringLookup.Ue6b4rBxgv(27958);
+            this.repositoryItemProgressBar1.Name = StringLookup.StringLookup.Get(27958);
             this.repositoryItemProgressBar1.ShowTitle = true;
             // 
             // btnExportPdf
             // 
             this.btnExportPdf.Caption = "Sync && SMS";
-            this.btnExportPdf.Hint = StringLookup.StringLookup.Ue6b4rBxgv(28048);
+            this.btnExportPdf.Hint = StringLookup.StringLookup.Get(28048);
             this.btnExportPdf.Id = 79;
             this.btnExportPdf.ImageOptions.Image = global::PELDEBEX.Client.Main.Shell.Properties.Resources.email_sync;
             this.btnExportPdf.Name = "m_btnEmailSync";
@@ -760,51 +760,51 @@ namespace PELDEBEX.Client.Main.Shell
             // 
             // btnAbout
             // 
-            this.btnAbout.Caption = StringLookup.StringLookup.Ue6b4rBxgv(28196);
+            this.btnAbout.Caption = StringLookup.StringLookup.Get(28196);
             this.btnAbout.Id = 82;
             this.btnAbout.ImageOptions.Image = global::PELDEBEX.Client.Main.Shell.Properties.Resources.help;
             this.btnAbout.ImageOptions.LargeImage = global::PELDEBEX.Client.Main.Shell.Properties.Resources.help;
-            this.btnAbout.Name = StringLookup.StringLookup.Ue6b4rBxgv(28230);
+            this.btnAbout.Name = StringLookup.StringLookup.Get(28230);
             // 
             // btnLogout
             // 
-            this.btnLogout.Caption = StringLookup.StringLookup.Ue6b4rBxgv(28292);
+            this.btnLogout.Caption = StringLookup.StringLookup.Get(28292);
             this.btnLogout.Id = 82;
             this.btnLogout.ImageOptions.Image = global::PELDEBEX.Client.Main.Shell.Properties.Resources.help;
             this.btnLogout.ImageOptions.LargeImage = global::PELDEBEX.Client.Main.Shell.Properties.Resources.help;
-            this.btnLogout.Name = StringLookup.StringLookup.Ue6b4rBxgv(28324);
+            this.btnLogout.Name = StringLookup.StringLookup.Get(28324);
             // 
             // btnOptions
             // 
-            this.btnOptions.Caption = StringLookup.StringLookup.Ue6b4rBxgv(28384);
+            this.btnOptions.Caption = StringLookup.StringLookup.Get(28384);
             this.btnOptions.Id = 82;
             this.btnOptions.ImageOptions.Image = global::PELDEBEX.Client.Main.Shell.Properties.Resources.help;
             this.btnOptions.ImageOptions.LargeImage = global::PELDEBEX.Client.Main.Shell.Properties.Resources.help;
-            this.btnOptions.Name = StringLookup.StringLookup.Ue6b4rBxgv(28418);
+            this.btnOptions.Name = StringLookup.StringLookup.Get(28418);
             // 
             // btnChangePassword
             // 
-            this.btnChangePassword.Caption = StringLookup.StringLookup.Ue6b4rBxgv(28480);
+            this.btnChangePassword.Caption = StringLookup.StringLookup.Get(28480);
             this.btnChangePassword.Id = 82;
             this.btnChangePassword.ImageOptions.Image = global::PELDEBEX.Client.Main.Shell.Properties.Resources.help;
             this.btnChangePassword.ImageOptions.LargeImage = global::PELDEBEX.Client.Main.Shell.Properties.Resources.help;
-            this.btnChangePassword.Name = StringLookup.StringLookup.Ue6b4rBxgv(28510);
+            this.btnChangePassword.Name = StringLookup.StringLookup.Get(28510);
             // 
             // btnHelpLink
             // 
-            this.btnHelpLink.Caption = StringLookup.StringLookup.Ue6b4rBxgv(28566);
+            this.btnHelpLink.Caption = StringLookup.StringLookup.Get(28566);
             this.btnHelpLink.Id = 82;
             this.btnHelpLink.ImageOptions.Image = global::PELDEBEX.Client.Main.Shell.Properties.Resources.help;
             this.btnHelpLink.ImageOptions.LargeImage = global::PELDEBEX.Client.Main.Shell.Properties.Resources.help;
-            this.btnHelpLink.Name = StringLookup.StringLookup.Ue6b4rBxgv(28598);
+            this.btnHelpLink.Name = StringLookup.StringLookup.Get(28598);
             // 
             // btnRestore
             // 
-            this.btnRestore.Caption = StringLookup.StringLookup.Ue6b4rBxgv(28658);
+            this.btnRestore.Caption = StringLookup.StringLookup.Get(28658);
             this.btnRestore.Id = 82;
             this.btnRestore.ImageOptions.Image = global::PELDEBEX.Client.Main.Shell.Properties.Resources.help;
             this.btnRestore.ImageOptions.LargeImage = global::PELDEBEX.Client.Main.Shell.Properties.Resources.help;
-            this.btnRestore.Name = StringLookup.StringLookup.Ue6b4rBxgv(28678);
+            this.btnRestore.Name = StringLookup.StringLookup.Get(28678);
             // 
             // menuHelp
             // 
@@ -821,39 +821,39 @@ namespace PELDEBEX.Client.Main.Shell
             new DevExpress.XtraBars.LinkPersistInfo(this.btnRestore),
             new DevExpress.XtraBars.LinkPersistInfo(this.btnExportExcel),
             new DevExpress.XtraBars.LinkPersistInfo(this.btnHelpContents)});
-            this.menuHelp.Name = StringLookup.StringLookup.Ue6b4rBxgv(28740);
+            this.menuHelp.Name = StringLookup.StringLookup.Get(28740);
             // 
             // btnHelpContents
             // 
-            this.btnHelpContents.Caption = StringLookup.StringLookup.Ue6b4rBxgv(3200);
+            this.btnHelpContents.Caption = StringLookup.StringLookup.Get(3200);
             this.btnHelpContents.Id = 112;
             this.btnHelpContents.ImageOptions.Image = global::PELDEBEX.Client.Main.Shell.Properties.Resources.license;
             this.btnHelpContents.ImageOptions.LargeImage = global::PELDEBEX.Client.Main.Shell.Properties.Resources.license;
             this.btnHelpContents.ItemAppearance.Disabled.Font = new System.Drawing.Font("Tahoma", 9.25F);
             this.btnHelpContents.ItemAppearance.Disabled.Options.UseFont = true;
-            this.btnHelpContents.Name = StringLookup.StringLookup.Ue6b4rBxgv(28776);
+            this.btnHelpContents.Name = StringLookup.StringLookup.Get(28776);
             // 
             // QuickBooksSyncBarButton
             // 
-            this.QuickBooksSyncBarButton.Caption = StringLookup.StringLookup.Ue6b4rBxgv(28824);
+            this.QuickBooksSyncBarButton.Caption = StringLookup.StringLookup.Get(28824);
             this.QuickBooksSyncBarButton.Id = 83;
             this.QuickBooksSyncBarButton.ImageOptions.Image = global::PELDEBEX.Client.Main.Shell.Properties.Resources.delete;
-            this.QuickBooksSyncBarButton.Name = StringLookup.StringLookup.Ue6b4rBxgv(28850);
+            this.QuickBooksSyncBarButton.Name = StringLookup.StringLookup.Get(28850);
             this.QuickBooksSyncBarButton.PaintStyle = DevExpress.XtraBars.BarItemPaintStyle.CaptionGlyph;
             // 
             // btnClose
             // 
-            this.btnClose.Caption = StringLookup.StringLookup.Ue6b4rBxgv(28904);
+            this.btnClose.Caption = StringLookup.StringLookup.Get(28904);
             this.btnClose.Id = 100;
             this.btnClose.ImageOptions.Image = global::PELDEBEX.Client.Main.Shell.Properties.Resources.email_sync;
-            this.btnClose.Name = StringLookup.StringLookup.Ue6b4rBxgv(28940);
+            this.btnClose.Name = StringLookup.StringLookup.Get(28940);
             // 
             // btnExit
             // 
-            this.btnExit.Caption = StringLookup.StringLookup.Ue6b4rBxgv(28992);
+            this.btnExit.Caption = StringLookup.StringLookup.Get(28992);
             this.btnExit.Id = 101;
             this.btnExit.ImageOptions.Image = global::PELDEBEX.Client.Main.Shell.Properties.Resources.delete;
-            this.btnExit.Name = StringLookup.StringLookup.Ue6b4rBxgv(29024);
+            this.btnExit.Name = StringLookup.StringLookup.Get(29024);
             this.btnExit.PaintStyle = DevExpress.XtraBars.BarItemPaintStyle.CaptionGlyph;
             this.btnExit.Visibility = DevExpress.XtraBars.BarItemVisibility.Never;
             // 
@@ -862,44 +862,44 @@ namespace PELDEBEX.Client.Main.Shell
             this.syncAllProgressItem.Edit = this.repositoryItemProgressBar1_ServerTask;
             this.syncAllProgressItem.EditWidth = 100;
             this.syncAllProgressItem.Id = 106;
-            this.syncAllProgressItem.Name = StringLookup.StringLookup.Ue6b4rBxgv(29074);
+            this.syncAllProgressItem.Name = StringLookup.StringLookup.Get(29074);
             this.syncAllProgressItem.Visibility = DevExpress.XtraBars.BarItemVisibility.Never;
             // 
             // repositoryItemProgressBar1_ServerTask
             // 
-            this.repositoryItemProgressBar1_ServerTask.Name = StringLookup.StringLookup.Ue6b4rBxgv(29136);
+            this.repositoryItemProgressBar1_ServerTask.Name = StringLookup.StringLookup.Get(29136);
             this.repositoryItemProgressBar1_ServerTask.ShowTitle = true;
             // 
             // exitAllButton
             // 
-            this.exitAllButton.Caption = StringLookup.StringLookup.Ue6b4rBxgv(29208);
+            this.exitAllButton.Caption = StringLookup.StringLookup.Get(29208);
             this.exitAllButton.Id = 124;
             this.exitAllButton.ImageOptions.Image = global::PELDEBEX.Client.Main.Shell.Properties.Resources.Buy;
             this.exitAllButton.ImageOptions.LargeImage = global::PELDEBEX.Client.Main.Shell.Properties.Resources.Buy;
-            this.exitAllButton.Name = StringLookup.StringLookup.Ue6b4rBxgv(29218);
+            this.exitAllButton.Name = StringLookup.StringLookup.Get(29218);
             // 
             // LanguageBarButton
             // 
-            this.LanguageBarButton.Caption = StringLookup.StringLookup.Ue6b4rBxgv(29270);
+            this.LanguageBarButton.Caption = StringLookup.StringLookup.Get(29270);
             this.LanguageBarButton.Id = 183;
             this.LanguageBarButton.ImageOptions.Image = global::PELDEBEX.Client.Main.Shell.Properties.Resources.phone;
-            this.LanguageBarButton.Name = StringLookup.StringLookup.Ue6b4rBxgv(29294);
+            this.LanguageBarButton.Name = StringLookup.StringLookup.Get(29294);
             // 
             // btnNewSms
             // 
-            this.btnNewSms.Caption = StringLookup.StringLookup.Ue6b4rBxgv(29346);
+            this.btnNewSms.Caption = StringLookup.StringLookup.Get(29346);
             this.btnNewSms.Id = 186;
             this.btnNewSms.ImageOptions.Image = global::PELDEBEX.Client.Main.Shell.Properties.Resources.sms;
             this.btnNewSms.ImageOptions.LargeImage = global::PELDEBEX.Client.Main.Shell.Properties.Resources.sms;
-            this.btnNewSms.Name = StringLookup.StringLookup.Ue6b4rBxgv(29366);
+            this.btnNewSms.Name = StringLookup.StringLookup.Get(29366);
             // 
             // btnNewShipment
             // 
-            this.btnNewShipment.Caption = StringLookup.StringLookup.Ue6b4rBxgv(29412);
+            this.btnNewShipment.Caption = StringLookup.StringLookup.Get(29412);
             this.btnNewShipment.Id = 187;
             this.btnNewShipment.ImageOptions.Image = global::PELDEBEX.Client.Main.Shell.Properties.Resources.sms;
             this.btnNewShipment.ImageOptions.LargeImage = global::PELDEBEX.Client.Main.Shell.Properties.Resources.sms;
-            this.btnNewShipment.Name = StringLookup.StringLookup.Ue6b4rBxgv(29442);
+            this.btnNewShipment.Name = StringLookup.StringLookup.Get(29442);
             // 
             // mainRibbonPage
             // 
@@ -930,7 +930,7 @@ namespace PELDEBEX.Client.Main.Shell
             // 
             this.groupCreate.ItemLinks.Add(this.debugButton);
             this.groupCreate.ItemLinks.Add(this.deleteButton);
-            this.groupCreate.Name = StringLookup.StringLookup.Ue6b4rBxgv(29606);
+            this.groupCreate.Name = StringLookup.StringLookup.Get(29606);
             this.groupCreate.Text = "Edit";
             // 
             // groupEdit
@@ -958,8 +958,8 @@ namespace PELDEBEX.Client.Main.Shell
             // dataGroup
             // 
             this.dataGroup.ItemLinks.Add(this.dashboardMenu);
-            this.dataGroup.Name = StringLookup.StringLookup.Ue6b4rBxgv(29734);
-            this.dataGroup.Text = StringLookup.StringLookup.Ue6b4rBxgv(27844);
+            this.dataGroup.Name = StringLookup.StringLookup.Get(29734);
+            this.dataGroup.Text = StringLookup.StringLookup.Get(27844);
             // 
             // groupTools
             // 
@@ -982,14 +982,14 @@ namespace PELDEBEX.Client.Main.Shell
             // accountGroup
             // 
             this.accountGroup.ItemLinks.Add(this.btnManageUsers);
-            this.accountGroup.Name = StringLookup.StringLookup.Ue6b4rBxgv(29968);
+            this.accountGroup.Name = StringLookup.StringLookup.Get(29968);
             this.accountGroup.Text = "Email && SMS";
             // 
             // groupView
             // 
             this.groupView.ItemLinks.Add(this.exitAllButton);
-            this.groupView.Name = StringLookup.StringLookup.Ue6b4rBxgv(30026);
-            this.groupView.Text = StringLookup.StringLookup.Ue6b4rBxgv(29208);
+            this.groupView.Name = StringLookup.StringLookup.Get(30026);
+            this.groupView.Text = StringLookup.StringLookup.Get(29208);
             // 
             // groupHelp
             // 
@@ -1208,51 +1208,51 @@ namespace PELDEBEX.Client.Main.Shell
             // 
             // DashboardGroup
             // 
-            this.DashboardGroup.Caption = StringLookup.StringLookup.Ue6b4rBxgv(31374);
+            this.DashboardGroup.Caption = StringLookup.StringLookup.Get(31374);
             this.DashboardGroup.GroupCaptionUseImage = DevExpress.XtraNavBar.NavBarImage.Large;
             this.DashboardGroup.ItemLinks.AddRange(new DevExpress.XtraNavBar.NavBarItemLink[] {
             new DevExpress.XtraNavBar.NavBarItemLink(this.DashboardFullItem),
             new DevExpress.XtraNavBar.NavBarItemLink(this.ContactsMenuItem)});
-            this.DashboardGroup.Name = StringLookup.StringLookup.Ue6b4rBxgv(31396);
+            this.DashboardGroup.Name = StringLookup.StringLookup.Get(31396);
             this.DashboardGroup.SelectedLinkIndex = 0;
             // 
             // DashboardFullItem
             // 
-            this.DashboardFullItem.Caption = StringLookup.StringLookup.Ue6b4rBxgv(31434);
-            this.DashboardFullItem.Name = StringLookup.StringLookup.Ue6b4rBxgv(31460);
+            this.DashboardFullItem.Caption = StringLookup.StringLookup.Get(31434);
+            this.DashboardFullItem.Name = StringLookup.StringLookup.Get(31460);
             // 
             // ContactsMenuItem
             // 
-            this.ContactsMenuItem.Caption = StringLookup.StringLookup.Ue6b4rBxgv(31508);
-            this.ContactsMenuItem.Name = StringLookup.StringLookup.Ue6b4rBxgv(31532);
+            this.ContactsMenuItem.Caption = StringLookup.StringLookup.Get(31508);
+            this.ContactsMenuItem.Name = StringLookup.StringLookup.Get(31532);
             // 
             // ContactsGroup
             // 
-            this.ContactsGroup.Caption = StringLookup.StringLookup.Ue6b4rBxgv(31578);
+            this.ContactsGroup.Caption = StringLookup.StringLookup.Get(31578);
             this.ContactsGroup.GroupCaptionUseImage = DevExpress.XtraNavBar.NavBarImage.Large;
             this.ContactsGroup.ItemLinks.AddRange(new DevExpress.XtraNavBar.NavBarItemLink[] {
             new DevExpress.XtraNavBar.NavBarItemLink(this.ContactItem)});
-            this.ContactsGroup.Name = StringLookup.StringLookup.Ue6b4rBxgv(31598);
+            this.ContactsGroup.Name = StringLookup.StringLookup.Get(31598);
             this.ContactsGroup.SelectedLinkIndex = 0;
             // 
             // ContactItem
             // 
-            this.ContactItem.Caption = StringLookup.StringLookup.Ue6b4rBxgv(31642);
-            this.ContactItem.Name = StringLookup.StringLookup.Ue6b4rBxgv(31668);
+            this.ContactItem.Caption = StringLookup.StringLookup.Get(31642);
+            this.ContactItem.Name = StringLookup.StringLookup.Get(31668);
             // 
             // CompaniesGroup
             // 
-            this.CompaniesGroup.Caption = StringLookup.StringLookup.Ue6b4rBxgv(31710);
+            this.CompaniesGroup.Caption = StringLookup.StringLookup.Get(31710);
             this.CompaniesGroup.GroupCaptionUseImage = DevExpress.XtraNavBar.NavBarImage.Large;
             this.CompaniesGroup.ItemLinks.AddRange(new DevExpress.XtraNavBar.NavBarItemLink[] {
             new DevExpress.XtraNavBar.NavBarItemLink(this.CompaniesListItem)});
-            this.CompaniesGroup.Name = StringLookup.StringLookup.Ue6b4rBxgv(31732);
+            this.CompaniesGroup.Name = StringLookup.StringLookup.Get(31732);
             this.CompaniesGroup.SelectedLinkIndex = 0;
             // 
             // CompaniesListItem
             // 
-            this.CompaniesListItem.Caption = StringLookup.StringLookup.Ue6b4rBxgv(31776);
-            this.CompaniesListItem.Name = StringLookup.StringLookup.Ue6b4rBxgv(31804);
+            this.CompaniesListItem.Caption = StringLookup.StringLookup.Get(31776);
+            this.CompaniesListItem.Name = StringLookup.StringLookup.Get(31804);
             // 
             // CategoriesGroup
             // 
@@ -1270,31 +1270,31 @@ namespace PELDEBEX.Client.Main.Shell
             // 
             // ProjectGroup
             // 
-            this.ProjectGroup.Caption = StringLookup.StringLookup.Ue6b4rBxgv(31990);
+            this.ProjectGroup.Caption = StringLookup.StringLookup.Get(31990);
             this.ProjectGroup.GroupCaptionUseImage = DevExpress.XtraNavBar.NavBarImage.Large;
             this.ProjectGroup.ItemLinks.AddRange(new DevExpress.XtraNavBar.NavBarItemLink[] {
             new DevExpress.XtraNavBar.NavBarItemLink(this.ProjectItem)});
-            this.ProjectGroup.Name = StringLookup.StringLookup.Ue6b4rBxgv(32010);
+            this.ProjectGroup.Name = StringLookup.StringLookup.Get(32010);
             this.ProjectGroup.SelectedLinkIndex = 0;
             // 
             // ProjectItem
             // 
-            this.ProjectItem.Caption = StringLookup.StringLookup.Ue6b4rBxgv(32054);
-            this.ProjectItem.Name = StringLookup.StringLookup.Ue6b4rBxgv(32080);
+            this.ProjectItem.Caption = StringLookup.StringLookup.Get(32054);
+            this.ProjectItem.Name = StringLookup.StringLookup.Get(32080);
             // 
             // EmailGroup2
             // 
-            this.EmailGroup2.Caption = StringLookup.StringLookup.Ue6b4rBxgv(32122);
+            this.EmailGroup2.Caption = StringLookup.StringLookup.Get(32122);
             this.EmailGroup2.GroupCaptionUseImage = DevExpress.XtraNavBar.NavBarImage.Large;
             this.EmailGroup2.ItemLinks.AddRange(new DevExpress.XtraNavBar.NavBarItemLink[] {
             new DevExpress.XtraNavBar.NavBarItemLink(this.EmailItem)});
-            this.EmailGroup2.Name = StringLookup.StringLookup.Ue6b4rBxgv(32138);
+            this.EmailGroup2.Name = StringLookup.StringLookup.Get(32138);
             this.EmailGroup2.SelectedLinkIndex = 0;
             // 
             // EmailItem
             // 
-            this.EmailItem.Caption = StringLookup.StringLookup.Ue6b4rBxgv(32178);
-            this.EmailItem.Name = StringLookup.StringLookup.Ue6b4rBxgv(32200);
+            this.EmailItem.Caption = StringLookup.StringLookup.Get(32178);
+            this.EmailItem.Name = StringLookup.StringLookup.Get(32200);
             // 
             // DocumentsGroup
             // 
@@ -1308,8 +1308,8 @@ namespace PELDEBEX.Client.Main.Shell
             // 
             // DocumentsArchiveItem
             // 
-            this.DocumentsArchiveItem.Caption = StringLookup.StringLookup.Ue6b4rBxgv(32294);
-            this.DocumentsArchiveItem.Name = StringLookup.StringLookup.Ue6b4rBxgv(32328);
+            this.DocumentsArchiveItem.Caption = StringLookup.StringLookup.Get(32294);
+            this.DocumentsArchiveItem.Name = StringLookup.StringLookup.Get(32328);
             // 
             // DocumentsListItem
             // 
@@ -1318,17 +1318,17 @@ namespace PELDEBEX.Client.Main.Shell
             // 
             // BulkEmailGroup
             // 
-            this.BulkEmailGroup.Caption = StringLookup.StringLookup.Ue6b4rBxgv(32446);
+            this.BulkEmailGroup.Caption = StringLookup.StringLookup.Get(32446);
             this.BulkEmailGroup.GroupCaptionUseImage = DevExpress.XtraNavBar.NavBarImage.Large;
             this.BulkEmailGroup.ItemLinks.AddRange(new DevExpress.XtraNavBar.NavBarItemLink[] {
             new DevExpress.XtraNavBar.NavBarItemLink(this.BulkEmailItem)});
-            this.BulkEmailGroup.Name = StringLookup.StringLookup.Ue6b4rBxgv(32474);
+            this.BulkEmailGroup.Name = StringLookup.StringLookup.Get(32474);
             this.BulkEmailGroup.SelectedLinkIndex = 0;
             // 
             // BulkEmailItem
             // 
-            this.BulkEmailItem.Caption = StringLookup.StringLookup.Ue6b4rBxgv(32446);
-            this.BulkEmailItem.Name = StringLookup.StringLookup.Ue6b4rBxgv(32522);
+            this.BulkEmailItem.Caption = StringLookup.StringLookup.Get(32446);
+            this.BulkEmailItem.Name = StringLookup.StringLookup.Get(32522);
             // 
             // CalendarGroup
             // 
@@ -1346,17 +1346,17 @@ namespace PELDEBEX.Client.Main.Shell
             // 
             // EmailGroup
             // 
-            this.EmailGroup.Caption = StringLookup.StringLookup.Ue6b4rBxgv(32706);
+            this.EmailGroup.Caption = StringLookup.StringLookup.Get(32706);
             this.EmailGroup.GroupCaptionUseImage = DevExpress.XtraNavBar.NavBarImage.Large;
             this.EmailGroup.ItemLinks.AddRange(new DevExpress.XtraNavBar.NavBarItemLink[] {
             new DevExpress.XtraNavBar.NavBarItemLink(this.EmailListItem)});
-            this.EmailGroup.Name = StringLookup.StringLookup.Ue6b4rBxgv(32720);
+            this.EmailGroup.Name = StringLookup.StringLookup.Get(32720);
             this.EmailGroup.SelectedLinkIndex = 0;
             // 
             // EmailListItem
             // 
-            this.EmailListItem.Caption = StringLookup.StringLookup.Ue6b4rBxgv(32758);
-            this.EmailListItem.Name = StringLookup.StringLookup.Ue6b4rBxgv(32778);
+            this.EmailListItem.Caption = StringLookup.StringLookup.Get(32758);
+            this.EmailListItem.Name = StringLookup.StringLookup.Get(32778);
             // 
             // TasksGroup
             // 
@@ -1374,104 +1374,104 @@ namespace PELDEBEX.Client.Main.Shell
             // 
             // AdditionalGroup
             // 
-            this.AdditionalGroup.Caption = StringLookup.StringLookup.Ue6b4rBxgv(32922);
+            this.AdditionalGroup.Caption = StringLookup.StringLookup.Get(32922);
             this.AdditionalGroup.GroupCaptionUseImage = DevExpress.XtraNavBar.NavBarImage.Large;
             this.AdditionalGroup.ItemLinks.AddRange(new DevExpress.XtraNavBar.NavBarItemLink[] {
             new DevExpress.XtraNavBar.NavBarItemLink(this.AdditionalItem)});
-            this.AdditionalGroup.Name = StringLookup.StringLookup.Ue6b4rBxgv(32952);
+            this.AdditionalGroup.Name = StringLookup.StringLookup.Get(32952);
             this.AdditionalGroup.SelectedLinkIndex = 0;
             // 
             // AdditionalItem
             // 
-            this.AdditionalItem.Caption = StringLookup.StringLookup.Ue6b4rBxgv(33004);
-            this.AdditionalItem.Name = StringLookup.StringLookup.Ue6b4rBxgv(33040);
+            this.AdditionalItem.Caption = StringLookup.StringLookup.Get(33004);
+            this.AdditionalItem.Name = StringLookup.StringLookup.Get(33040);
             // 
             // AccountingGroup
             // 
-            this.AccountingGroup.Caption = StringLookup.StringLookup.Ue6b4rBxgv(33090);
+            this.AccountingGroup.Caption = StringLookup.StringLookup.Get(33090);
             this.AccountingGroup.GroupCaptionUseImage = DevExpress.XtraNavBar.NavBarImage.Large;
             this.AccountingGroup.ItemLinks.AddRange(new DevExpress.XtraNavBar.NavBarItemLink[] {
             new DevExpress.XtraNavBar.NavBarItemLink(this.InvoiceItem),
             new DevExpress.XtraNavBar.NavBarItemLink(this.BudgetsListItem)});
-            this.AccountingGroup.Name = StringLookup.StringLookup.Ue6b4rBxgv(33110);
+            this.AccountingGroup.Name = StringLookup.StringLookup.Get(33110);
             this.AccountingGroup.SelectedLinkIndex = 0;
             // 
             // InvoiceItem
             // 
-            this.InvoiceItem.Caption = StringLookup.StringLookup.Ue6b4rBxgv(33160);
-            this.InvoiceItem.Name = StringLookup.StringLookup.Ue6b4rBxgv(33178);
+            this.InvoiceItem.Caption = StringLookup.StringLookup.Get(33160);
+            this.InvoiceItem.Name = StringLookup.StringLookup.Get(33178);
             // 
             // BudgetsListItem
             // 
-            this.BudgetsListItem.Caption = StringLookup.StringLookup.Ue6b4rBxgv(33220);
-            this.BudgetsListItem.Name = StringLookup.StringLookup.Ue6b4rBxgv(33252);
+            this.BudgetsListItem.Caption = StringLookup.StringLookup.Get(33220);
+            this.BudgetsListItem.Name = StringLookup.StringLookup.Get(33252);
             // 
             // PaymentsGroup
             // 
-            this.PaymentsGroup.Caption = StringLookup.StringLookup.Ue6b4rBxgv(33306);
+            this.PaymentsGroup.Caption = StringLookup.StringLookup.Get(33306);
             this.PaymentsGroup.ItemLinks.AddRange(new DevExpress.XtraNavBar.NavBarItemLink[] {
             new DevExpress.XtraNavBar.NavBarItemLink(this.PaymentsListItem)});
-            this.PaymentsGroup.Name = StringLookup.StringLookup.Ue6b4rBxgv(33324);
+            this.PaymentsGroup.Name = StringLookup.StringLookup.Get(33324);
             this.PaymentsGroup.SelectedLinkIndex = 0;
             // 
             // PaymentsListItem
             // 
-            this.PaymentsListItem.Caption = StringLookup.StringLookup.Ue6b4rBxgv(33306);
-            this.PaymentsListItem.Name = StringLookup.StringLookup.Ue6b4rBxgv(33368);
+            this.PaymentsListItem.Caption = StringLookup.StringLookup.Get(33306);
+            this.PaymentsListItem.Name = StringLookup.StringLookup.Get(33368);
             // 
             // ExpensesGroup
             // 
-            this.ExpensesGroup.Caption = StringLookup.StringLookup.Ue6b4rBxgv(33410);
+            this.ExpensesGroup.Caption = StringLookup.StringLookup.Get(33410);
             this.ExpensesGroup.ItemLinks.AddRange(new DevExpress.XtraNavBar.NavBarItemLink[] {
             new DevExpress.XtraNavBar.NavBarItemLink(this.ExpensesListItem)});
-            this.ExpensesGroup.Name = StringLookup.StringLookup.Ue6b4rBxgv(33426);
+            this.ExpensesGroup.Name = StringLookup.StringLookup.Get(33426);
             this.ExpensesGroup.SelectedLinkIndex = 0;
             // 
             // ExpensesListItem
             // 
-            this.ExpensesListItem.Caption = StringLookup.StringLookup.Ue6b4rBxgv(33410);
-            this.ExpensesListItem.Name = StringLookup.StringLookup.Ue6b4rBxgv(33468);
+            this.ExpensesListItem.Caption = StringLookup.StringLookup.Get(33410);
+            this.ExpensesListItem.Name = StringLookup.StringLookup.Get(33468);
             // 
             // LeadsGroup
             // 
-            this.LeadsGroup.Caption = StringLookup.StringLookup.Ue6b4rBxgv(33508);
+            this.LeadsGroup.Caption = StringLookup.StringLookup.Get(33508);
             this.LeadsGroup.GroupCaptionUseImage = DevExpress.XtraNavBar.NavBarImage.Large;
             this.LeadsGroup.ItemLinks.AddRange(new DevExpress.XtraNavBar.NavBarItemLink[] {
             new DevExpress.XtraNavBar.NavBarItemLink(this.LeadsListItem)});
-            this.LeadsGroup.Name = StringLookup.StringLookup.Ue6b4rBxgv(33524);
+            this.LeadsGroup.Name = StringLookup.StringLookup.Get(33524);
             this.LeadsGroup.SelectedLinkIndex = 0;
             // 
             // LeadsListItem
             // 
-            this.LeadsListItem.Caption = StringLookup.StringLookup.Ue6b4rBxgv(33564);
-            this.LeadsListItem.Name = StringLookup.StringLookup.Ue6b4rBxgv(33586);
+            this.LeadsListItem.Caption = StringLookup.StringLookup.Get(33564);
+            this.LeadsListItem.Name = StringLookup.StringLookup.Get(33586);
             // 
             // SmsGroup
             // 
-            this.SmsGroup.Caption = StringLookup.StringLookup.Ue6b4rBxgv(33624);
+            this.SmsGroup.Caption = StringLookup.StringLookup.Get(33624);
             this.SmsGroup.ItemLinks.AddRange(new DevExpress.XtraNavBar.NavBarItemLink[] {
             new DevExpress.XtraNavBar.NavBarItemLink(this.SmsItem)});
-            this.SmsGroup.Name = StringLookup.StringLookup.Ue6b4rBxgv(33634);
+            this.SmsGroup.Name = StringLookup.StringLookup.Get(33634);
             this.SmsGroup.SelectedLinkIndex = 0;
             // 
             // SmsItem
             // 
-            this.SmsItem.Caption = StringLookup.StringLookup.Ue6b4rBxgv(33670);
-            this.SmsItem.Name = StringLookup.StringLookup.Ue6b4rBxgv(33686);
+            this.SmsItem.Caption = StringLookup.StringLookup.Get(33670);
+            this.SmsItem.Name = StringLookup.StringLookup.Get(33686);
             // 
             // MapGroup
             // 
-            this.MapGroup.Caption = StringLookup.StringLookup.Ue6b4rBxgv(33720);
+            this.MapGroup.Caption = StringLookup.StringLookup.Get(33720);
             this.MapGroup.GroupCaptionUseImage = DevExpress.XtraNavBar.NavBarImage.Large;
             this.MapGroup.ItemLinks.AddRange(new DevExpress.XtraNavBar.NavBarItemLink[] {
             new DevExpress.XtraNavBar.NavBarItemLink(this.MapItem)});
-            this.MapGroup.Name = StringLookup.StringLookup.Ue6b4rBxgv(33730);
+            this.MapGroup.Name = StringLookup.StringLookup.Get(33730);
             this.MapGroup.SelectedLinkIndex = 0;
             // 
             // MapItem
             // 
-            this.MapItem.Caption = StringLookup.StringLookup.Ue6b4rBxgv(33766);
-            this.MapItem.Name = StringLookup.StringLookup.Ue6b4rBxgv(33784);
+            this.MapItem.Caption = StringLookup.StringLookup.Get(33766);
+            this.MapItem.Name = StringLookup.StringLookup.Get(33784);
             // 
             // SearchGroup
             // 
@@ -1480,66 +1480,66 @@ namespace PELDEBEX.Client.Main.Shell
             this.SearchGroup.ItemLinks.AddRange(new DevExpress.XtraNavBar.NavBarItemLink[] {
             new DevExpress.XtraNavBar.NavBarItemLink(this.ContractsListItem),
             new DevExpress.XtraNavBar.NavBarItemLink(this.SavedSearchPluralItem)});
-            this.SearchGroup.Name = StringLookup.StringLookup.Ue6b4rBxgv(33818);
+            this.SearchGroup.Name = StringLookup.StringLookup.Get(33818);
             this.SearchGroup.SelectedLinkIndex = 0;
             // 
             // ContractsListItem
             // 
-            this.ContractsListItem.Caption = StringLookup.StringLookup.Ue6b4rBxgv(33860);
-            this.ContractsListItem.Name = StringLookup.StringLookup.Ue6b4rBxgv(33886);
+            this.ContractsListItem.Caption = StringLookup.StringLookup.Get(33860);
+            this.ContractsListItem.Name = StringLookup.StringLookup.Get(33886);
             // 
             // SavedSearchPluralItem
             // 
-            this.SavedSearchPluralItem.Caption = StringLookup.StringLookup.Ue6b4rBxgv(33926);
-            this.SavedSearchPluralItem.Name = StringLookup.StringLookup.Ue6b4rBxgv(33954);
+            this.SavedSearchPluralItem.Caption = StringLookup.StringLookup.Get(33926);
+            this.SavedSearchPluralItem.Name = StringLookup.StringLookup.Get(33954);
             // 
             // OrdersGroup
             // 
-            this.OrdersGroup.Caption = StringLookup.StringLookup.Ue6b4rBxgv(34004);
+            this.OrdersGroup.Caption = StringLookup.StringLookup.Get(34004);
             this.OrdersGroup.GroupCaptionUseImage = DevExpress.XtraNavBar.NavBarImage.Large;
             this.OrdersGroup.ItemLinks.AddRange(new DevExpress.XtraNavBar.NavBarItemLink[] {
             new DevExpress.XtraNavBar.NavBarItemLink(this.OrdersListItem)});
-            this.OrdersGroup.Name = StringLookup.StringLookup.Ue6b4rBxgv(34016);
+            this.OrdersGroup.Name = StringLookup.StringLookup.Get(34016);
             this.OrdersGroup.SelectedLinkIndex = 0;
             // 
             // OrdersListItem
             // 
-            this.OrdersListItem.Caption = StringLookup.StringLookup.Ue6b4rBxgv(34054);
-            this.OrdersListItem.Name = StringLookup.StringLookup.Ue6b4rBxgv(34076);
+            this.OrdersListItem.Caption = StringLookup.StringLookup.Get(34054);
+            this.OrdersListItem.Name = StringLookup.StringLookup.Get(34076);
             // 
             // NotesGroup
             // 
-            this.NotesGroup.Caption = StringLookup.StringLookup.Ue6b4rBxgv(34128);
+            this.NotesGroup.Caption = StringLookup.StringLookup.Get(34128);
             this.NotesGroup.GroupCaptionUseImage = DevExpress.XtraNavBar.NavBarImage.Large;
             this.NotesGroup.ItemLinks.AddRange(new DevExpress.XtraNavBar.NavBarItemLink[] {
             new DevExpress.XtraNavBar.NavBarItemLink(this.NotesArchiveItem),
             new DevExpress.XtraNavBar.NavBarItemLink(this.DepotItem)});
-            this.NotesGroup.Name = StringLookup.StringLookup.Ue6b4rBxgv(34154);
+            this.NotesGroup.Name = StringLookup.StringLookup.Get(34154);
             this.NotesGroup.SelectedLinkIndex = 0;
             // 
             // NotesArchiveItem
             // 
-            this.NotesArchiveItem.Caption = StringLookup.StringLookup.Ue6b4rBxgv(34128);
-            this.NotesArchiveItem.Name = StringLookup.StringLookup.Ue6b4rBxgv(34204);
+            this.NotesArchiveItem.Caption = StringLookup.StringLookup.Get(34128);
+            this.NotesArchiveItem.Name = StringLookup.StringLookup.Get(34204);
             // 
             // DepotItem
             // 
-            this.DepotItem.Caption = StringLookup.StringLookup.Ue6b4rBxgv(34252);
-            this.DepotItem.Name = StringLookup.StringLookup.Ue6b4rBxgv(34272);
+            this.DepotItem.Caption = StringLookup.StringLookup.Get(34252);
+            this.DepotItem.Name = StringLookup.StringLookup.Get(34272);
             // 
             // SavedSearchesGroup
             // 
-            this.SavedSearchesGroup.Caption = StringLookup.StringLookup.Ue6b4rBxgv(34314);
+            this.SavedSearchesGroup.Caption = StringLookup.StringLookup.Get(34314);
             this.SavedSearchesGroup.GroupCaptionUseImage = DevExpress.XtraNavBar.NavBarImage.Large;
             this.SavedSearchesGroup.ItemLinks.AddRange(new DevExpress.XtraNavBar.NavBarItemLink[] {
             new DevExpress.XtraNavBar.NavBarItemLink(this.SavedSearchesItem)});
-            this.SavedSearchesGroup.Name = StringLookup.StringLookup.Ue6b4rBxgv(34346);
+            this.SavedSearchesGroup.Name = StringLookup.StringLookup.Get(34346);
             this.SavedSearchesGroup.SelectedLinkIndex = 0;
             // 
             // SavedSearchesItem
             // 
-            this.SavedSearchesItem.Caption = StringLookup.StringLookup.Ue6b4rBxgv(34402);
-            this.SavedSearchesItem.Name = StringLookup.StringLookup.Ue6b4rBxgv(34440);
+            this.SavedSearchesItem.Caption = StringLookup.StringLookup.Get(34402);
+            this.SavedSearchesItem.Name = StringLookup.StringLookup.Get(34440);
             // 
             // m_panelControlContent
             // 

@@ -317,10 +317,5 @@ namespace StringLookup
 
             return value;
         }
-
-        public static string Ue6b4rBxgv(int id)
-        {
-            return Get(id);
-        }
     }
 }

@@ -275,11 +275,11 @@ namespace PELDEBEX.Client.Main.Shell
             var newItem = new SyncRibbon() {Name = accountName};
 
             var newBarItem = new BarButtonItem();
-            q54TErTUSO.Items.Add(newBarItem);
+            m_ribbonControl.Items.Add(newBarItem);
             newBarItem.Caption = BuildSyncCaption(newItem.Name, false); ;
 
             accountSyncMenu.LinksPersistInfo.Add(new LinkPersistInfo(newBarItem));
-            newBarItem.Id = q54TErTUSO.Manager.GetNewItemId();
+            newBarItem.Id = m_ribbonControl.Manager.GetNewItemId();
             newBarItem.ImageOptions.Image = Resources.email_sync;
             newBarItem.Name = "Item_Sync_Time_Elapsed_" + accountName;
             newBarItem.ItemClick += new ItemClickEventHandler(NavigationBarItems_ItemClick);
@@ -287,9 +287,9 @@ namespace PELDEBEX.Client.Main.Shell
             newItem.SetSyncButton(newBarItem);
 
             newBarItem = new BarButtonItem();
-            q54TErTUSO.Items.Add(newBarItem);
+            m_ribbonControl.Items.Add(newBarItem);
             newBarItem.Caption = BuildSyncNowCaption(newItem.Name);
-            newBarItem.Id = q54TErTUSO.Manager.GetNewItemId();
+            newBarItem.Id = m_ribbonControl.Manager.GetNewItemId();
             newBarItem.ImageOptions.Image = Resources.email_sync;
             newBarItem.Name = "Item_Cancel_Sync_" + accountName;
             var newLink = ribbonStatusBar.ItemLinks.Insert(anchorLink, newBarItem);
@@ -300,15 +300,15 @@ namespace PELDEBEX.Client.Main.Shell
             newItem.SetLogButtonLink(newLink);
 
             var newRepositoryItem = new RepositoryItemProgressBar();
-            q54TErTUSO.RepositoryItems.Add(newRepositoryItem);
+            m_ribbonControl.RepositoryItems.Add(newRepositoryItem);
             newRepositoryItem.ShowTitle = true;
             newItem.SetProgressBarRepository(newRepositoryItem);
 
             var newBarEditItem = new BarEditItem();
-            q54TErTUSO.Items.Add(newBarEditItem);
+            m_ribbonControl.Items.Add(newBarEditItem);
             newBarEditItem.Edit = newItem.GetProgressBarRepository();
             newBarEditItem.EditWidth = 100;
-            newBarEditItem.Id = q54TErTUSO.Manager.GetNewItemId();
+            newBarEditItem.Id = m_ribbonControl.Manager.GetNewItemId();
             newBarEditItem.Name = "Item_Progress_Bar_" + newItem.Name;
             newBarEditItem.Visibility = BarItemVisibility.Never;
             newLink = ribbonStatusBar.ItemLinks.Insert(anchorLink, newBarEditItem);
@@ -317,9 +317,9 @@ namespace PELDEBEX.Client.Main.Shell
 
             // Cancel progress button
             newBarItem = new BarButtonItem();
-            q54TErTUSO.Items.Add(newBarItem);
+            m_ribbonControl.Items.Add(newBarItem);
             newBarItem.Caption = GetRemoveCaption();
-            newBarItem.Id = q54TErTUSO.Manager.GetNewItemId();
+            newBarItem.Id = m_ribbonControl.Manager.GetNewItemId();
             newBarItem.ImageOptions.Image = Resources.delete;
             newBarItem.Name = "Item_Button_Cancel_" + newItem.Name;
             newBarItem.PaintStyle = BarItemPaintStyle.CaptionGlyph;
@@ -331,7 +331,7 @@ namespace PELDEBEX.Client.Main.Shell
 
             // Sync log
             newItem.SetSyncLogForm(new FrmSyncLog());
-            q54TErTUSO.ForceInitialize(true);
+            m_ribbonControl.ForceInitialize(true);
 
             return newItem;
         }
@@ -339,27 +339,27 @@ namespace PELDEBEX.Client.Main.Shell
         private void RemoveAccountSyncItems(SyncRibbon accountItem)
         {
             ribbonStatusBar.ItemLinks.Remove(accountItem.GetSyncButtonLink());
-            q54TErTUSO.Items.Remove(accountItem.GetCancelButton());
+            m_ribbonControl.Items.Remove(accountItem.GetCancelButton());
             accountItem.GetCancelButton().Dispose();
 
             ribbonStatusBar.ItemLinks.Remove(accountItem.GetProgressItemLink());
-            q54TErTUSO.Items.Remove(accountItem.GetProgressItem());
+            m_ribbonControl.Items.Remove(accountItem.GetProgressItem());
             accountItem.GetProgressItem().Dispose();
-            q54TErTUSO.RepositoryItems.Remove(accountItem.GetProgressBarRepository());
+            m_ribbonControl.RepositoryItems.Remove(accountItem.GetProgressBarRepository());
             accountItem.GetProgressBarRepository().Dispose();
 
             ribbonStatusBar.ItemLinks.Remove(accountItem.GetLogButtonLink());
-            q54TErTUSO.Items.Remove(accountItem.GetLogButton());
+            m_ribbonControl.Items.Remove(accountItem.GetLogButton());
             accountItem.GetLogButton().Dispose();
 
-            q54TErTUSO.Items.Remove(accountItem.GetSyncButton());
+            m_ribbonControl.Items.Remove(accountItem.GetSyncButton());
             accountItem.GetSyncButton().Dispose();
 
             accountItem.GetSyncLogForm().Dispose();
 
             accountSyncMenu.Refresh();
             ribbonStatusBar.Refresh();
-            q54TErTUSO.Refresh();
+            m_ribbonControl.Refresh();
         }
         #endregion
 
@@ -421,10 +421,10 @@ namespace PELDEBEX.Client.Main.Shell
             if (e.KeyCode != Keys.Return)
                 return;
 
-            if (!wHjgUsapDo.Expanded)
+            if (!SearchGroup.Expanded)
             {
-                wHjgUsapDo.Expanded = true;
-                wHjgUsapDo.SelectedLink = wHjgUsapDo.ItemLinks[0];
+                SearchGroup.Expanded = true;
+                SearchGroup.SelectedLink = SearchGroup.ItemLinks[0];
             }
 
             string string2Search = (string)((BaseEdit)sender).EditValue;
@@ -443,10 +443,10 @@ namespace PELDEBEX.Client.Main.Shell
             }
             else
             {
-                if (!wHjgUsapDo.Expanded)
+                if (!SearchGroup.Expanded)
                 {
-                    wHjgUsapDo.Expanded = true;
-                    wHjgUsapDo.SelectedLink = wHjgUsapDo.ItemLinks[0];
+                    SearchGroup.Expanded = true;
+                    SearchGroup.SelectedLink = SearchGroup.ItemLinks[0];
                 }
 
                 string string2Search = (string)((BaseEdit)sender).EditValue;

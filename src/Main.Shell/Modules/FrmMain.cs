@@ -53,7 +53,6 @@ namespace PELDEBEX.Client.Main.Shell
         private int tickCount;
         private System.ComponentModel.IContainer components;
         private DevExpress.XtraBars.Ribbon.RibbonControl m_ribbonControl;
-        private DevExpress.XtraBars.Ribbon.RibbonControl q54TErTUSO => m_ribbonControl;
         private DevExpress.XtraBars.Ribbon.RibbonPage mainRibbonPage;
         private DevExpress.XtraBars.Ribbon.RibbonPageGroup fileGroup;
         private DevExpress.XtraBars.Ribbon.RibbonPageGroup groupEdit;
@@ -66,7 +65,6 @@ namespace PELDEBEX.Client.Main.Shell
         private DevExpress.XtraBars.BarButtonItem btnNewNamedItem;
         private DevExpress.XtraBars.BarButtonItem btnNewEvent;
         private DevExpress.XtraBars.BarButtonItem m_roster;
-        private DevExpress.XtraBars.BarButtonItem iuCTITLWE5 => m_roster;
         private DevExpress.XtraBars.BarButtonItem btnNewLinkedRecord;
         private DevExpress.XtraBars.BarButtonItem btnNewTask;
         private DevExpress.XtraBars.BarButtonItem archiveButton;
@@ -108,7 +106,6 @@ namespace PELDEBEX.Client.Main.Shell
         private DevExpress.XtraNavBar.NavBarGroup MapGroup;
         private DevExpress.XtraNavBar.NavBarGroup OrdersGroup;
         private DevExpress.XtraNavBar.NavBarGroup SearchGroup;
-        private DevExpress.XtraNavBar.NavBarGroup wHjgUsapDo => SearchGroup;
         private DevExpress.XtraNavBar.NavBarGroup InvoicesGroupOld;
         private DevExpress.XtraNavBar.NavBarGroup BulkEmailGroup;
         private DevExpress.XtraNavBar.NavBarItem ContactsMenuItem;
@@ -120,7 +117,6 @@ namespace PELDEBEX.Client.Main.Shell
         private DevExpress.XtraNavBar.NavBarItem DocumentsListItem;
         private DevExpress.XtraNavBar.NavBarItem DocumentsArchiveItem;
         private DevExpress.XtraNavBar.NavBarItem m_navBarItemCalendar;
-        private DevExpress.XtraNavBar.NavBarItem SYigeAUrq2 => m_navBarItemCalendar;
         private DevExpress.XtraNavBar.NavBarItem EmailListItem;
         private DevExpress.XtraNavBar.NavBarItem TaskItem;
         private DevExpress.XtraNavBar.NavBarItem LeadsListItem;
@@ -129,7 +125,6 @@ namespace PELDEBEX.Client.Main.Shell
         private DevExpress.XtraNavBar.NavBarItem ContractsListItem;
         private DevExpress.XtraNavBar.NavBarItem InvoicesListItem;
         private DevExpress.XtraNavBar.NavBarItem BulkEmailItem;
-        private DevExpress.XtraNavBar.NavBarItem R0igrdrPou => BulkEmailItem;
         private DevExpress.XtraBars.BarButtonItem btnCut;
         private DevExpress.XtraBars.BarButtonItem btnCopy;
         private DevExpress.XtraBars.BarButtonItem btnPrint;
@@ -178,7 +173,6 @@ namespace PELDEBEX.Client.Main.Shell
         private DevExpress.XtraBars.BarButtonItem QuickBooksSyncBarButton;
         private DevExpress.XtraNavBar.NavBarGroup AdditionalGroup;
         private DevExpress.XtraNavBar.NavBarItem AdditionalItem;
-        private DevExpress.XtraNavBar.NavBarItem HigsVJUdwr => AdditionalItem;
         private DevExpress.XtraEditors.XtraScrollableControl contentScroller;
         private DevExpress.XtraNavBar.NavBarItem ReportItem2;
         private DevExpress.XtraNavBar.NavBarGroup AccountingGroup;
@@ -209,10 +203,8 @@ namespace PELDEBEX.Client.Main.Shell
         private DevExpress.XtraBars.BarButtonItem refreshAllButton;
         private DevExpress.XtraNavBar.NavBarItem SavedSearchPluralItem;
         private DevExpress.XtraNavBar.NavBarGroup SmsGroup;
-        private DevExpress.XtraNavBar.NavBarGroup Nufs7vIpnb => SmsGroup;
         private DevExpress.XtraNavBar.NavBarItem SmsItem;
         private DevExpress.XtraBars.BarButtonItem btnNewSms;
-        private DevExpress.XtraBars.BarButtonItem jCssQf2oSt => btnNewSms;
         private DevExpress.XtraBars.BarButtonItem btnNewShipment;
         private DevExpress.XtraNavBar.NavBarItem ReportItem6;
         private DevExpress.XtraNavBar.NavBarItem ReportItem7;

@@ -407,22 +407,22 @@ namespace PELDEBEX.Client.Main.Shell
         {
             if (!e.IsValidLicense)
             {
-                string title = LanguageService.GetString(StringLookup.StringLookup.Ue6b4rBxgv(11670));
-                string message = LanguageService.GetString(StringLookup.StringLookup.Ue6b4rBxgv(11772));
+                string title = LanguageService.GetString(StringLookup.StringLookup.Get(11670));
+                string message = LanguageService.GetString(StringLookup.StringLookup.Get(11772));
                 PELDEBEXMessageBox.Show(this, message, title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
             else
             {
                 if (e.IsAddRipLicense)
                 {
-                    string title = LanguageService.GetString(StringLookup.StringLookup.Ue6b4rBxgv(11874));
-                    string message = string.Format(LanguageService.GetString(StringLookup.StringLookup.Ue6b4rBxgv(11974)), LanguageService.ProductName);
+                    string title = LanguageService.GetString(StringLookup.StringLookup.Get(11874));
+                    string message = string.Format(LanguageService.GetString(StringLookup.StringLookup.Get(11974)), LanguageService.ProductName);
                     PELDEBEXMessageBox.Show(this, message, title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 }
                 else 
                 {
-                    string title = LanguageService.GetString(StringLookup.StringLookup.Ue6b4rBxgv(12074));
-                    string message = LanguageService.GetString(StringLookup.StringLookup.Ue6b4rBxgv(12174));
+                    string title = LanguageService.GetString(StringLookup.StringLookup.Get(12074));
+                    string message = LanguageService.GetString(StringLookup.StringLookup.Get(12174));
                     PELDEBEXMessageBox.Show(this, message, title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 }
              

@@ -14,20 +14,20 @@ namespace PELDEBEX.Client.Main.Shell
         private EventArgs ShowOpportunityReminders(string name, object sender, EventArgs args)
         {
             var source = (ListViewEventArgs<OpportunityListView>)args;
-            var module = ModuleInfoCollection.InstanceOf()[StringLookup.StringLookup.Ue6b4rBxgv(11418)].PrimaryModule ??
-                ModuleInfoCollection.InstanceOf()[StringLookup.StringLookup.Ue6b4rBxgv(11418)].CreateModule(true);
+            var module = ModuleInfoCollection.InstanceOf()[StringLookup.StringLookup.Get(11418)].PrimaryModule ??
+                ModuleInfoCollection.InstanceOf()[StringLookup.StringLookup.Get(11418)].CreateModule(true);
             var eventArgs = new ShowReminderEventArgs(source.ListViews.Select(o=>o.ReminderViewModel).ToList());
-            module.PerformAction(StringLookup.StringLookup.Ue6b4rBxgv(11478), this, eventArgs);
+            module.PerformAction(StringLookup.StringLookup.Get(11478), this, eventArgs);
             return EventArgs.Empty;
         }
 
         private EventArgs ShowTaskReminders(string name, object sender, EventArgs args)
         {
             var source = (ListViewEventArgs<TaskListView>)args;
-            var module = ModuleInfoCollection.InstanceOf()[StringLookup.StringLookup.Ue6b4rBxgv(11548)].PrimaryModule ??
-                ModuleInfoCollection.InstanceOf()[StringLookup.StringLookup.Ue6b4rBxgv(11548)].CreateModule(true);
+            var module = ModuleInfoCollection.InstanceOf()[StringLookup.StringLookup.Get(11548)].PrimaryModule ??
+                ModuleInfoCollection.InstanceOf()[StringLookup.StringLookup.Get(11548)].CreateModule(true);
             var eventArgs = new ShowReminderEventArgs(source.ListViews.Select(o=>o.ReminderViewModel).ToList());
-            module.PerformAction(StringLookup.StringLookup.Ue6b4rBxgv(11478), this, eventArgs);
+            module.PerformAction(StringLookup.StringLookup.Get(11478), this, eventArgs);
             return EventArgs.Empty;
         }
 
@@ -50,14 +50,14 @@ namespace PELDEBEX.Client.Main.Shell
             this.LeadsGroup.SmallImageIndex = ControlIconList.PhoneCall;
             this.MapGroup.SmallImageIndex = ControlIconList.Map;
             this.OrdersGroup.SmallImageIndex = ControlIconList.Scan;
-            this.wHjgUsapDo.SmallImageIndex = ControlIconList.Search;
+            this.SearchGroup.SmallImageIndex = ControlIconList.Search;
             this.InvoicesGroupOld.SmallImageIndex = ControlIconList.Report;
             this.NotesGroup.SmallImageIndex = ControlIconList.ThisPC;
             this.BulkEmailGroup.SmallImageIndex = ControlIconList.BulkEmail;
             this.TasksGroup.SmallImageIndex = ControlIconList.Task;
             this.AdditionalGroup.SmallImageIndex = ControlIconList.Opportunity;
             this.SavedSearchesGroup.SmallImageIndex = ControlIconList.WordPressSync;
-            this.Nufs7vIpnb.SmallImageIndex = ControlIconList.SMS;
+            this.SmsGroup.SmallImageIndex = ControlIconList.SMS;
 
             this.ContactsMenuItem.SmallImageIndex = ControlIconList.Dashboard;
             this.DashboardFullItem.SmallImageIndex = ControlIconList.DashboardFull;
@@ -72,7 +72,7 @@ namespace PELDEBEX.Client.Main.Shell
             this.PaymentsListItem.SmallImageIndex = ControlIconList.Waybill;
             this.ExpensesListItem.SmallImageIndex = ControlIconList.Ticket;
             this.BudgetsListItem.SmallImageIndex = ControlIconList.PurchaseOrder;
-            this.SYigeAUrq2.SmallImageIndex = ControlIconList.Appointment;
+            this.m_navBarItemCalendar.SmallImageIndex = ControlIconList.Appointment;
             this.EmailListItem.SmallImageIndex = ControlIconList.Note;
             this.LeadsListItem.SmallImageIndex = ControlIconList.PhoneCall;
             this.MapItem.SmallImageIndex = ControlIconList.Map;
@@ -92,8 +92,8 @@ namespace PELDEBEX.Client.Main.Shell
             this.DepotItem.SmallImageIndex = ControlIconList.Depot;
             this.NotesArchiveItem.SmallImageIndex = ControlIconList.ThisPC;
             this.TaskItem.SmallImageIndex = ControlIconList.Task;
-            this.R0igrdrPou.SmallImageIndex = ControlIconList.BulkEmail;
-            this.HigsVJUdwr.SmallImageIndex = ControlIconList.Opportunity;
+            this.BulkEmailItem.SmallImageIndex = ControlIconList.BulkEmail;
+            this.AdditionalItem.SmallImageIndex = ControlIconList.Opportunity;
             this.SavedSearchesItem.SmallImageIndex = ControlIconList.WordPressSync;
             this.SavedSearchPluralItem.SmallImageIndex = ControlIconList.SearchSaved;
             this.SmsItem.SmallImageIndex = ControlIconList.SMS;

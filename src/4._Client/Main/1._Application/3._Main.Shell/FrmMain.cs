@@ -28,10 +28,10 @@ public sealed partial class FrmMain : BaseForm
       groupCreate.Text = LanguageService.GetString("1028");
       groupEdit.Text = LanguageService.GetString("1043");
       btnNewFile.Caption = btnNewFile.Hint = LanguageService.GetString("1010", LanguageService.GetString("1150"));
-      jCssQf2oSt.Caption = jCssQf2oSt.Hint = LanguageService.GetString("1010", LanguageService.GetString("1204"));
+      btnNewSms.Caption = btnNewSms.Hint = LanguageService.GetString("1010", LanguageService.GetString("1204"));
       btnNewNamedItem.Caption = btnNewNamedItem.Hint = String.Format(LanguageService.GetString("1010"), LanguageService.GetString("1058"));
       btnNewEvent.Caption = btnNewEvent.Hint = LanguageService.GetString("1010", LanguageService.GetString(StringLookup.StringLookup.Get(21514)));
-      iuCTITLWE5.Caption = iuCTITLWE5.Hint = LanguageService.GetString("1010", LanguageService.GetString("1174"));
+      m_roster.Caption = m_roster.Hint = LanguageService.GetString("1010", LanguageService.GetString("1174"));
       btnNewLinkedRecord.Caption = btnNewLinkedRecord.Hint = LanguageService.GetString(StringLookup.StringLookup.Get(21554), LanguageService.GetString("1174"));
       archiveButton.Caption = archiveButton.Hint = LanguageService.GetString("1010", ItemName.Opportunity);
       btnNewTask.Caption = btnNewTask.Hint = LanguageService.GetString("1010", ItemName.Task);

@@ -32,7 +32,7 @@ namespace PELDEBEX.Client.Main.Shell
             try
             {
                 MinimumSize = new Size(800, 600);
-                q54TErTUSO.ForceInitialize();
+                m_ribbonControl.ForceInitialize();
 
                 Icon = Resources.client1;
 
@@ -41,8 +41,8 @@ namespace PELDEBEX.Client.Main.Shell
 
                 barButtons = new List<BarButtonItem>()
                                               {
-                                                   btnNewCompany, btnNewContact, btnNewCategory, aboutButton, btnNewFile, jCssQf2oSt,
-                                                   btnNewOrder, btnNewShipment, btnNewNote, btnNewNamedItem, btnNewEvent, iuCTITLWE5,
+                                                   btnNewCompany, btnNewContact, btnNewCategory, aboutButton, btnNewFile, btnNewSms,
+                                                   btnNewOrder, btnNewShipment, btnNewNote, btnNewNamedItem, btnNewEvent, m_roster,
                                                    btnNewLinkedRecord, archiveButton, btnNewTask, backupButton, btnNewInvoice, btnNewPayment,
                                                    aboutButton2, btnNewQuote, calendarButton, noticeButton, messageButton, btnSettings,
                                                    debugButton, deleteButton
@@ -57,11 +57,11 @@ namespace PELDEBEX.Client.Main.Shell
                 deleteButton.Enabled = false;
 
                 btnNewFile.Enabled = PermissionDB.IsAuthorized(new OwnerItem(ItemType.Email, Global.Global.LoginUserId), AccessRight.View);
-                jCssQf2oSt.Enabled = PermissionDB.IsAuthorized(new OwnerItem(ItemType.PBXCallLog, Global.Global.LoginUserId), AccessRight.View);
+                btnNewSms.Enabled = PermissionDB.IsAuthorized(new OwnerItem(ItemType.PBXCallLog, Global.Global.LoginUserId), AccessRight.View);
                 btnNewNamedItem.Enabled = PermissionDB.IsAuthorized(new OwnerItem(ItemType.Client, Global.Global.LoginUserId), AccessRight.View);
                 btnNewEvent.Enabled = PermissionDB.IsAuthorized(new OwnerItem(ItemType.SMSMessage, Global.Global.LoginUserId), AccessRight.View);
 
-                iuCTITLWE5.Enabled = false;
+                m_roster.Enabled = false;
                 btnNewLinkedRecord.Enabled = false;
 
                 archiveButton.Enabled = PermissionDB.IsAuthorized(new OwnerItem(ItemType.Scan, Global.Global.LoginUserId), AccessRight.View);
@@ -80,9 +80,9 @@ namespace PELDEBEX.Client.Main.Shell
                                               {
                                                    ContactsMenuItem, DashboardFullItem, ContactItem, CompaniesListItem, CategoriesListItem,
                                                    ProjectItem, EmailItem, DocumentsListItem, DocumentsArchiveItem, InvoiceItem,
-                                                   PaymentsListItem, ExpensesListItem, BudgetsListItem, SYigeAUrq2, EmailListItem,
+                                                   PaymentsListItem, ExpensesListItem, BudgetsListItem, m_navBarItemCalendar, EmailListItem,
                                                    TaskItem, LeadsListItem, MapItem, OrdersListItem, ContractsListItem,
-                                                   DepotItem, NotesArchiveItem, R0igrdrPou, HigsVJUdwr, SavedSearchesItem, SmsItem
+                                                   DepotItem, NotesArchiveItem, BulkEmailItem, AdditionalItem, SavedSearchesItem, SmsItem
                                                };
 
                 foreach (NavBarGroup group in m_navBarControl.Groups)
@@ -154,14 +154,14 @@ namespace PELDEBEX.Client.Main.Shell
             btnNewContact.Tag = ItemButtonType.Opportunity;
             aboutButton.Tag = ItemButtonType.Category;
             btnNewFile.Tag = ItemButtonType.Email;
-            jCssQf2oSt.Tag = ItemButtonType.PBXCallLog;
+            btnNewSms.Tag = ItemButtonType.PBXCallLog;
             btnNewQuote.Tag = ItemButtonType.Quote;
             btnNewOrder.Tag = ItemButtonType.Order;
             btnNewShipment.Tag = ItemButtonType.Shipment;
             btnNewNote.Tag = ItemButtonType.Note;
             btnNewNamedItem.Tag = ItemButtonType.Client;
             btnNewEvent.Tag = ItemButtonType.SMSMessage;
-            iuCTITLWE5.Tag = ItemButtonType.StorageDevice;
+            m_roster.Tag = ItemButtonType.StorageDevice;
             btnNewLinkedRecord.Tag = ItemButtonType.StorageMedium;
             archiveButton.Tag = ItemButtonType.Scan;
             backupButton.Tag = ItemButtonType.Backup;
@@ -190,7 +190,7 @@ namespace PELDEBEX.Client.Main.Shell
             PaymentsListItem.Tag = NavBarItemType.ExportScheme;
             ExpensesListItem.Tag = NavBarItemType.StoreSetting;
             BudgetsListItem.Tag = NavBarItemType.PageHierarchy;
-            SYigeAUrq2.Tag = NavBarItemType.XMLScheme;
+            m_navBarItemCalendar.Tag = NavBarItemType.XMLScheme;
             EmailListItem.Tag = NavBarItemType.ShippingSetting;
             LeadsListItem.Tag = NavBarItemType.AdvancedSearch;
             MapItem.Tag = NavBarItemType.Email;
@@ -210,8 +210,8 @@ namespace PELDEBEX.Client.Main.Shell
             DepotItem.Tag = NavBarItemType.ServerFolder;
             NotesArchiveItem.Tag = NavBarItemType.DevConsole;
             TaskItem.Tag = NavBarItemType.ScanLog;
-            R0igrdrPou.Tag = NavBarItemType.PBXCallLog;
-            HigsVJUdwr.Tag = NavBarItemType.SMSMessage;
+            BulkEmailItem.Tag = NavBarItemType.PBXCallLog;
+            AdditionalItem.Tag = NavBarItemType.SMSMessage;
             SavedSearchesItem.Tag = NavBarItemType.Birthdays;
             SavedSearchPluralItem.Tag = NavBarItemType.CallLog;
             SmsItem.Tag = NavBarItemType.Backup;

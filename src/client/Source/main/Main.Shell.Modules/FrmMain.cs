@@ -116,7 +116,7 @@ namespace PELDEBEX.Client.Main.Shell
 
         private EventArgs ApplyLookAndFeel(object sender, object tag, EventArgs e)
         {
-            q54TErTUSO.GetController().PaintStyleName = LookAndFeelConfig.MainStyle.ToString();
+            m_ribbonControl.GetController().PaintStyleName = LookAndFeelConfig.MainStyle.ToString();
 
             if (LookAndFeelConfig.MainStyle == LookAndFeelConfig.MainStyles.DevExpress)
             {
@@ -132,7 +132,7 @@ namespace PELDEBEX.Client.Main.Shell
             }
             else
             {
-                q54TErTUSO.GetController().ResetStyleDefaults();
+                m_ribbonControl.GetController().ResetStyleDefaults();
                 UserLookAndFeel.Default.SetDefaultStyle();
 
                 switch (LookAndFeelConfig.MainStyle)
@@ -565,13 +565,13 @@ namespace PELDEBEX.Client.Main.Shell
             SMSStatusEventArgs args = (SMSStatusEventArgs) e;
             if (args.UnreadSMSCount == 0)
             {
-                Nufs7vIpnb.SmallImageIndex = ControlIconList.SMS;
-                Nufs7vIpnb.Caption = ItemName.SMSPlural;
+                SmsGroup.SmallImageIndex = ControlIconList.SMS;
+                SmsGroup.Caption = ItemName.SMSPlural;
             }
             else
             {
-                Nufs7vIpnb.SmallImageIndex = ControlIconList.SMSWithUnRead;
-                Nufs7vIpnb.Caption = string.Format("{0} ({1})", ItemName.SMSPlural, args.UnreadSMSCount);
+                SmsGroup.SmallImageIndex = ControlIconList.SMSWithUnRead;
+                SmsGroup.Caption = string.Format("{0} ({1})", ItemName.SMSPlural, args.UnreadSMSCount);
             }
             return EventArgs.Empty;
         }
