@@ -15,7 +15,7 @@ namespace PELDEBEX.Client.Access.Event
     // more is raised until the next login starts a new connection (Start).
     public sealed class ClientEvent
     {
-        // The key under which the main window listens for connection-status changes (Main.Shell/Modules/FrmMain.2.cs
+        // The key under which the main window listens for connection-status changes (FrmMain.Events.cs
         // RegisterHandlers).
         private const string ConnectionStatusKey = "NotificationAlert";
 

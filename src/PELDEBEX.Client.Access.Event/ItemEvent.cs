@@ -22,7 +22,7 @@ namespace PELDEBEX.Client.Access.Event
     // keeps those told at login until the client has finished loading.
     internal static class ItemEvent
     {
-        // The keys under which the main window listens for them (Main.Shell/Modules/FrmMain.2.cs RegisterHandlers).
+        // The keys under which the main window listens for them (FrmMain.Events.cs RegisterHandlers).
         private const string TaskRemindersKey = "GetDocumentCount";
         private const string OpportunityRemindersKey = "CreateMergeScanDocumentDone";
         private const string NewVersionKey = "Logout_CheckUpdate";

@@ -4,7 +4,7 @@ namespace PELDEBEX.Client.Framework.Default.EventName
     public static class PhoneEventName
     {
         // Raised with a LineStatusArgs when the phone line is enabled, connects or disconnects. The key is the one the
-        // main window subscribes to by name (Main.Shell/Modules/FrmMain.2.cs RegisterHandlers).
+        // main window subscribes to by name (FrmMain.Events.cs RegisterHandlers).
         public const string LineStatusUpdated = "LineUserClicked";
     }
 }

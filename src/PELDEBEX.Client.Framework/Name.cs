@@ -52,7 +52,7 @@ namespace PELDEBEX.Client.Framework
             public const string EditEmailAssociationLog = "EmailAssociation.Modules.EditEmailAssociationLog";
             public const string EditEmailAssociationPendingSetting = "EmailAssociation.Modules.EditEmailAssociationPendingSetting";
             public const string Config = "Config.Modules.Config";
-            // The main window (Main.Shell/Modules/FrmMain.cs registers it under this name).
+            // The main window (FrmMain.cs registers it under this name).
             public const string Main = "Main.Shell.Modules.FrmMain";
             public const string Notifications = "Main.Shell.Modules.Notifications";
             public const string Scan = "Scan.Modules.Scan";

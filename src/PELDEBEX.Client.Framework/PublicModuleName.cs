@@ -7,7 +7,7 @@ namespace PELDEBEX.Client.Framework
         public const string Calendar_Item = "Calendar.Main.Modules.Storage";
 
         // The phone line manager, under the name the main window subscribes to its line status by
-        // (Main.Shell/Modules/FrmMain.2.cs RegisterHandlers).
+        // (FrmMain.Events.cs RegisterHandlers).
         public const string Phone_Item = "GetGroupClickEvent";
     }
 }

@@ -21,7 +21,7 @@ namespace PELDEBEX.Client.Global
         public const string ACTION_SETBUSINESSRELATIONSWIDTH = "Main.Shell.SupportedKeys.SetBusinessRelationsWidth";
 
         // Raised by the business panel and relayed by the merged view to the main window, which subscribes to them
-        // (Main.Shell/Modules/FrmMain.2.cs): the state of the item buttons, and the tab the panel shows.
+        // (FrmMain.Events.cs): the state of the item buttons, and the tab the panel shows.
         public const string EVENT_BUSINESSPANELCHANGED = "ChangedDefaultBillingCompany";
         public const string EVENT_SYNCREMOTEVIEWOFBUSSINESSPANEL = "Done";
 

@@ -1,7 +1,7 @@
 namespace PELDEBEX.Client.Language
 {
-    // Language keys of the main window (com.mivilia.professional/Main/Main.Shell/Modules/FrmMain.cs and
-    // client/Source/main/Main.Shell.Modules/FrmMain.cs).
+    // Language keys of the main window (FrmMain.Menu.cs and
+    // FrmMain.ServerEvents.cs).
     public static class LanguageConstants
     {
         public const string MSG_UNABLETOOPENMODULE = "MSG_UNABLETOOPENMODULE";

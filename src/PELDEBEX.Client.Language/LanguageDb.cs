@@ -1,6 +1,6 @@
 namespace PELDEBEX.Client.Language
 {
-    // Language keys of Cross/Main.Shell/FrmLicenseList.cs.
+    // Language keys of FrmLicenseList.cs.
     public static class LanguageDb
     {
         public static class GlobalCore

@@ -1,6 +1,6 @@
 namespace PELDEBEX.Client.Language
 {
-    // Language keys of RALNEZO-Client/Shell/FrmNewVersionAvailable.cs.
+    // Language keys of FrmNewVersionAvailable.cs.
     public static class LanguageIds
     {
         public const string FrmNewVersionAvailable_GetLanguageByCode_0_ = "FrmNewVersionAvailable_GetLanguageByCode_0_";

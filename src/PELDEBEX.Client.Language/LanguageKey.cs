@@ -1,6 +1,6 @@
 namespace PELDEBEX.Client.Language
 {
-    // Used by ClientWithLocalDatabase/Main/Shell/Modules/Shared/Shared.cs. The members it passes to LanguageService.GetString
+    // Used by Shared.cs. The members it passes to LanguageService.GetString
     // are language keys; the three *Error members are only written to the log, so they are the log texts themselves.
     public static class LanguageKey
     {

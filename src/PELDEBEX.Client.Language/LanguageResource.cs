@@ -1,6 +1,6 @@
 namespace PELDEBEX.Client.Language
 {
-    // Used by Main.Shell/Main.Shell/FrmMain.cs for the account-sync captions. SingleMailBox_StatusSyncTimeElapsed is passed to
+    // Used by FrmMain.AccountSync.cs for the account-sync captions. SingleMailBox_StatusSyncTimeElapsed is passed to
     // LanguageService.GetString with what is synced, so it is a text (the older window shows it) that is also a key of the language
     // file; SingleMailBox_StatusSyncTimeElapsedException is only shown; the others are keys.
     public static class LanguageResource

@@ -1,6 +1,6 @@
 namespace PELDEBEX.Client.Language
 {
-    // The string resources of Main.Shell/FrmReconnect.cs, which passes them to LanguageService.GetString: they are language keys.
+    // The string resources of FrmReconnect.cs, which passes them to LanguageService.GetString: they are language keys.
     public static class Resource1
     {
         public static string FrmReconnect_FrmReconnect_XXX_Server => "FrmReconnect_FrmReconnect_XXX_Server";

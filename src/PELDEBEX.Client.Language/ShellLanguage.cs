@@ -1,6 +1,6 @@
 namespace PELDEBEX.Client.Language
 {
-    // Language keys of the e-mail alert (client/Source/216215/c_/Main.Shell/EmailAlerter.cs) and the scan alert.
+    // Language keys of the e-mail alert (EmailAlerter.cs) and the scan alert.
     public static class ShellLanguage
     {
         public const string NEW_ITEM = "NEW_ITEM";

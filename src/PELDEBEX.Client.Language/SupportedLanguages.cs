@@ -1,6 +1,6 @@
 namespace PELDEBEX.Client.Language
 {
-    // Used by ClientWithLocalDatabase/Main/Shell/Modules/Shared/Shared.cs only as log messages, so they hold the texts.
+    // Used by Shared.cs only as log messages, so they hold the texts.
     public static class SupportedLanguages
     {
         public static class en

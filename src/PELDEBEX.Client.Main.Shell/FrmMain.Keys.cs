@@ -2,8 +2,8 @@ namespace PELDEBEX.Client.Main.Shell
 {
     public sealed partial class FrmMain
     {
-        // The keys under which RegisterHandlers (Main.Shell/Modules/FrmMain.2.cs) subscribes the handlers that
-        // DisposeModule (com.mivilia.professional/.../FrmMain.cs) removes, and the phone module's name and actions.
+        // The keys under which RegisterHandlers (FrmMain.Events.cs) subscribes the handlers that
+        // DisposeModule (FrmMain.Menu.cs) removes, and the phone module's name and actions.
         private const string EVENT_CONTACT_NEW = "ConnectionStatusChanged";
         private const string EVENT_PERSON_UPDATE = "NotificationAlert";
         private const string EVENT_PERSON_NEW = "NetworkConnectionChanged";

@@ -22,7 +22,7 @@ namespace PELDEBEX.Client.Sync
         private const string SyncNowKey = "Outlook.SupportedKeys.SyncNow";
         private const string CancelKey = "Outlook.SupportedKeys.Cancel";
 
-        // The events the main window follows an account sync by (Main.Shell/Modules/FrmMain.2.cs RegisterHandlers).
+        // The events the main window follows an account sync by (FrmMain.Events.cs RegisterHandlers).
         private const string StartEvent = "Step_Start";
         private const string ProgressEvent = "Step_Success";
         private const string FailedEvent = "Step_Failed";

@@ -10,7 +10,7 @@ namespace StringLookup
         {
             // Merged view: the module name CtrlMergedView registers ([Module("Main.Shell.Modules.CtrlMergedView")]) and the action keys it supports
             // (the same keys as the older ctrlMergedView; its Constants.ACTION_ABOVEANDBELOW, ACTION_ABOVE, ACTION_BELOW, ACTION_SHOWBUSINESSPANEL,
-            // ACTION_SHOWTAB and ACTION_TOGGLECALL in that order). Used in Main/Main.Shell/Modules/FrmMain.cs: OnBusinessPanelItemClick,
+            // ACTION_SHOWTAB and ACTION_TOGGLECALL in that order). Used in FrmMain.Navigation.cs: OnBusinessPanelItemClick,
             // ShowBusinessPanel, ShowEntityPanel, ShowNewItemPanel.
             { 346, "Main.Shell.SupportedKeys.ShowMergedViewAll" },
             { 434, "Main.Shell.SupportedKeys.ShowMergedViewDatabase" },
@@ -20,7 +20,7 @@ namespace StringLookup
             { 794, "Main.Shell.SupportedKeys.ClickItem" },
             { 8366, "Main.Shell.Modules.CtrlMergedView" },
 
-            // Closing the main window: Main/Main.Shell/Modules/FrmMain.cs ConfirmFormClosing and ConfirmCheckedOutDocuments (language keys;
+            // Closing the main window: FrmMain.Navigation.cs ConfirmFormClosing and ConfirmCheckedOutDocuments (language keys;
             // 17186 is a log text) and SaveLayoutOnClosed (layout section and name, as the older frmMain saved them).
             { 5426, "ProductName" },
             { 16724, "Form.Main.Shell.frmMain.Dialog.ConfirmExit" },
@@ -31,13 +31,13 @@ namespace StringLookup
             { 8436, "Client" },
             { 8452, "Main" },
 
-            // Reminder windows: module names and the action that shows the reminders. Modules/Main.Shell/FrmMain.cs ShowOpportunityReminders,
+            // Reminder windows: module names and the action that shows the reminders. FrmMain.RemindersAndIcons.cs ShowOpportunityReminders,
             // ShowTaskReminders.
             { 11418, "Opportunity.Modules.Reminder" },
             { 11478, "Common.SupportedKeys.ShowReminder" },
             { 11548, "Task.Modules.Reminder" },
 
-            // Licence messages (language keys, the older frmMain's literal keys): Main/Shell/FrmMain.cs ShowLicenseMessage.
+            // Licence messages (language keys, the older frmMain's literal keys): FrmMain.License.cs ShowLicenseMessage.
             { 11670, "Form.Main.Shell.MessageBox.Caption.InvalidLicense" },
             { 11772, "Form.Main.Shell.MessageBox.Message.InvalidLicense" },
             { 11874, "Form.Main.Shell.MessageBox.Caption.NewRipLicense" },
@@ -46,7 +46,7 @@ namespace StringLookup
             { 12174, "Form.Main.Shell.MessageBox.Message.LicenseUpdate" },
 
             // Calendar: the Name prefix LoadSharedCalendars gives shared-calendar nav items, the calendar module and its action keys.
-            // FrmMain.Designer.cs ActivateSharedCalendar; Main/Main.Shell/Modules/FrmMain.cs OnNavBarLinkClicked, SelectNavBarItemByType,
+            // FrmMain.Actions.cs ActivateSharedCalendar; FrmMain.Navigation.cs OnNavBarLinkClicked, SelectNavBarItemByType,
             // OpenSharedCalendar.
             { 12734, "Calendar_" },
             { 12830, "Calendar.Main.Modules.Storage" },
@@ -54,8 +54,8 @@ namespace StringLookup
             { 12970, "Calendar.Main.SupportedKeys.ShowSchedulerControl" },
             { 17442, "Calendar.Main.SupportedKeys.GetUserId" },
 
-            // Modules of other parts of the product and their action keys (names as the older frmMain spells them): FrmMain.Designer.cs
-            // OpenContactsView ... SwitchEditMode, DisableAndOpenSyncModule, StartSync; Main/Main.Shell/Modules/FrmMain.cs OpenHomePage,
+            // Modules of other parts of the product and their action keys (names as the older frmMain spells them): FrmMain.Actions.cs
+            // OpenContactsView ... SwitchEditMode, DisableAndOpenSyncModule, StartSync; FrmMain.Navigation.cs OpenHomePage,
             // ExecuteSharedCommand and RaiseNavigationChanged (17354, the event key raised on ModuleInfoCollection.DefaultModule).
             { 14108, "Search.Modules.SearchManager" },
             { 17280, "Reporting.Modules.OpportunityReport" },
@@ -88,11 +88,11 @@ namespace StringLookup
             { 19424, "Outlook.SupportedKeys.Cancel" },
             { 19624, "Outlook.SupportedKeys.SyncNow" },
 
-            // Message box shown when a sync is already running: FrmMain.Designer.cs StartSync (text and caption).
+            // Message box shown when a sync is already running: FrmMain.Actions.cs StartSync (text and caption).
             { 19484, "Another sync is currently in progress, please try again later." },
             { 19612, "Busy" },
 
-            // Navigation pane captions: FrmMain.Designer.cs ApplyNavCaptions. Language keys, except the five report captions 20796-20940,
+            // Navigation pane captions: FrmMain.Actions.cs ApplyNavCaptions. Language keys, except the five report captions 20796-20940,
             // which are shown as they are. 20702 is also used by ApplyLocalizedText.
             { 5290, "Common.Entity.EmailPlural" },
             { 19686, "Main.Shell.FrmMain.Group.Dashboard" },
@@ -123,7 +123,7 @@ namespace StringLookup
             { 21022, "Main.Shell.FrmMain.Item.WordPress" },
             { 21092, "Common.Button.LineSetup" },
 
-            // Ribbon and status-bar captions: 4._Client/Main/1._Application/3._Main.Shell/FrmMain.cs ApplyLocalizedText (language keys).
+            // Ribbon and status-bar captions: FrmMain.LocalizedText.cs ApplyLocalizedText (language keys).
             { 2062, "Common.Button.License" },
             { 13564, "QuickBooks.Button.SyncLog" },
             { 21514, "Common.Entity.Note" },
@@ -160,7 +160,7 @@ namespace StringLookup
             { 23438, "Common.Button.ViewSyncLog" },
             { 23492, "Common.Button.BuyNow" },
 
-            // Ribbon, application menu and status bar: captions, hints and control names set by Main.Shell/FrmMain.Generated.cs
+            // Ribbon, application menu and status bar: captions, hints and control names set by FrmMain.Designer.cs
             // InitializeComponent (names as the older frmMain designer gives the item with the same Id).
             { 3200, "License" },
             { 5396, "About" },
@@ -228,7 +228,7 @@ namespace StringLookup
             { 29968, "m_ribbonPageGroupPostureDoc" },
             { 30026, "m_ribbonPageGroupBuy" },
 
-            // Navigation pane groups and items: captions and names set by Main.Shell/FrmMain.Generated.cs InitializeComponent.
+            // Navigation pane groups and items: captions and names set by FrmMain.Designer.cs InitializeComponent.
             { 31374, "Dashboard" },
             { 31396, "m_navBarGroupMain" },
             { 31434, "Merged View" },

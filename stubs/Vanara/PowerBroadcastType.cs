@@ -1,6 +1,6 @@
 // Stands in for Vanara PowrProf: the power-management events (PBT_*) its callbacks carry, Vanara's PowerBroadcastType
 // (in Vanara.PInvoke.User32 there). It sits in the namespace of the two files that use it (SystemPowerNotifications.cs
-// and Main.Shell/Modules/FrmMain.2.cs), since neither imports a Vanara namespace that could hold it.
+// and FrmMain.Events.cs), since neither imports a Vanara namespace that could hold it.
 namespace PELDEBEX.Client.Main.Shell
 {
     public enum PowerBroadcastType : uint
