@@ -40,20 +40,20 @@ namespace PELDEBEX.Client.Main.Shell
                 var item = list[list.Count - 1];
                 if (item.Status == AsyncRequestStatus.Waiting)
                 {
-                    syncAllProgressItem.Visibility = btnExit.Visibility = BarItemVisibility.Always;
-                    btnExit.Enabled = true;
-                    btnClose.Caption = LanguageService.GetString(LanguageResource.SingleMailBox_StatusSyncTimeElapsed, "QuickBooks");
+                    syncAllProgressItem.Visibility = btnCancelQuickBooksSync.Visibility = BarItemVisibility.Always;
+                    btnCancelQuickBooksSync.Enabled = true;
+                    btnQuickBooksSyncLog.Caption = LanguageService.GetString(LanguageResource.SingleMailBox_StatusSyncTimeElapsed, "QuickBooks");
                 }
                 else
                 {
-                    syncAllProgressItem.Visibility = btnExit.Visibility = BarItemVisibility.Never;
-                    btnExit.Enabled = false;
-                    btnClose.Caption = LanguageService.GetString(LanguageResource.SingleMailBox_StatusSyncTimeElapsedDone, "QuickBooks");
+                    syncAllProgressItem.Visibility = btnCancelQuickBooksSync.Visibility = BarItemVisibility.Never;
+                    btnCancelQuickBooksSync.Enabled = false;
+                    btnQuickBooksSyncLog.Caption = LanguageService.GetString(LanguageResource.SingleMailBox_StatusSyncTimeElapsedDone, "QuickBooks");
                 }
 
                 // Progress
-                repositoryItemProgressBar1_ServerTask.Minimum = 0;
-                repositoryItemProgressBar1_ServerTask.Maximum = item.Total;
+                syncAllProgressRepository.Minimum = 0;
+                syncAllProgressRepository.Maximum = item.Total;
                 syncAllProgressItem.EditValue = item.Current;
             }
         }
@@ -188,21 +188,21 @@ namespace PELDEBEX.Client.Main.Shell
         private void UpdateSyncMenu(IList<AccountBase> accounts)
         {
             var moduleAccess = accounts.Any(item => item.GetType() == typeof(MailBox)) && Global.Global.IsEnabled(ClientFeatureType.MailBox);
-            accountsMenuItem.Visibility = moduleAccess ? BarItemVisibility.Always : BarItemVisibility.Never;
+            btnSyncOutlook.Visibility = moduleAccess ? BarItemVisibility.Always : BarItemVisibility.Never;
 
             var calendarAccess = accounts.Any(item => item.GetType() == typeof(Microsoft365Account) || item.GetType() == typeof(GoogleAccount)) && (Global.Global.IsEnabled(ClientFeatureType.Microsoft365Calendars) || Global.Global.IsEnabled(ClientFeatureType.GoogleCalendars));
-            applyFilterButton.Visibility = calendarAccess ? BarItemVisibility.Always : BarItemVisibility.Never;
+            btnSyncQuickBooks.Visibility = calendarAccess ? BarItemVisibility.Always : BarItemVisibility.Never;
 
-            btnExportPdf.Visibility = accountsMenuItem.Visibility == BarItemVisibility.Never ? BarItemVisibility.Never : BarItemVisibility.Always;
+            btnSyncLog.Visibility = btnSyncOutlook.Visibility == BarItemVisibility.Never ? BarItemVisibility.Never : BarItemVisibility.Always;
 
-            if(applyFilterButton.Visibility == BarItemVisibility.Never)
+            if(btnSyncQuickBooks.Visibility == BarItemVisibility.Never)
             {
-                btnClose.Visibility = BarItemVisibility.Never;
-                syncAllProgressItem.Visibility = btnExit.Visibility = BarItemVisibility.Never;
+                btnQuickBooksSyncLog.Visibility = BarItemVisibility.Never;
+                syncAllProgressItem.Visibility = btnCancelQuickBooksSync.Visibility = BarItemVisibility.Never;
             }
             else
             {
-                btnClose.Visibility = BarItemVisibility.Always;
+                btnQuickBooksSyncLog.Visibility = BarItemVisibility.Always;
             }
 
             // Account item
@@ -249,15 +249,15 @@ namespace PELDEBEX.Client.Main.Shell
                 }
             }
 
-            if (ItemsById.Count == 0 && accountsMenuItem.Visibility == BarItemVisibility.Never && applyFilterButton.Visibility == BarItemVisibility.Never)
+            if (ItemsById.Count == 0 && btnSyncOutlook.Visibility == BarItemVisibility.Never && btnSyncQuickBooks.Visibility == BarItemVisibility.Never)
             {
                 accountSyncMenu.Visibility = BarItemVisibility.Never;
-                adminGroup.Visible = false;
+                groupSync.Visible = false;
             }
             else
             {
                 accountSyncMenu.Visibility = BarItemVisibility.Always;
-                adminGroup.Visible = true;
+                groupSync.Visible = true;
             }
         }
 
@@ -267,7 +267,7 @@ namespace PELDEBEX.Client.Main.Shell
             {
                 foreach (BarItemLink link in ribbonStatusBar.ItemLinks)
                 {
-                    if (link.Item == LanguageBarButton)
+                    if (link.Item == btnLineSetup)
                         anchorLink = link;
                 }
             }
@@ -366,11 +366,11 @@ namespace PELDEBEX.Client.Main.Shell
         private EventArgs OnAccountSyncStarted(object sender, object target, EventArgs e)
         {
             var args = (AccountSyncStartArgs)e;
-            btnExportPdf.Caption = args.Message;
+            btnSyncLog.Caption = args.Message;
             GetSyncLogForm().AddMessage(args.Message);
 
-            progressEdit.Visibility = QuickBooksSyncBarButton.Visibility = BarItemVisibility.Always;
-            QuickBooksSyncBarButton.Enabled = true;
+            progressEdit.Visibility = btnCancelSync.Visibility = BarItemVisibility.Always;
+            btnCancelSync.Enabled = true;
 
             return null;
         }
@@ -378,11 +378,11 @@ namespace PELDEBEX.Client.Main.Shell
         private EventArgs OnAccountSyncProgress(object sender, object target, EventArgs e)
         {
             var args = (AccountSyncProgressArgs)e;
-            repositoryItemProgressBar1.Minimum = 0;
-            repositoryItemProgressBar1.Maximum = args.Total;
+            progressRepository.Minimum = 0;
+            progressRepository.Maximum = args.Total;
             progressEdit.EditValue = args.Current;
 
-            btnExportPdf.Caption = LanguageService.GetString(LanguageResource.SingleMailBox_StatusSyncTimeElapsed, args.Current + "/" + args.Total);
+            btnSyncLog.Caption = LanguageService.GetString(LanguageResource.SingleMailBox_StatusSyncTimeElapsed, args.Current + "/" + args.Total);
             GetSyncLogForm().AddMessage(args.Message);
 
             return null;
@@ -392,7 +392,7 @@ namespace PELDEBEX.Client.Main.Shell
         {
             var args = (AccountSyncExceptionArgs)e;
 
-            btnExportPdf.Caption = LanguageResource.SingleMailBox_StatusSyncTimeElapsedException;
+            btnSyncLog.Caption = LanguageResource.SingleMailBox_StatusSyncTimeElapsedException;
             GetSyncLogForm().AddMessage(args.Message);
 
             return null;
@@ -402,8 +402,8 @@ namespace PELDEBEX.Client.Main.Shell
         {
             var args = (AccountSyncDoneArgs)e;
 
-            progressEdit.Visibility = QuickBooksSyncBarButton.Visibility = BarItemVisibility.Never;
-            btnExportPdf.Caption = args.Message;
+            progressEdit.Visibility = btnCancelSync.Visibility = BarItemVisibility.Never;
+            btnSyncLog.Caption = args.Message;
             GetSyncLogForm().AddMessage(args.Message);
             
             return null;

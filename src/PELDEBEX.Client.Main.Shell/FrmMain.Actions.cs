@@ -130,7 +130,7 @@ namespace PELDEBEX.Client.Main.Shell
 
         private void SwitchEditMode()
         {
-            ModulePanelManager.ShowModule(StringLookup.StringLookup.Get(17520)).PerformAction(StringLookup.StringLookup.Get(19286), this, new PELDEBEX.Client.Framework.Dashboard.EventArgs.SwitchEditModeEventArgs(EditModeBarButton.Down));
+            ModulePanelManager.ShowModule(StringLookup.StringLookup.Get(17520)).PerformAction(StringLookup.StringLookup.Get(19286), this, new PELDEBEX.Client.Framework.Dashboard.EventArgs.SwitchEditModeEventArgs(btnEditGadgets.Down));
         }
 
         private void ShowSecondarySyncLogForm()
@@ -156,7 +156,7 @@ namespace PELDEBEX.Client.Main.Shell
 
         private void DisableAndOpenSyncModule()
         {
-            QuickBooksSyncBarButton.Enabled = false;
+            btnCancelSync.Enabled = false;
             (PELDEBEX.Client.Framework.ModuleInfoCollection.InstanceOf()[StringLookup.StringLookup.Get(19366)].PrimaryModule ?? PELDEBEX.Client.Framework.ModuleInfoCollection.InstanceOf()[StringLookup.StringLookup.Get(19366)].CreateModule(true)).PerformAction(StringLookup.StringLookup.Get(19424), this, null);
         }
 
@@ -214,8 +214,8 @@ namespace PELDEBEX.Client.Main.Shell
         private void ApplyNavCaptions()
         {
             DashboardGroup.Caption = PELDEBEX.Client.Language.LanguageService.GetString(StringLookup.StringLookup.Get(19686));
-            ContactsMenuItem.Caption = PELDEBEX.Client.Language.LanguageService.GetString(StringLookup.StringLookup.Get(19758));
-            DashboardFullItem.Caption = PELDEBEX.Client.Language.LanguageService.GetString(StringLookup.StringLookup.Get(19828));
+            TiledViewItem.Caption = PELDEBEX.Client.Language.LanguageService.GetString(StringLookup.StringLookup.Get(19758));
+            MergedViewItem.Caption = PELDEBEX.Client.Language.LanguageService.GetString(StringLookup.StringLookup.Get(19828));
             ContactsGroup.Caption = PELDEBEX.Client.Config.EntityName.ContactPlural;
             ContactItem.Caption = PELDEBEX.Client.Config.EntityName.ContactPlural;
             CompaniesGroup.Caption = PELDEBEX.Client.Config.EntityName.CompanyPlural;
@@ -224,48 +224,48 @@ namespace PELDEBEX.Client.Main.Shell
             CategoriesListItem.Caption = PELDEBEX.Client.Config.EntityName.CategoryPlural;
             ProjectGroup.Caption = PELDEBEX.Client.Config.EntityName.ProjectPlural;
             ProjectItem.Caption = PELDEBEX.Client.Config.EntityName.ProjectPlural;
-            EmailGroup2.Caption = PELDEBEX.Client.Language.LanguageService.GetString(StringLookup.StringLookup.Get(5290));
+            EmailGroup.Caption = PELDEBEX.Client.Language.LanguageService.GetString(StringLookup.StringLookup.Get(5290));
             EmailItem.Caption = PELDEBEX.Client.Language.LanguageService.GetString(StringLookup.StringLookup.Get(5290));
-            DocumentsGroup.Caption = PELDEBEX.Client.Language.LanguageService.GetString(StringLookup.StringLookup.Get(19900));
-            DocumentsArchiveItem.Caption = PELDEBEX.Client.Language.LanguageService.GetString(StringLookup.StringLookup.Get(19944));
+            RosterGroup.Caption = PELDEBEX.Client.Language.LanguageService.GetString(StringLookup.StringLookup.Get(19900));
+            RosterItem.Caption = PELDEBEX.Client.Language.LanguageService.GetString(StringLookup.StringLookup.Get(19944));
             DocumentsListItem.Caption = PELDEBEX.Client.Language.LanguageService.GetString(StringLookup.StringLookup.Get(20000));
-            AccountingGroup.Caption = PELDEBEX.Client.Config.ItemName.InvoicePlural;
+            InvoicesGroup.Caption = PELDEBEX.Client.Config.ItemName.InvoicePlural;
             InvoiceItem.Caption = PELDEBEX.Client.Config.ItemName.InvoicePlural;
-            BudgetsListItem.Caption = PELDEBEX.Client.Language.LanguageService.GetString(StringLookup.StringLookup.Get(20062));
-            PaymentsGroup.Caption = PELDEBEX.Client.Language.LanguageService.GetString(StringLookup.StringLookup.Get(20140));
-            PaymentsListItem.Caption = PELDEBEX.Client.Language.LanguageService.GetString(StringLookup.StringLookup.Get(20140));
-            ExpensesGroup.Caption = PELDEBEX.Client.Language.LanguageService.GetString(StringLookup.StringLookup.Get(20198));
-            ExpensesListItem.Caption = PELDEBEX.Client.Language.LanguageService.GetString(StringLookup.StringLookup.Get(20198));
+            PurchaseOrderItem.Caption = PELDEBEX.Client.Language.LanguageService.GetString(StringLookup.StringLookup.Get(20062));
+            WaybillGroup.Caption = PELDEBEX.Client.Language.LanguageService.GetString(StringLookup.StringLookup.Get(20140));
+            WaybillItem.Caption = PELDEBEX.Client.Language.LanguageService.GetString(StringLookup.StringLookup.Get(20140));
+            TicketGroup.Caption = PELDEBEX.Client.Language.LanguageService.GetString(StringLookup.StringLookup.Get(20198));
+            TicketItem.Caption = PELDEBEX.Client.Language.LanguageService.GetString(StringLookup.StringLookup.Get(20198));
             BulkEmailGroup.Caption = PELDEBEX.Client.Language.LanguageService.GetString(StringLookup.StringLookup.Get(20254));
             BulkEmailItem.Caption = PELDEBEX.Client.Language.LanguageService.GetString(StringLookup.StringLookup.Get(20304));
             CalendarGroup.Caption = PELDEBEX.Client.Language.LanguageService.GetString(StringLookup.StringLookup.Get(20366));
             m_navBarItemCalendar.Caption = PELDEBEX.Client.Language.LanguageService.GetString(StringLookup.StringLookup.Get(20426));
-            EmailGroup.Caption = PELDEBEX.Client.Language.LanguageService.GetString(StringLookup.StringLookup.Get(20478));
-            EmailListItem.Caption = PELDEBEX.Client.Language.LanguageService.GetString(StringLookup.StringLookup.Get(20478));
+            NotesGroup.Caption = PELDEBEX.Client.Language.LanguageService.GetString(StringLookup.StringLookup.Get(20478));
+            NotesItem.Caption = PELDEBEX.Client.Language.LanguageService.GetString(StringLookup.StringLookup.Get(20478));
             TasksGroup.Caption = PELDEBEX.Client.Config.ItemName.TaskPlural;
             TaskItem.Caption = PELDEBEX.Client.Config.ItemName.TaskPlural;
-            AdditionalGroup.Caption = PELDEBEX.Client.Config.ItemName.OpportunityPlural;
-            AdditionalItem.Caption = PELDEBEX.Client.Config.ItemName.OpportunityPlural;
-            LeadsGroup.Caption = PELDEBEX.Client.Language.LanguageService.GetString(StringLookup.StringLookup.Get(20530));
-            LeadsListItem.Caption = PELDEBEX.Client.Language.LanguageService.GetString(StringLookup.StringLookup.Get(20530));
+            OpportunitiesGroup.Caption = PELDEBEX.Client.Config.ItemName.OpportunityPlural;
+            OpportunityItem.Caption = PELDEBEX.Client.Config.ItemName.OpportunityPlural;
+            PhonesGroup.Caption = PELDEBEX.Client.Language.LanguageService.GetString(StringLookup.StringLookup.Get(20530));
+            PhonesItem.Caption = PELDEBEX.Client.Language.LanguageService.GetString(StringLookup.StringLookup.Get(20530));
             MapGroup.Caption = PELDEBEX.Client.Language.LanguageService.GetString(StringLookup.StringLookup.Get(20584));
             MapItem.Caption = PELDEBEX.Client.Language.LanguageService.GetString(StringLookup.StringLookup.Get(20584));
-            OrdersGroup.Caption = PELDEBEX.Client.Language.LanguageService.GetString(StringLookup.StringLookup.Get(20634));
-            OrdersListItem.Caption = PELDEBEX.Client.Language.LanguageService.GetString(StringLookup.StringLookup.Get(20634));
+            ScanGroup.Caption = PELDEBEX.Client.Language.LanguageService.GetString(StringLookup.StringLookup.Get(20634));
+            ScanDocumentsItem.Caption = PELDEBEX.Client.Language.LanguageService.GetString(StringLookup.StringLookup.Get(20634));
             SearchGroup.Caption = PELDEBEX.Client.Language.LanguageService.GetString(StringLookup.StringLookup.Get(20702));
-            ContractsListItem.Caption = PELDEBEX.Client.Language.LanguageService.GetString(StringLookup.StringLookup.Get(20702));
-            InvoicesGroupOld.Caption = PELDEBEX.Client.Language.LanguageService.GetString(StringLookup.StringLookup.Get(20746));
-            InvoicesListItem.Caption = PELDEBEX.Client.Language.LanguageService.GetString(StringLookup.StringLookup.Get(20746));
+            SearchFormItem.Caption = PELDEBEX.Client.Language.LanguageService.GetString(StringLookup.StringLookup.Get(20702));
+            ReportsGroup.Caption = PELDEBEX.Client.Language.LanguageService.GetString(StringLookup.StringLookup.Get(20746));
+            ReportItem1.Caption = PELDEBEX.Client.Language.LanguageService.GetString(StringLookup.StringLookup.Get(20746));
             ReportItem2.Caption = StringLookup.StringLookup.Get(20796);
-            MessagesListItem.Caption = StringLookup.StringLookup.Get(20834);
+            ReportItem3.Caption = StringLookup.StringLookup.Get(20834);
             ReportItem4.Caption = StringLookup.StringLookup.Get(20866);
-            ReminderListItem.Caption = StringLookup.StringLookup.Get(20902);
+            ReportItem5.Caption = StringLookup.StringLookup.Get(20902);
             ReportItem6.Caption = StringLookup.StringLookup.Get(20940);
-            NotesGroup.Caption = PELDEBEX.Client.Language.LanguageService.GetString(StringLookup.StringLookup.Get(20978));
-            NotesArchiveItem.Caption = PELDEBEX.Client.Language.LanguageService.GetString(StringLookup.StringLookup.Get(20978));
-            SavedSearchesGroup.Caption = PELDEBEX.Client.Language.LanguageService.GetString(StringLookup.StringLookup.Get(21022));
-            SavedSearchesItem.Caption = PELDEBEX.Client.Language.LanguageService.GetString(StringLookup.StringLookup.Get(21022));
-            LanguageBarButton.Caption = PELDEBEX.Client.Language.LanguageService.GetString(StringLookup.StringLookup.Get(21092));
+            MyComputerGroup.Caption = PELDEBEX.Client.Language.LanguageService.GetString(StringLookup.StringLookup.Get(20978));
+            MyComputerItem.Caption = PELDEBEX.Client.Language.LanguageService.GetString(StringLookup.StringLookup.Get(20978));
+            WordPressSyncGroup.Caption = PELDEBEX.Client.Language.LanguageService.GetString(StringLookup.StringLookup.Get(21022));
+            WordPressSyncItem.Caption = PELDEBEX.Client.Language.LanguageService.GetString(StringLookup.StringLookup.Get(21022));
+            btnLineSetup.Caption = PELDEBEX.Client.Language.LanguageService.GetString(StringLookup.StringLookup.Get(21092));
             SavedSearchPluralItem.Caption = PELDEBEX.Client.Config.ItemName.SavedSearchPlural;
             SmsGroup.Caption = PELDEBEX.Client.Config.ItemName.SMSPlural;
             SmsItem.Caption = PELDEBEX.Client.Config.ItemName.SMSPlural;

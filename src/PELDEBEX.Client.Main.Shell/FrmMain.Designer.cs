@@ -12,92 +12,92 @@ namespace PELDEBEX.Client.Main.Shell
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FrmMain));
             this.m_ribbonControl = new DevExpress.XtraBars.Ribbon.RibbonControl();
             this.appMenu = new DevExpress.XtraBars.Ribbon.ApplicationMenu(this.components);
-            this.btnImportFile = new DevExpress.XtraBars.BarButtonItem();
+            this.btnExit = new DevExpress.XtraBars.BarButtonItem();
             this.btnNewContact = new DevExpress.XtraBars.BarButtonItem();
             this.btnNewCompany = new DevExpress.XtraBars.BarButtonItem();
             this.btnNewCategory = new DevExpress.XtraBars.BarButtonItem();
-            this.aboutButton = new DevExpress.XtraBars.BarButtonItem();
-            this.btnNewFile = new DevExpress.XtraBars.BarButtonItem();
-            this.btnNewNamedItem = new DevExpress.XtraBars.BarButtonItem();
-            this.btnNewEvent = new DevExpress.XtraBars.BarButtonItem();
-            this.m_roster = new DevExpress.XtraBars.BarButtonItem();
-            this.btnNewLinkedRecord = new DevExpress.XtraBars.BarButtonItem();
-            this.btnNewTask = new DevExpress.XtraBars.BarButtonItem();
-            this.archiveButton = new DevExpress.XtraBars.BarButtonItem();
-            this.backupButton = new DevExpress.XtraBars.BarButtonItem();
-            this.btnNewInvoice = new DevExpress.XtraBars.BarButtonItem();
-            this.btnNewPayment = new DevExpress.XtraBars.BarButtonItem();
-            this.aboutButton2 = new DevExpress.XtraBars.BarButtonItem();
+            this.btnNewProject = new DevExpress.XtraBars.BarButtonItem();
+            this.btnNewEmail = new DevExpress.XtraBars.BarButtonItem();
+            this.btnNewCalendarEntry = new DevExpress.XtraBars.BarButtonItem();
             this.btnNewNote = new DevExpress.XtraBars.BarButtonItem();
-            this.btnNewOrder = new DevExpress.XtraBars.BarButtonItem();
-            this.debugButton = new DevExpress.XtraBars.BarButtonItem();
-            this.deleteButton = new DevExpress.XtraBars.BarButtonItem();
-            this.editLanguage = new DevExpress.XtraBars.BarEditItem();
-            this.browseEdit = new DevExpress.XtraEditors.Repository.RepositoryItemButtonEdit();
-            this.btnProperties = new DevExpress.XtraBars.BarButtonItem();
+            this.m_roster = new DevExpress.XtraBars.BarButtonItem();
+            this.btnRosterAdd = new DevExpress.XtraBars.BarButtonItem();
+            this.btnNewTask = new DevExpress.XtraBars.BarButtonItem();
+            this.btnNewOpportunity = new DevExpress.XtraBars.BarButtonItem();
+            this.btnNewEstimate = new DevExpress.XtraBars.BarButtonItem();
+            this.btnNewInvoice = new DevExpress.XtraBars.BarButtonItem();
+            this.btnNewWaybill = new DevExpress.XtraBars.BarButtonItem();
+            this.btnNewTicket = new DevExpress.XtraBars.BarButtonItem();
+            this.btnNewCall = new DevExpress.XtraBars.BarButtonItem();
+            this.btnNewBulkEmail = new DevExpress.XtraBars.BarButtonItem();
+            this.btnEdit = new DevExpress.XtraBars.BarButtonItem();
+            this.btnDelete = new DevExpress.XtraBars.BarButtonItem();
+            this.searchEditItem = new DevExpress.XtraBars.BarEditItem();
+            this.searchEditRepository = new DevExpress.XtraEditors.Repository.RepositoryItemButtonEdit();
+            this.btnAdvancedSearch = new DevExpress.XtraBars.BarButtonItem();
             this.ConnectionStatusButton = new DevExpress.XtraBars.BarButtonItem();
             this.StatusCaptionItem = new DevExpress.XtraBars.BarStaticItem();
-            this.accountButton = new DevExpress.XtraBars.BarButtonItem();
+            this.btnPhone = new DevExpress.XtraBars.BarButtonItem();
             this.ContactCaptionItem = new DevExpress.XtraBars.BarStaticItem();
             this.timeStatusItem = new DevExpress.XtraBars.BarStaticItem();
             this.versionStatusItem = new DevExpress.XtraBars.BarStaticItem();
-            this.btnCut = new DevExpress.XtraBars.BarButtonItem();
-            this.btnCopy = new DevExpress.XtraBars.BarButtonItem();
-            this.btnPrint = new DevExpress.XtraBars.BarButtonItem();
-            this.btnSave = new DevExpress.XtraBars.BarButtonItem();
-            this.m_btnOpPanelBackGroud = new DevExpress.XtraBars.BarButtonItem();
+            this.btnProfile = new DevExpress.XtraBars.BarButtonItem();
+            this.btnPreferences = new DevExpress.XtraBars.BarButtonItem();
+            this.btnClipboard = new DevExpress.XtraBars.BarButtonItem();
+            this.btnBandwidthTest = new DevExpress.XtraBars.BarButtonItem();
+            this.btnConsole = new DevExpress.XtraBars.BarButtonItem();
             this.btnBackgroundManager = new DevExpress.XtraBars.BarButtonItem();
-            this.accountsMenuItem = new DevExpress.XtraBars.BarButtonItem();
-            this.btnNewQuote = new DevExpress.XtraBars.BarButtonItem();
-            this.auditButton = new DevExpress.XtraBars.BarButtonItem();
-            this.btnExportExcel = new DevExpress.XtraBars.BarButtonItem();
+            this.btnSyncOutlook = new DevExpress.XtraBars.BarButtonItem();
+            this.btnNewTemplate = new DevExpress.XtraBars.BarButtonItem();
+            this.btnImport = new DevExpress.XtraBars.BarButtonItem();
+            this.btnAbout = new DevExpress.XtraBars.BarButtonItem();
             this.clockStatusItem = new DevExpress.XtraBars.BarStaticItem();
-            this.btnSearch = new DevExpress.XtraBars.BarButtonItem();
-            this.EditModeBarButton = new DevExpress.XtraBars.BarButtonItem();
-            this.calendarButton = new DevExpress.XtraBars.BarButtonItem();
-            this.noticeButton = new DevExpress.XtraBars.BarButtonItem();
-            this.messageButton = new DevExpress.XtraBars.BarButtonItem();
-            this.fileMenu = new DevExpress.XtraBars.BarSubItem();
-            this.editMenu = new DevExpress.XtraBars.BarSubItem();
+            this.btnAddGadgets = new DevExpress.XtraBars.BarButtonItem();
+            this.btnEditGadgets = new DevExpress.XtraBars.BarButtonItem();
+            this.btnFacebook = new DevExpress.XtraBars.BarButtonItem();
+            this.btnTwitter = new DevExpress.XtraBars.BarButtonItem();
+            this.btnLinkedIn = new DevExpress.XtraBars.BarButtonItem();
+            this.newAppointmentMenu = new DevExpress.XtraBars.BarSubItem();
+            this.socialMediaMenu = new DevExpress.XtraBars.BarSubItem();
             this.accountSyncMenu = new DevExpress.XtraBars.BarSubItem();
-            this.applyFilterButton = new DevExpress.XtraBars.BarButtonItem();
-            this.btnSettings = new DevExpress.XtraBars.BarButtonItem();
-            this.helpMenu = new DevExpress.XtraBars.BarSubItem();
-            this.refreshAllButton = new DevExpress.XtraBars.BarButtonItem();
-            this.btnUserRoles = new DevExpress.XtraBars.BarButtonItem();
-            this.btnAuditLog = new DevExpress.XtraBars.BarButtonItem();
+            this.btnSyncQuickBooks = new DevExpress.XtraBars.BarButtonItem();
+            this.btnShowMap = new DevExpress.XtraBars.BarButtonItem();
+            this.settingsMenu = new DevExpress.XtraBars.BarSubItem();
+            this.btnImportExportAll = new DevExpress.XtraBars.BarButtonItem();
+            this.btnImportPortfolio = new DevExpress.XtraBars.BarButtonItem();
+            this.btnImportCategories = new DevExpress.XtraBars.BarButtonItem();
             this.dashboardMenu = new DevExpress.XtraBars.BarSubItem();
             this.progressEdit = new DevExpress.XtraBars.BarEditItem();
-            this.repositoryItemProgressBar1 = new DevExpress.XtraEditors.Repository.RepositoryItemProgressBar();
-            this.btnExportPdf = new DevExpress.XtraBars.BarButtonItem();
-            this.btnManageUsers = new DevExpress.XtraBars.BarButtonItem();
-            this.btnAbout = new DevExpress.XtraBars.BarButtonItem();
-            this.btnLogout = new DevExpress.XtraBars.BarButtonItem();
-            this.btnOptions = new DevExpress.XtraBars.BarButtonItem();
-            this.btnChangePassword = new DevExpress.XtraBars.BarButtonItem();
-            this.btnHelpLink = new DevExpress.XtraBars.BarButtonItem();
-            this.btnRestore = new DevExpress.XtraBars.BarButtonItem();
+            this.progressRepository = new DevExpress.XtraEditors.Repository.RepositoryItemProgressBar();
+            this.btnSyncLog = new DevExpress.XtraBars.BarButtonItem();
+            this.btnPostureDoc = new DevExpress.XtraBars.BarButtonItem();
+            this.btnGettingStarted = new DevExpress.XtraBars.BarButtonItem();
+            this.btnKnowledgeBase = new DevExpress.XtraBars.BarButtonItem();
+            this.btnReleaseHistory = new DevExpress.XtraBars.BarButtonItem();
+            this.btnOnlineGuides = new DevExpress.XtraBars.BarButtonItem();
+            this.btnRemoteSupport = new DevExpress.XtraBars.BarButtonItem();
+            this.btnFeedback = new DevExpress.XtraBars.BarButtonItem();
             this.menuHelp = new DevExpress.XtraBars.BarSubItem();
-            this.btnHelpContents = new DevExpress.XtraBars.BarButtonItem();
-            this.QuickBooksSyncBarButton = new DevExpress.XtraBars.BarButtonItem();
-            this.btnClose = new DevExpress.XtraBars.BarButtonItem();
-            this.btnExit = new DevExpress.XtraBars.BarButtonItem();
+            this.btnLicense = new DevExpress.XtraBars.BarButtonItem();
+            this.btnCancelSync = new DevExpress.XtraBars.BarButtonItem();
+            this.btnQuickBooksSyncLog = new DevExpress.XtraBars.BarButtonItem();
+            this.btnCancelQuickBooksSync = new DevExpress.XtraBars.BarButtonItem();
             this.syncAllProgressItem = new DevExpress.XtraBars.BarEditItem();
-            this.repositoryItemProgressBar1_ServerTask = new DevExpress.XtraEditors.Repository.RepositoryItemProgressBar();
-            this.exitAllButton = new DevExpress.XtraBars.BarButtonItem();
-            this.LanguageBarButton = new DevExpress.XtraBars.BarButtonItem();
+            this.syncAllProgressRepository = new DevExpress.XtraEditors.Repository.RepositoryItemProgressBar();
+            this.btnBuy = new DevExpress.XtraBars.BarButtonItem();
+            this.btnLineSetup = new DevExpress.XtraBars.BarButtonItem();
             this.btnNewSms = new DevExpress.XtraBars.BarButtonItem();
             this.btnNewShipment = new DevExpress.XtraBars.BarButtonItem();
             this.mainRibbonPage = new DevExpress.XtraBars.Ribbon.RibbonPage();
-            this.fileGroup = new DevExpress.XtraBars.Ribbon.RibbonPageGroup();
-            this.groupCreate = new DevExpress.XtraBars.Ribbon.RibbonPageGroup();
+            this.groupNew = new DevExpress.XtraBars.Ribbon.RibbonPageGroup();
             this.groupEdit = new DevExpress.XtraBars.Ribbon.RibbonPageGroup();
-            this.dataGroup = new DevExpress.XtraBars.Ribbon.RibbonPageGroup();
             this.groupTools = new DevExpress.XtraBars.Ribbon.RibbonPageGroup();
-            this.adminGroup = new DevExpress.XtraBars.Ribbon.RibbonPageGroup();
-            this.groupImport = new DevExpress.XtraBars.Ribbon.RibbonPageGroup();
-            this.accountGroup = new DevExpress.XtraBars.Ribbon.RibbonPageGroup();
-            this.groupView = new DevExpress.XtraBars.Ribbon.RibbonPageGroup();
+            this.groupGadgets = new DevExpress.XtraBars.Ribbon.RibbonPageGroup();
+            this.groupSearch = new DevExpress.XtraBars.Ribbon.RibbonPageGroup();
+            this.groupSync = new DevExpress.XtraBars.Ribbon.RibbonPageGroup();
+            this.groupAccount = new DevExpress.XtraBars.Ribbon.RibbonPageGroup();
+            this.groupPostureDoc = new DevExpress.XtraBars.Ribbon.RibbonPageGroup();
+            this.groupBuy = new DevExpress.XtraBars.Ribbon.RibbonPageGroup();
             this.groupHelp = new DevExpress.XtraBars.Ribbon.RibbonPageGroup();
             this.ribbonStatusBar = new DevExpress.XtraBars.Ribbon.RibbonStatusBar();
             this.refreshTimer = new System.Windows.Forms.Timer(this.components);
@@ -105,12 +105,12 @@ namespace PELDEBEX.Client.Main.Shell
             this.m_pnlNavigationBar = new DevExpress.XtraEditors.PanelControl();
             this.contentScroller = new DevExpress.XtraEditors.XtraScrollableControl();
             this.m_navBarControl = new DevExpress.XtraNavBar.NavBarControl();
-            this.InvoicesGroupOld = new DevExpress.XtraNavBar.NavBarGroup();
-            this.InvoicesListItem = new DevExpress.XtraNavBar.NavBarItem();
+            this.ReportsGroup = new DevExpress.XtraNavBar.NavBarGroup();
+            this.ReportItem1 = new DevExpress.XtraNavBar.NavBarItem();
             this.ReportItem2 = new DevExpress.XtraNavBar.NavBarItem();
-            this.MessagesListItem = new DevExpress.XtraNavBar.NavBarItem();
+            this.ReportItem3 = new DevExpress.XtraNavBar.NavBarItem();
             this.ReportItem4 = new DevExpress.XtraNavBar.NavBarItem();
-            this.ReminderListItem = new DevExpress.XtraNavBar.NavBarItem();
+            this.ReportItem5 = new DevExpress.XtraNavBar.NavBarItem();
             this.ReportItem6 = new DevExpress.XtraNavBar.NavBarItem();
             this.ReportItem7 = new DevExpress.XtraNavBar.NavBarItem();
             this.ReportItem10 = new DevExpress.XtraNavBar.NavBarItem();
@@ -118,8 +118,8 @@ namespace PELDEBEX.Client.Main.Shell
             this.ReportItem8 = new DevExpress.XtraNavBar.NavBarItem();
             this.ReportItem11 = new DevExpress.XtraNavBar.NavBarItem();
             this.DashboardGroup = new DevExpress.XtraNavBar.NavBarGroup();
-            this.DashboardFullItem = new DevExpress.XtraNavBar.NavBarItem();
-            this.ContactsMenuItem = new DevExpress.XtraNavBar.NavBarItem();
+            this.MergedViewItem = new DevExpress.XtraNavBar.NavBarItem();
+            this.TiledViewItem = new DevExpress.XtraNavBar.NavBarItem();
             this.ContactsGroup = new DevExpress.XtraNavBar.NavBarGroup();
             this.ContactItem = new DevExpress.XtraNavBar.NavBarItem();
             this.CompaniesGroup = new DevExpress.XtraNavBar.NavBarGroup();
@@ -128,53 +128,53 @@ namespace PELDEBEX.Client.Main.Shell
             this.CategoriesListItem = new DevExpress.XtraNavBar.NavBarItem();
             this.ProjectGroup = new DevExpress.XtraNavBar.NavBarGroup();
             this.ProjectItem = new DevExpress.XtraNavBar.NavBarItem();
-            this.EmailGroup2 = new DevExpress.XtraNavBar.NavBarGroup();
+            this.EmailGroup = new DevExpress.XtraNavBar.NavBarGroup();
             this.EmailItem = new DevExpress.XtraNavBar.NavBarItem();
-            this.DocumentsGroup = new DevExpress.XtraNavBar.NavBarGroup();
-            this.DocumentsArchiveItem = new DevExpress.XtraNavBar.NavBarItem();
+            this.RosterGroup = new DevExpress.XtraNavBar.NavBarGroup();
+            this.RosterItem = new DevExpress.XtraNavBar.NavBarItem();
             this.DocumentsListItem = new DevExpress.XtraNavBar.NavBarItem();
             this.BulkEmailGroup = new DevExpress.XtraNavBar.NavBarGroup();
             this.BulkEmailItem = new DevExpress.XtraNavBar.NavBarItem();
             this.CalendarGroup = new DevExpress.XtraNavBar.NavBarGroup();
             this.m_navBarItemCalendar = new DevExpress.XtraNavBar.NavBarItem();
-            this.EmailGroup = new DevExpress.XtraNavBar.NavBarGroup();
-            this.EmailListItem = new DevExpress.XtraNavBar.NavBarItem();
+            this.NotesGroup = new DevExpress.XtraNavBar.NavBarGroup();
+            this.NotesItem = new DevExpress.XtraNavBar.NavBarItem();
             this.TasksGroup = new DevExpress.XtraNavBar.NavBarGroup();
             this.TaskItem = new DevExpress.XtraNavBar.NavBarItem();
-            this.AdditionalGroup = new DevExpress.XtraNavBar.NavBarGroup();
-            this.AdditionalItem = new DevExpress.XtraNavBar.NavBarItem();
-            this.AccountingGroup = new DevExpress.XtraNavBar.NavBarGroup();
+            this.OpportunitiesGroup = new DevExpress.XtraNavBar.NavBarGroup();
+            this.OpportunityItem = new DevExpress.XtraNavBar.NavBarItem();
+            this.InvoicesGroup = new DevExpress.XtraNavBar.NavBarGroup();
             this.InvoiceItem = new DevExpress.XtraNavBar.NavBarItem();
-            this.BudgetsListItem = new DevExpress.XtraNavBar.NavBarItem();
-            this.PaymentsGroup = new DevExpress.XtraNavBar.NavBarGroup();
-            this.PaymentsListItem = new DevExpress.XtraNavBar.NavBarItem();
-            this.ExpensesGroup = new DevExpress.XtraNavBar.NavBarGroup();
-            this.ExpensesListItem = new DevExpress.XtraNavBar.NavBarItem();
-            this.LeadsGroup = new DevExpress.XtraNavBar.NavBarGroup();
-            this.LeadsListItem = new DevExpress.XtraNavBar.NavBarItem();
+            this.PurchaseOrderItem = new DevExpress.XtraNavBar.NavBarItem();
+            this.WaybillGroup = new DevExpress.XtraNavBar.NavBarGroup();
+            this.WaybillItem = new DevExpress.XtraNavBar.NavBarItem();
+            this.TicketGroup = new DevExpress.XtraNavBar.NavBarGroup();
+            this.TicketItem = new DevExpress.XtraNavBar.NavBarItem();
+            this.PhonesGroup = new DevExpress.XtraNavBar.NavBarGroup();
+            this.PhonesItem = new DevExpress.XtraNavBar.NavBarItem();
             this.SmsGroup = new DevExpress.XtraNavBar.NavBarGroup();
             this.SmsItem = new DevExpress.XtraNavBar.NavBarItem();
             this.MapGroup = new DevExpress.XtraNavBar.NavBarGroup();
             this.MapItem = new DevExpress.XtraNavBar.NavBarItem();
             this.SearchGroup = new DevExpress.XtraNavBar.NavBarGroup();
-            this.ContractsListItem = new DevExpress.XtraNavBar.NavBarItem();
+            this.SearchFormItem = new DevExpress.XtraNavBar.NavBarItem();
             this.SavedSearchPluralItem = new DevExpress.XtraNavBar.NavBarItem();
-            this.OrdersGroup = new DevExpress.XtraNavBar.NavBarGroup();
-            this.OrdersListItem = new DevExpress.XtraNavBar.NavBarItem();
-            this.NotesGroup = new DevExpress.XtraNavBar.NavBarGroup();
-            this.NotesArchiveItem = new DevExpress.XtraNavBar.NavBarItem();
+            this.ScanGroup = new DevExpress.XtraNavBar.NavBarGroup();
+            this.ScanDocumentsItem = new DevExpress.XtraNavBar.NavBarItem();
+            this.MyComputerGroup = new DevExpress.XtraNavBar.NavBarGroup();
+            this.MyComputerItem = new DevExpress.XtraNavBar.NavBarItem();
             this.DepotItem = new DevExpress.XtraNavBar.NavBarItem();
-            this.SavedSearchesGroup = new DevExpress.XtraNavBar.NavBarGroup();
-            this.SavedSearchesItem = new DevExpress.XtraNavBar.NavBarItem();
+            this.WordPressSyncGroup = new DevExpress.XtraNavBar.NavBarGroup();
+            this.WordPressSyncItem = new DevExpress.XtraNavBar.NavBarItem();
             this.m_panelControlContent = new DevExpress.XtraEditors.PanelControl();
             this.navSplitter = new DevExpress.XtraEditors.SplitterControl();
             this.pollTimer = new System.Windows.Forms.Timer(this.components);
             this.autoSaveTimer = new System.Windows.Forms.Timer(this.components);
             ((System.ComponentModel.ISupportInitialize)(this.m_ribbonControl)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.appMenu)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.browseEdit)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.repositoryItemProgressBar1)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.repositoryItemProgressBar1_ServerTask)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.searchEditRepository)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.progressRepository)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.syncAllProgressRepository)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.m_pnlNavigationBar)).BeginInit();
             this.m_pnlNavigationBar.SuspendLayout();
             this.contentScroller.SuspendLayout();
@@ -193,86 +193,86 @@ namespace PELDEBEX.Client.Main.Shell
             this.btnNewContact,
             this.btnNewCompany,
             this.btnNewCategory,
-            this.aboutButton,
-            this.btnNewFile,
-            this.btnNewNamedItem,
-            this.btnNewEvent,
-            this.m_roster,
-            this.btnNewLinkedRecord,
-            this.btnNewTask,
-            this.archiveButton,
-            this.backupButton,
-            this.btnNewInvoice,
-            this.btnNewPayment,
-            this.aboutButton2,
+            this.btnNewProject,
+            this.btnNewEmail,
+            this.btnNewCalendarEntry,
             this.btnNewNote,
-            this.btnNewOrder,
-            this.debugButton,
-            this.deleteButton,
-            this.editLanguage,
-            this.btnProperties,
+            this.m_roster,
+            this.btnRosterAdd,
+            this.btnNewTask,
+            this.btnNewOpportunity,
+            this.btnNewEstimate,
+            this.btnNewInvoice,
+            this.btnNewWaybill,
+            this.btnNewTicket,
+            this.btnNewCall,
+            this.btnNewBulkEmail,
+            this.btnEdit,
+            this.btnDelete,
+            this.searchEditItem,
+            this.btnAdvancedSearch,
             this.ConnectionStatusButton,
             this.StatusCaptionItem,
-            this.accountButton,
+            this.btnPhone,
             this.ContactCaptionItem,
             this.timeStatusItem,
             this.versionStatusItem,
-            this.btnCut,
-            this.btnCopy,
-            this.btnPrint,
-            this.btnSave,
-            this.m_btnOpPanelBackGroud,
+            this.btnProfile,
+            this.btnPreferences,
+            this.btnClipboard,
+            this.btnBandwidthTest,
+            this.btnConsole,
             this.btnBackgroundManager,
-            this.accountsMenuItem,
-            this.btnNewQuote,
-            this.btnImportFile,
-            this.auditButton,
-            this.btnExportExcel,
+            this.btnSyncOutlook,
+            this.btnNewTemplate,
+            this.btnExit,
+            this.btnImport,
+            this.btnAbout,
             this.clockStatusItem,
-            this.btnSearch,
-            this.EditModeBarButton,
-            this.calendarButton,
-            this.noticeButton,
-            this.messageButton,
-            this.fileMenu,
-            this.editMenu,
+            this.btnAddGadgets,
+            this.btnEditGadgets,
+            this.btnFacebook,
+            this.btnTwitter,
+            this.btnLinkedIn,
+            this.newAppointmentMenu,
+            this.socialMediaMenu,
             this.accountSyncMenu,
-            this.btnSettings,
-            this.helpMenu,
+            this.btnShowMap,
+            this.settingsMenu,
             this.dashboardMenu,
             this.progressEdit,
-            this.btnExportPdf,
-            this.btnManageUsers,
-            this.btnAbout,
-            this.btnLogout,
-            this.btnOptions,
-            this.btnChangePassword,
-            this.btnHelpLink,
-            this.btnRestore,
+            this.btnSyncLog,
+            this.btnPostureDoc,
+            this.btnGettingStarted,
+            this.btnKnowledgeBase,
+            this.btnReleaseHistory,
+            this.btnOnlineGuides,
+            this.btnRemoteSupport,
+            this.btnFeedback,
             this.menuHelp,
-            this.QuickBooksSyncBarButton,
-            this.btnUserRoles,
-            this.btnAuditLog,
-            this.applyFilterButton,
-            this.btnClose,
-            this.btnExit,
+            this.btnCancelSync,
+            this.btnImportPortfolio,
+            this.btnImportCategories,
+            this.btnSyncQuickBooks,
+            this.btnQuickBooksSyncLog,
+            this.btnCancelQuickBooksSync,
             this.syncAllProgressItem,
-            this.btnHelpContents,
-            this.exitAllButton,
-            this.LanguageBarButton,
-            this.refreshAllButton,
+            this.btnLicense,
+            this.btnBuy,
+            this.btnLineSetup,
+            this.btnImportExportAll,
             this.btnNewSms,
             this.btnNewShipment});
             this.m_ribbonControl.Location = new System.Drawing.Point(0, 0);
             this.m_ribbonControl.MaxItemId = 189;
             this.m_ribbonControl.Name = "m_ribbonControl";
-            ((DevExpress.XtraBars.BarItemLinkCollection)(this.m_ribbonControl.PageHeaderItemLinks)).Add(this.editLanguage, true);
+            ((DevExpress.XtraBars.BarItemLinkCollection)(this.m_ribbonControl.PageHeaderItemLinks)).Add(this.searchEditItem, true);
             this.m_ribbonControl.Pages.AddRange(new DevExpress.XtraBars.Ribbon.RibbonPage[] {
             this.mainRibbonPage});
             this.m_ribbonControl.RepositoryItems.AddRange(new DevExpress.XtraEditors.Repository.RepositoryItem[] {
-            this.browseEdit,
-            this.repositoryItemProgressBar1,
-            this.repositoryItemProgressBar1_ServerTask});
+            this.searchEditRepository,
+            this.progressRepository,
+            this.syncAllProgressRepository});
             this.m_ribbonControl.RibbonStyle = DevExpress.XtraBars.Ribbon.RibbonControlStyle.Office2010;
             this.m_ribbonControl.Size = new System.Drawing.Size(1048, 126);
             this.m_ribbonControl.StatusBar = this.ribbonStatusBar;
@@ -280,20 +280,20 @@ namespace PELDEBEX.Client.Main.Shell
             // 
             // appMenu
             // 
-            ((DevExpress.XtraBars.PopupMenuBase)(this.appMenu)).ItemLinks.Add(this.btnImportFile, true);
+            ((DevExpress.XtraBars.PopupMenuBase)(this.appMenu)).ItemLinks.Add(this.btnExit, true);
             ((DevExpress.XtraBars.PopupMenuBase)(this.appMenu)).MenuDrawMode = DevExpress.XtraBars.MenuDrawMode.LargeImagesText;
             ((DevExpress.XtraBars.PopupMenuBase)(this.appMenu)).Name = "m_applicationMenu";
             ((DevExpress.XtraBars.PopupMenuBase)(this.appMenu)).Ribbon = this.m_ribbonControl;
             // 
-            // btnImportFile
+            // btnExit
             // 
-            this.btnImportFile.Caption = "E&xit";
-            this.btnImportFile.Id = 52;
-            this.btnImportFile.ImageOptions.Image = global::PELDEBEX.Client.Main.Shell.Properties.Resources.exit;
-            this.btnImportFile.ImageOptions.LargeImage = global::PELDEBEX.Client.Main.Shell.Properties.Resources.exit;
-            this.btnImportFile.ItemAppearance.Disabled.Font = new System.Drawing.Font("Tahoma", 9.25F);
-            this.btnImportFile.ItemAppearance.Disabled.Options.UseFont = true;
-            this.btnImportFile.Name = "m_btnExit";
+            this.btnExit.Caption = "E&xit";
+            this.btnExit.Id = 52;
+            this.btnExit.ImageOptions.Image = global::PELDEBEX.Client.Main.Shell.Properties.Resources.exit;
+            this.btnExit.ImageOptions.LargeImage = global::PELDEBEX.Client.Main.Shell.Properties.Resources.exit;
+            this.btnExit.ItemAppearance.Disabled.Font = new System.Drawing.Font("Tahoma", 9.25F);
+            this.btnExit.ItemAppearance.Disabled.Options.UseFont = true;
+            this.btnExit.Name = "m_btnExit";
             // 
             // btnNewContact
             // 
@@ -319,37 +319,37 @@ namespace PELDEBEX.Client.Main.Shell
             this.btnNewCategory.ImageOptions.LargeImage = global::PELDEBEX.Client.Main.Shell.Properties.Resources.category_root;
             this.btnNewCategory.Name = "m_btnCategory";
             // 
-            // aboutButton
+            // btnNewProject
             // 
-            this.aboutButton.Caption = "New Project";
-            this.aboutButton.Id = 4;
-            this.aboutButton.ImageOptions.Image = global::PELDEBEX.Client.Main.Shell.Properties.Resources.project;
-            this.aboutButton.ImageOptions.LargeImage = global::PELDEBEX.Client.Main.Shell.Properties.Resources.project;
-            this.aboutButton.Name = "m_btnProject";
+            this.btnNewProject.Caption = "New Project";
+            this.btnNewProject.Id = 4;
+            this.btnNewProject.ImageOptions.Image = global::PELDEBEX.Client.Main.Shell.Properties.Resources.project;
+            this.btnNewProject.ImageOptions.LargeImage = global::PELDEBEX.Client.Main.Shell.Properties.Resources.project;
+            this.btnNewProject.Name = "m_btnProject";
             // 
-            // btnNewFile
+            // btnNewEmail
             // 
-            this.btnNewFile.Caption = "New Email";
-            this.btnNewFile.Id = 6;
-            this.btnNewFile.ImageOptions.Image = global::PELDEBEX.Client.Main.Shell.Properties.Resources.email;
-            this.btnNewFile.ImageOptions.LargeImage = global::PELDEBEX.Client.Main.Shell.Properties.Resources.email;
-            this.btnNewFile.Name = "m_btnEmail";
+            this.btnNewEmail.Caption = "New Email";
+            this.btnNewEmail.Id = 6;
+            this.btnNewEmail.ImageOptions.Image = global::PELDEBEX.Client.Main.Shell.Properties.Resources.email;
+            this.btnNewEmail.ImageOptions.LargeImage = global::PELDEBEX.Client.Main.Shell.Properties.Resources.email;
+            this.btnNewEmail.Name = "m_btnEmail";
             // 
-            // btnNewNamedItem
+            // btnNewCalendarEntry
             // 
-            this.btnNewNamedItem.Caption = "New Calendar Entry";
-            this.btnNewNamedItem.Id = 7;
-            this.btnNewNamedItem.ImageOptions.Image = global::PELDEBEX.Client.Main.Shell.Properties.Resources.calendar;
-            this.btnNewNamedItem.ImageOptions.LargeImage = global::PELDEBEX.Client.Main.Shell.Properties.Resources.calendar;
-            this.btnNewNamedItem.Name = "m_btnCalendar";
+            this.btnNewCalendarEntry.Caption = "New Calendar Entry";
+            this.btnNewCalendarEntry.Id = 7;
+            this.btnNewCalendarEntry.ImageOptions.Image = global::PELDEBEX.Client.Main.Shell.Properties.Resources.calendar;
+            this.btnNewCalendarEntry.ImageOptions.LargeImage = global::PELDEBEX.Client.Main.Shell.Properties.Resources.calendar;
+            this.btnNewCalendarEntry.Name = "m_btnCalendar";
             // 
-            // btnNewEvent
+            // btnNewNote
             // 
-            this.btnNewEvent.Caption = "New Note";
-            this.btnNewEvent.Id = 8;
-            this.btnNewEvent.ImageOptions.Image = global::PELDEBEX.Client.Main.Shell.Properties.Resources.Note;
-            this.btnNewEvent.ImageOptions.LargeImage = global::PELDEBEX.Client.Main.Shell.Properties.Resources.Note32;
-            this.btnNewEvent.Name = "m_btnNote";
+            this.btnNewNote.Caption = "New Note";
+            this.btnNewNote.Id = 8;
+            this.btnNewNote.ImageOptions.Image = global::PELDEBEX.Client.Main.Shell.Properties.Resources.Note;
+            this.btnNewNote.ImageOptions.LargeImage = global::PELDEBEX.Client.Main.Shell.Properties.Resources.Note32;
+            this.btnNewNote.Name = "m_btnNote";
             // 
             // m_roster
             // 
@@ -359,13 +359,13 @@ namespace PELDEBEX.Client.Main.Shell
             this.m_roster.ImageOptions.LargeImage = global::PELDEBEX.Client.Main.Shell.Properties.Resources.roster;
             this.m_roster.Name = "m_roster";
             // 
-            // btnNewLinkedRecord
+            // btnRosterAdd
             // 
-            this.btnNewLinkedRecord.Caption = "Roster Add ";
-            this.btnNewLinkedRecord.Id = 13;
-            this.btnNewLinkedRecord.ImageOptions.Image = global::PELDEBEX.Client.Main.Shell.Properties.Resources.roster_add;
-            this.btnNewLinkedRecord.ImageOptions.LargeImage = global::PELDEBEX.Client.Main.Shell.Properties.Resources.roster_add;
-            this.btnNewLinkedRecord.Name = "m_btnRosterAdd";
+            this.btnRosterAdd.Caption = "Roster Add ";
+            this.btnRosterAdd.Id = 13;
+            this.btnRosterAdd.ImageOptions.Image = global::PELDEBEX.Client.Main.Shell.Properties.Resources.roster_add;
+            this.btnRosterAdd.ImageOptions.LargeImage = global::PELDEBEX.Client.Main.Shell.Properties.Resources.roster_add;
+            this.btnRosterAdd.Name = "m_btnRosterAdd";
             // 
             // btnNewTask
             // 
@@ -375,21 +375,21 @@ namespace PELDEBEX.Client.Main.Shell
             this.btnNewTask.ImageOptions.LargeImage = global::PELDEBEX.Client.Main.Shell.Properties.Resources.NewTask32;
             this.btnNewTask.Name = "m_btnNewTask";
             // 
-            // archiveButton
+            // btnNewOpportunity
             // 
-            this.archiveButton.Caption = "Install New Location";
-            this.archiveButton.Id = 86;
-            this.archiveButton.ImageOptions.Image = ((System.Drawing.Image)(resources.GetObject("m_btnEditLocation.ImageOptions.Image")));
-            this.archiveButton.ImageOptions.LargeImage = ((System.Drawing.Image)(resources.GetObject("m_btnEditLocation.ImageOptions.LargeImage")));
-            this.archiveButton.Name = "m_btnEditLocation";
+            this.btnNewOpportunity.Caption = "Install New Location";
+            this.btnNewOpportunity.Id = 86;
+            this.btnNewOpportunity.ImageOptions.Image = ((System.Drawing.Image)(resources.GetObject("m_btnEditLocation.ImageOptions.Image")));
+            this.btnNewOpportunity.ImageOptions.LargeImage = ((System.Drawing.Image)(resources.GetObject("m_btnEditLocation.ImageOptions.LargeImage")));
+            this.btnNewOpportunity.Name = "m_btnEditLocation";
             // 
-            // backupButton
+            // btnNewEstimate
             // 
-            this.backupButton.Caption = "New Estimate";
-            this.backupButton.Id = 87;
-            this.backupButton.ImageOptions.Image = global::PELDEBEX.Client.Main.Shell.Properties.Resources.estimate;
-            this.backupButton.ImageOptions.LargeImage = global::PELDEBEX.Client.Main.Shell.Properties.Resources.estimate;
-            this.backupButton.Name = "m_btnEstimate";
+            this.btnNewEstimate.Caption = "New Estimate";
+            this.btnNewEstimate.Id = 87;
+            this.btnNewEstimate.ImageOptions.Image = global::PELDEBEX.Client.Main.Shell.Properties.Resources.estimate;
+            this.btnNewEstimate.ImageOptions.LargeImage = global::PELDEBEX.Client.Main.Shell.Properties.Resources.estimate;
+            this.btnNewEstimate.Name = "m_btnEstimate";
             // 
             // btnNewInvoice
             // 
@@ -399,76 +399,76 @@ namespace PELDEBEX.Client.Main.Shell
             this.btnNewInvoice.ImageOptions.LargeImage = global::PELDEBEX.Client.Main.Shell.Properties.Resources.invoice;
             this.btnNewInvoice.Name = "m_btnInvoice";
             // 
-            // btnNewPayment
+            // btnNewWaybill
             // 
-            this.btnNewPayment.Caption = "New Waybill";
-            this.btnNewPayment.Id = 88;
-            this.btnNewPayment.ImageOptions.Image = global::PELDEBEX.Client.Main.Shell.Properties.Resources.waybill;
-            this.btnNewPayment.ImageOptions.LargeImage = global::PELDEBEX.Client.Main.Shell.Properties.Resources.waybill;
-            this.btnNewPayment.Name = "m_btnWaybill";
+            this.btnNewWaybill.Caption = "New Waybill";
+            this.btnNewWaybill.Id = 88;
+            this.btnNewWaybill.ImageOptions.Image = global::PELDEBEX.Client.Main.Shell.Properties.Resources.waybill;
+            this.btnNewWaybill.ImageOptions.LargeImage = global::PELDEBEX.Client.Main.Shell.Properties.Resources.waybill;
+            this.btnNewWaybill.Name = "m_btnWaybill";
             // 
-            // aboutButton2
+            // btnNewTicket
             // 
-            this.aboutButton2.Caption = "Trouble Ticket";
-            this.aboutButton2.Id = 89;
-            this.aboutButton2.ImageOptions.Image = global::PELDEBEX.Client.Main.Shell.Properties.Resources.ticket;
-            this.aboutButton2.ImageOptions.LargeImage = global::PELDEBEX.Client.Main.Shell.Properties.Resources.ticket;
-            this.aboutButton2.Name = "m_btnEditTicket";
+            this.btnNewTicket.Caption = "Trouble Ticket";
+            this.btnNewTicket.Id = 89;
+            this.btnNewTicket.ImageOptions.Image = global::PELDEBEX.Client.Main.Shell.Properties.Resources.ticket;
+            this.btnNewTicket.ImageOptions.LargeImage = global::PELDEBEX.Client.Main.Shell.Properties.Resources.ticket;
+            this.btnNewTicket.Name = "m_btnEditTicket";
             // 
-            // btnNewNote
+            // btnNewCall
             // 
-            this.btnNewNote.Caption = "New Call";
-            this.btnNewNote.Id = 9;
-            this.btnNewNote.ImageOptions.Image = global::PELDEBEX.Client.Main.Shell.Properties.Resources.phone;
-            this.btnNewNote.ImageOptions.LargeImage = global::PELDEBEX.Client.Main.Shell.Properties.Resources.phone;
-            this.btnNewNote.Name = "m_btnPhone";
+            this.btnNewCall.Caption = "New Call";
+            this.btnNewCall.Id = 9;
+            this.btnNewCall.ImageOptions.Image = global::PELDEBEX.Client.Main.Shell.Properties.Resources.phone;
+            this.btnNewCall.ImageOptions.LargeImage = global::PELDEBEX.Client.Main.Shell.Properties.Resources.phone;
+            this.btnNewCall.Name = "m_btnPhone";
             // 
-            // btnNewOrder
+            // btnNewBulkEmail
             // 
-            this.btnNewOrder.Caption = "New Mass Email";
-            this.btnNewOrder.Id = 16;
-            this.btnNewOrder.ImageOptions.Image = global::PELDEBEX.Client.Main.Shell.Properties.Resources.bulk_email;
-            this.btnNewOrder.ImageOptions.LargeImage = global::PELDEBEX.Client.Main.Shell.Properties.Resources.bulk_email;
-            this.btnNewOrder.Name = "m_btnBulkEmail";
+            this.btnNewBulkEmail.Caption = "New Mass Email";
+            this.btnNewBulkEmail.Id = 16;
+            this.btnNewBulkEmail.ImageOptions.Image = global::PELDEBEX.Client.Main.Shell.Properties.Resources.bulk_email;
+            this.btnNewBulkEmail.ImageOptions.LargeImage = global::PELDEBEX.Client.Main.Shell.Properties.Resources.bulk_email;
+            this.btnNewBulkEmail.Name = "m_btnBulkEmail";
             // 
-            // debugButton
+            // btnEdit
             // 
-            this.debugButton.Caption = "Edit";
-            this.debugButton.Id = 17;
-            this.debugButton.ImageOptions.Image = global::PELDEBEX.Client.Main.Shell.Properties.Resources.edit;
-            this.debugButton.ImageOptions.LargeImage = global::PELDEBEX.Client.Main.Shell.Properties.Resources.edit;
-            this.debugButton.Name = "m_btnEdit";
+            this.btnEdit.Caption = "Edit";
+            this.btnEdit.Id = 17;
+            this.btnEdit.ImageOptions.Image = global::PELDEBEX.Client.Main.Shell.Properties.Resources.edit;
+            this.btnEdit.ImageOptions.LargeImage = global::PELDEBEX.Client.Main.Shell.Properties.Resources.edit;
+            this.btnEdit.Name = "m_btnEdit";
             // 
-            // deleteButton
+            // btnDelete
             // 
-            this.deleteButton.Caption = "Delete";
-            this.deleteButton.Id = 18;
-            this.deleteButton.ImageOptions.Image = global::PELDEBEX.Client.Main.Shell.Properties.Resources.delete;
-            this.deleteButton.ImageOptions.LargeImage = global::PELDEBEX.Client.Main.Shell.Properties.Resources.delete;
-            this.deleteButton.Name = "m_btnDelete";
+            this.btnDelete.Caption = "Delete";
+            this.btnDelete.Id = 18;
+            this.btnDelete.ImageOptions.Image = global::PELDEBEX.Client.Main.Shell.Properties.Resources.delete;
+            this.btnDelete.ImageOptions.LargeImage = global::PELDEBEX.Client.Main.Shell.Properties.Resources.delete;
+            this.btnDelete.Name = "m_btnDelete";
             // 
-            // editLanguage
+            // searchEditItem
             // 
-            this.editLanguage.Caption = "Text Search";
-            this.editLanguage.Edit = this.browseEdit;
-            this.editLanguage.EditWidth = 300;
-            this.editLanguage.Id = 19;
-            this.editLanguage.Name = "m_textSearch";
+            this.searchEditItem.Caption = "Text Search";
+            this.searchEditItem.Edit = this.searchEditRepository;
+            this.searchEditItem.EditWidth = 300;
+            this.searchEditItem.Id = 19;
+            this.searchEditItem.Name = "m_textSearch";
             // 
-            // browseEdit
+            // searchEditRepository
             // 
-            this.browseEdit.AutoHeight = false;
-            this.browseEdit.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            this.searchEditRepository.AutoHeight = false;
+            this.searchEditRepository.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton()});
-            this.browseEdit.Name = "m_searchEditRepositoryItem";
+            this.searchEditRepository.Name = "m_searchEditRepositoryItem";
             // 
-            // btnProperties
+            // btnAdvancedSearch
             // 
-            this.btnProperties.Caption = "Advanced Search";
-            this.btnProperties.Id = 21;
-            this.btnProperties.ImageOptions.Image = global::PELDEBEX.Client.Main.Shell.Properties.Resources.search_advanced;
-            this.btnProperties.ImageOptions.LargeImage = global::PELDEBEX.Client.Main.Shell.Properties.Resources.search_advanced;
-            this.btnProperties.Name = "m_barBtnItemSearch";
+            this.btnAdvancedSearch.Caption = "Advanced Search";
+            this.btnAdvancedSearch.Id = 21;
+            this.btnAdvancedSearch.ImageOptions.Image = global::PELDEBEX.Client.Main.Shell.Properties.Resources.search_advanced;
+            this.btnAdvancedSearch.ImageOptions.LargeImage = global::PELDEBEX.Client.Main.Shell.Properties.Resources.search_advanced;
+            this.btnAdvancedSearch.Name = "m_barBtnItemSearch";
             // 
             // ConnectionStatusButton
             // 
@@ -482,12 +482,12 @@ namespace PELDEBEX.Client.Main.Shell
             this.StatusCaptionItem.Id = 23;
             this.StatusCaptionItem.Name = "m_barStaticItemLoggedIn";
             // 
-            // accountButton
+            // btnPhone
             // 
-            this.accountButton.Caption = StringLookup.StringLookup.Get(25750);
-            this.accountButton.Id = 28;
-            this.accountButton.ImageOptions.Image = global::PELDEBEX.Client.Main.Shell.Properties.Resources.phone;
-            this.accountButton.Name = "m_btnLogon";
+            this.btnPhone.Caption = StringLookup.StringLookup.Get(25750);
+            this.btnPhone.Id = 28;
+            this.btnPhone.ImageOptions.Image = global::PELDEBEX.Client.Main.Shell.Properties.Resources.phone;
+            this.btnPhone.Name = "m_btnLogon";
             // 
             // ContactCaptionItem
             // 
@@ -509,48 +509,48 @@ namespace PELDEBEX.Client.Main.Shell
             this.versionStatusItem.Id = 32;
             this.versionStatusItem.Name = "m_barStaticItemLogonDuration";
             // 
-            // btnCut
+            // btnProfile
             // 
-            this.btnCut.Caption = "Profile";
-            this.btnCut.Id = 34;
-            this.btnCut.ImageOptions.Image = global::PELDEBEX.Client.Main.Shell.Properties.Resources.profile;
-            this.btnCut.ImageOptions.LargeImage = global::PELDEBEX.Client.Main.Shell.Properties.Resources.profile;
-            this.btnCut.Name = "m_btnProfile";
+            this.btnProfile.Caption = "Profile";
+            this.btnProfile.Id = 34;
+            this.btnProfile.ImageOptions.Image = global::PELDEBEX.Client.Main.Shell.Properties.Resources.profile;
+            this.btnProfile.ImageOptions.LargeImage = global::PELDEBEX.Client.Main.Shell.Properties.Resources.profile;
+            this.btnProfile.Name = "m_btnProfile";
             // 
-            // btnCopy
+            // btnPreferences
             // 
-            this.btnCopy.Caption = "Program &Settings";
-            this.btnCopy.Id = 35;
-            this.btnCopy.ImageOptions.Image = global::PELDEBEX.Client.Main.Shell.Properties.Resources.preference;
-            this.btnCopy.ImageOptions.LargeImage = global::PELDEBEX.Client.Main.Shell.Properties.Resources.preference;
-            this.btnCopy.Name = "m_PreferenceItem";
+            this.btnPreferences.Caption = "Program &Settings";
+            this.btnPreferences.Id = 35;
+            this.btnPreferences.ImageOptions.Image = global::PELDEBEX.Client.Main.Shell.Properties.Resources.preference;
+            this.btnPreferences.ImageOptions.LargeImage = global::PELDEBEX.Client.Main.Shell.Properties.Resources.preference;
+            this.btnPreferences.Name = "m_PreferenceItem";
             // 
-            // btnPrint
+            // btnClipboard
             // 
-            this.btnPrint.Caption = "Clip Board";
-            this.btnPrint.Id = 36;
-            this.btnPrint.ImageOptions.Image = global::PELDEBEX.Client.Main.Shell.Properties.Resources.clipboard;
-            this.btnPrint.ImageOptions.LargeImage = global::PELDEBEX.Client.Main.Shell.Properties.Resources.clipboard;
-            this.btnPrint.Name = "m_btnSysInfo";
-            this.btnPrint.RibbonStyle = DevExpress.XtraBars.Ribbon.RibbonItemStyles.SmallWithText;
+            this.btnClipboard.Caption = "Clip Board";
+            this.btnClipboard.Id = 36;
+            this.btnClipboard.ImageOptions.Image = global::PELDEBEX.Client.Main.Shell.Properties.Resources.clipboard;
+            this.btnClipboard.ImageOptions.LargeImage = global::PELDEBEX.Client.Main.Shell.Properties.Resources.clipboard;
+            this.btnClipboard.Name = "m_btnSysInfo";
+            this.btnClipboard.RibbonStyle = DevExpress.XtraBars.Ribbon.RibbonItemStyles.SmallWithText;
             // 
-            // btnSave
+            // btnBandwidthTest
             // 
-            this.btnSave.Caption = "Major Model";
-            this.btnSave.Id = 37;
-            this.btnSave.ImageOptions.Image = global::PELDEBEX.Client.Main.Shell.Properties.Resources.bandwidth_test;
-            this.btnSave.ImageOptions.LargeImage = global::PELDEBEX.Client.Main.Shell.Properties.Resources.bandwidth_test;
-            this.btnSave.Name = "m_btnOpPanelMajor";
-            this.btnSave.RibbonStyle = DevExpress.XtraBars.Ribbon.RibbonItemStyles.SmallWithText;
+            this.btnBandwidthTest.Caption = "Major Model";
+            this.btnBandwidthTest.Id = 37;
+            this.btnBandwidthTest.ImageOptions.Image = global::PELDEBEX.Client.Main.Shell.Properties.Resources.bandwidth_test;
+            this.btnBandwidthTest.ImageOptions.LargeImage = global::PELDEBEX.Client.Main.Shell.Properties.Resources.bandwidth_test;
+            this.btnBandwidthTest.Name = "m_btnOpPanelMajor";
+            this.btnBandwidthTest.RibbonStyle = DevExpress.XtraBars.Ribbon.RibbonItemStyles.SmallWithText;
             // 
-            // m_btnOpPanelBackGroud
+            // btnConsole
             // 
-            this.m_btnOpPanelBackGroud.Caption = "Background";
-            this.m_btnOpPanelBackGroud.Id = 38;
-            this.m_btnOpPanelBackGroud.ImageOptions.Image = global::PELDEBEX.Client.Main.Shell.Properties.Resources.console;
-            this.m_btnOpPanelBackGroud.ImageOptions.LargeImage = global::PELDEBEX.Client.Main.Shell.Properties.Resources.console;
-            this.m_btnOpPanelBackGroud.Name = "m_btnOpPanelBackGroud";
-            this.m_btnOpPanelBackGroud.RibbonStyle = DevExpress.XtraBars.Ribbon.RibbonItemStyles.SmallWithText;
+            this.btnConsole.Caption = "Background";
+            this.btnConsole.Id = 38;
+            this.btnConsole.ImageOptions.Image = global::PELDEBEX.Client.Main.Shell.Properties.Resources.console;
+            this.btnConsole.ImageOptions.LargeImage = global::PELDEBEX.Client.Main.Shell.Properties.Resources.console;
+            this.btnConsole.Name = "btnConsole";
+            this.btnConsole.RibbonStyle = DevExpress.XtraBars.Ribbon.RibbonItemStyles.SmallWithText;
             // 
             // btnBackgroundManager
             // 
@@ -561,40 +561,40 @@ namespace PELDEBEX.Client.Main.Shell
             this.btnBackgroundManager.Name = StringLookup.StringLookup.Get(26392);
             this.btnBackgroundManager.RibbonStyle = DevExpress.XtraBars.Ribbon.RibbonItemStyles.SmallWithText;
             // 
-            // accountsMenuItem
+            // btnSyncOutlook
             // 
-            this.accountsMenuItem.Caption = StringLookup.StringLookup.Get(26450);
-            this.accountsMenuItem.Id = 44;
-            this.accountsMenuItem.ImageOptions.Image = global::PELDEBEX.Client.Main.Shell.Properties.Resources.email_sync;
-            this.accountsMenuItem.ImageOptions.LargeImage = global::PELDEBEX.Client.Main.Shell.Properties.Resources.email_sync;
-            this.accountsMenuItem.Name = StringLookup.StringLookup.Get(26478);
-            this.accountsMenuItem.RibbonStyle = DevExpress.XtraBars.Ribbon.RibbonItemStyles.SmallWithText;
+            this.btnSyncOutlook.Caption = StringLookup.StringLookup.Get(26450);
+            this.btnSyncOutlook.Id = 44;
+            this.btnSyncOutlook.ImageOptions.Image = global::PELDEBEX.Client.Main.Shell.Properties.Resources.email_sync;
+            this.btnSyncOutlook.ImageOptions.LargeImage = global::PELDEBEX.Client.Main.Shell.Properties.Resources.email_sync;
+            this.btnSyncOutlook.Name = StringLookup.StringLookup.Get(26478);
+            this.btnSyncOutlook.RibbonStyle = DevExpress.XtraBars.Ribbon.RibbonItemStyles.SmallWithText;
             // 
-            // btnNewQuote
+            // btnNewTemplate
             // 
-            this.btnNewQuote.Caption = StringLookup.StringLookup.Get(26534);
-            this.btnNewQuote.Id = 48;
-            this.btnNewQuote.ImageOptions.Image = global::PELDEBEX.Client.Main.Shell.Properties.Resources.document;
-            this.btnNewQuote.ImageOptions.LargeImage = global::PELDEBEX.Client.Main.Shell.Properties.Resources.document;
-            this.btnNewQuote.Name = StringLookup.StringLookup.Get(26564);
+            this.btnNewTemplate.Caption = StringLookup.StringLookup.Get(26534);
+            this.btnNewTemplate.Id = 48;
+            this.btnNewTemplate.ImageOptions.Image = global::PELDEBEX.Client.Main.Shell.Properties.Resources.document;
+            this.btnNewTemplate.ImageOptions.LargeImage = global::PELDEBEX.Client.Main.Shell.Properties.Resources.document;
+            this.btnNewTemplate.Name = StringLookup.StringLookup.Get(26564);
             // 
-            // auditButton
+            // btnImport
             // 
-            this.auditButton.Caption = StringLookup.StringLookup.Get(26620);
-            this.auditButton.Id = 53;
-            this.auditButton.ImageOptions.Image = global::PELDEBEX.Client.Main.Shell.Properties.Resources.import_export;
-            this.auditButton.ImageOptions.LargeImage = global::PELDEBEX.Client.Main.Shell.Properties.Resources.import_export;
-            this.auditButton.Name = StringLookup.StringLookup.Get(26636);
+            this.btnImport.Caption = StringLookup.StringLookup.Get(26620);
+            this.btnImport.Id = 53;
+            this.btnImport.ImageOptions.Image = global::PELDEBEX.Client.Main.Shell.Properties.Resources.import_export;
+            this.btnImport.ImageOptions.LargeImage = global::PELDEBEX.Client.Main.Shell.Properties.Resources.import_export;
+            this.btnImport.Name = StringLookup.StringLookup.Get(26636);
             // 
-            // btnExportExcel
+            // btnAbout
             // 
-            this.btnExportExcel.Caption = StringLookup.StringLookup.Get(5396);
-            this.btnExportExcel.Id = 55;
-            this.btnExportExcel.ImageOptions.Image = global::PELDEBEX.Client.Main.Shell.Properties.Resources.about_us;
-            this.btnExportExcel.ImageOptions.LargeImage = global::PELDEBEX.Client.Main.Shell.Properties.Resources.about_us;
-            this.btnExportExcel.ItemAppearance.Disabled.Font = new System.Drawing.Font("Tahoma", 9.25F);
-            this.btnExportExcel.ItemAppearance.Disabled.Options.UseFont = true;
-            this.btnExportExcel.Name = StringLookup.StringLookup.Get(26682);
+            this.btnAbout.Caption = StringLookup.StringLookup.Get(5396);
+            this.btnAbout.Id = 55;
+            this.btnAbout.ImageOptions.Image = global::PELDEBEX.Client.Main.Shell.Properties.Resources.about_us;
+            this.btnAbout.ImageOptions.LargeImage = global::PELDEBEX.Client.Main.Shell.Properties.Resources.about_us;
+            this.btnAbout.ItemAppearance.Disabled.Font = new System.Drawing.Font("Tahoma", 9.25F);
+            this.btnAbout.ItemAppearance.Disabled.Options.UseFont = true;
+            this.btnAbout.Name = StringLookup.StringLookup.Get(26682);
             // 
             // clockStatusItem
             // 
@@ -602,60 +602,60 @@ namespace PELDEBEX.Client.Main.Shell
             this.clockStatusItem.Id = 56;
             this.clockStatusItem.Name = StringLookup.StringLookup.Get(26726);
             // 
-            // btnSearch
+            // btnAddGadgets
             // 
-            this.btnSearch.Caption = "operation_help";
-            this.btnSearch.Id = 60;
-            this.btnSearch.ImageOptions.Image = global::PELDEBEX.Client.Main.Shell.Properties.Resources.dashboard_add;
-            this.btnSearch.ImageOptions.LargeImage = global::PELDEBEX.Client.Main.Shell.Properties.Resources.dashboard_add;
-            this.btnSearch.Name = "m_btnRibbonHelp";
+            this.btnAddGadgets.Caption = "operation_help";
+            this.btnAddGadgets.Id = 60;
+            this.btnAddGadgets.ImageOptions.Image = global::PELDEBEX.Client.Main.Shell.Properties.Resources.dashboard_add;
+            this.btnAddGadgets.ImageOptions.LargeImage = global::PELDEBEX.Client.Main.Shell.Properties.Resources.dashboard_add;
+            this.btnAddGadgets.Name = "m_btnRibbonHelp";
             // 
-            // EditModeBarButton
+            // btnEditGadgets
             // 
-            this.EditModeBarButton.ButtonStyle = DevExpress.XtraBars.BarButtonStyle.Check;
-            this.EditModeBarButton.Caption = "Software On the &Web";
-            this.EditModeBarButton.Id = 61;
-            this.EditModeBarButton.ImageOptions.Image = global::PELDEBEX.Client.Main.Shell.Properties.Resources.dashboard_edit;
-            this.EditModeBarButton.ImageOptions.LargeImage = global::PELDEBEX.Client.Main.Shell.Properties.Resources.dashboard_edit;
-            this.EditModeBarButton.Name = "m_btnOnlineWebsite";
+            this.btnEditGadgets.ButtonStyle = DevExpress.XtraBars.BarButtonStyle.Check;
+            this.btnEditGadgets.Caption = "Software On the &Web";
+            this.btnEditGadgets.Id = 61;
+            this.btnEditGadgets.ImageOptions.Image = global::PELDEBEX.Client.Main.Shell.Properties.Resources.dashboard_edit;
+            this.btnEditGadgets.ImageOptions.LargeImage = global::PELDEBEX.Client.Main.Shell.Properties.Resources.dashboard_edit;
+            this.btnEditGadgets.Name = "m_btnOnlineWebsite";
             // 
-            // calendarButton
+            // btnFacebook
             // 
-            this.calendarButton.Caption = "Facebook";
-            this.calendarButton.Id = 64;
-            this.calendarButton.ImageOptions.Image = global::PELDEBEX.Client.Main.Shell.Properties.Resources.facebook;
-            this.calendarButton.Name = "m_btnFacebook";
+            this.btnFacebook.Caption = "Facebook";
+            this.btnFacebook.Id = 64;
+            this.btnFacebook.ImageOptions.Image = global::PELDEBEX.Client.Main.Shell.Properties.Resources.facebook;
+            this.btnFacebook.Name = "m_btnFacebook";
             // 
-            // noticeButton
+            // btnTwitter
             // 
-            this.noticeButton.Caption = "Twtter";
-            this.noticeButton.Id = 65;
-            this.noticeButton.ImageOptions.Image = global::PELDEBEX.Client.Main.Shell.Properties.Resources.twitter;
-            this.noticeButton.Name = "m_btnTwtter";
+            this.btnTwitter.Caption = "Twtter";
+            this.btnTwitter.Id = 65;
+            this.btnTwitter.ImageOptions.Image = global::PELDEBEX.Client.Main.Shell.Properties.Resources.twitter;
+            this.btnTwitter.Name = "m_btnTwtter";
             // 
-            // messageButton
+            // btnLinkedIn
             // 
-            this.messageButton.Caption = StringLookup.StringLookup.Get(27070);
-            this.messageButton.Id = 66;
-            this.messageButton.ImageOptions.Image = global::PELDEBEX.Client.Main.Shell.Properties.Resources.linked_in;
-            this.messageButton.Name = StringLookup.StringLookup.Get(27090);
+            this.btnLinkedIn.Caption = StringLookup.StringLookup.Get(27070);
+            this.btnLinkedIn.Id = 66;
+            this.btnLinkedIn.ImageOptions.Image = global::PELDEBEX.Client.Main.Shell.Properties.Resources.linked_in;
+            this.btnLinkedIn.Name = StringLookup.StringLookup.Get(27090);
             // 
-            // fileMenu
+            // newAppointmentMenu
             // 
-            this.fileMenu.Id = 93;
-            this.fileMenu.Name = StringLookup.StringLookup.Get(27140);
+            this.newAppointmentMenu.Id = 93;
+            this.newAppointmentMenu.Name = StringLookup.StringLookup.Get(27140);
             // 
-            // editMenu
+            // socialMediaMenu
             // 
-            this.editMenu.Caption = "Social Media";
-            this.editMenu.Id = 71;
-            this.editMenu.ImageOptions.Image = global::PELDEBEX.Client.Main.Shell.Properties.Resources.facebook;
-            this.editMenu.ImageOptions.LargeImage = global::PELDEBEX.Client.Main.Shell.Properties.Resources.facebook;
-            this.editMenu.LinksPersistInfo.AddRange(new DevExpress.XtraBars.LinkPersistInfo[] {
-            new DevExpress.XtraBars.LinkPersistInfo(this.calendarButton),
-            new DevExpress.XtraBars.LinkPersistInfo(this.noticeButton),
-            new DevExpress.XtraBars.LinkPersistInfo(this.messageButton)});
-            this.editMenu.Name = "m_barSubItemSocialMedia";
+            this.socialMediaMenu.Caption = "Social Media";
+            this.socialMediaMenu.Id = 71;
+            this.socialMediaMenu.ImageOptions.Image = global::PELDEBEX.Client.Main.Shell.Properties.Resources.facebook;
+            this.socialMediaMenu.ImageOptions.LargeImage = global::PELDEBEX.Client.Main.Shell.Properties.Resources.facebook;
+            this.socialMediaMenu.LinksPersistInfo.AddRange(new DevExpress.XtraBars.LinkPersistInfo[] {
+            new DevExpress.XtraBars.LinkPersistInfo(this.btnFacebook),
+            new DevExpress.XtraBars.LinkPersistInfo(this.btnTwitter),
+            new DevExpress.XtraBars.LinkPersistInfo(this.btnLinkedIn)});
+            this.socialMediaMenu.Name = "m_barSubItemSocialMedia";
             // 
             // accountSyncMenu
             // 
@@ -664,60 +664,60 @@ namespace PELDEBEX.Client.Main.Shell
             this.accountSyncMenu.ImageOptions.Image = global::PELDEBEX.Client.Main.Shell.Properties.Resources.email_sync;
             this.accountSyncMenu.ImageOptions.LargeImage = global::PELDEBEX.Client.Main.Shell.Properties.Resources.email_sync;
             this.accountSyncMenu.LinksPersistInfo.AddRange(new DevExpress.XtraBars.LinkPersistInfo[] {
-            new DevExpress.XtraBars.LinkPersistInfo(this.accountsMenuItem),
-            new DevExpress.XtraBars.LinkPersistInfo(this.applyFilterButton)});
+            new DevExpress.XtraBars.LinkPersistInfo(this.btnSyncOutlook),
+            new DevExpress.XtraBars.LinkPersistInfo(this.btnSyncQuickBooks)});
             this.accountSyncMenu.Name = "m_barSubItemSync";
             // 
-            // applyFilterButton
+            // btnSyncQuickBooks
             // 
-            this.applyFilterButton.Caption = StringLookup.StringLookup.Get(27320);
-            this.applyFilterButton.Id = 99;
-            this.applyFilterButton.ImageOptions.Image = global::PELDEBEX.Client.Main.Shell.Properties.Resources.email_sync;
-            this.applyFilterButton.Name = StringLookup.StringLookup.Get(27354);
+            this.btnSyncQuickBooks.Caption = StringLookup.StringLookup.Get(27320);
+            this.btnSyncQuickBooks.Id = 99;
+            this.btnSyncQuickBooks.ImageOptions.Image = global::PELDEBEX.Client.Main.Shell.Properties.Resources.email_sync;
+            this.btnSyncQuickBooks.Name = StringLookup.StringLookup.Get(27354);
             // 
-            // btnSettings
+            // btnShowMap
             // 
-            this.btnSettings.Caption = StringLookup.StringLookup.Get(27416);
-            this.btnSettings.Id = 74;
-            this.btnSettings.ImageOptions.Image = global::PELDEBEX.Client.Main.Shell.Properties.Resources.Map;
-            this.btnSettings.ImageOptions.LargeImage = global::PELDEBEX.Client.Main.Shell.Properties.Resources.Map32;
-            this.btnSettings.Name = StringLookup.StringLookup.Get(27438);
+            this.btnShowMap.Caption = StringLookup.StringLookup.Get(27416);
+            this.btnShowMap.Id = 74;
+            this.btnShowMap.ImageOptions.Image = global::PELDEBEX.Client.Main.Shell.Properties.Resources.Map;
+            this.btnShowMap.ImageOptions.LargeImage = global::PELDEBEX.Client.Main.Shell.Properties.Resources.Map32;
+            this.btnShowMap.Name = StringLookup.StringLookup.Get(27438);
             // 
-            // helpMenu
+            // settingsMenu
             // 
-            this.helpMenu.Caption = "&OutLook Sync";
-            this.helpMenu.Id = 76;
-            this.helpMenu.ImageOptions.Image = global::PELDEBEX.Client.Main.Shell.Properties.Resources.profile;
-            this.helpMenu.ImageOptions.LargeImage = global::PELDEBEX.Client.Main.Shell.Properties.Resources.profile;
-            this.helpMenu.LinksPersistInfo.AddRange(new DevExpress.XtraBars.LinkPersistInfo[] {
-            new DevExpress.XtraBars.LinkPersistInfo(this.btnCut),
-            new DevExpress.XtraBars.LinkPersistInfo(this.btnCopy),
-            new DevExpress.XtraBars.LinkPersistInfo(this.auditButton),
-            new DevExpress.XtraBars.LinkPersistInfo(this.refreshAllButton),
-            new DevExpress.XtraBars.LinkPersistInfo(this.btnUserRoles),
-            new DevExpress.XtraBars.LinkPersistInfo(this.btnAuditLog)});
-            this.helpMenu.Name = "m_barSubItemOutLook";
+            this.settingsMenu.Caption = "&OutLook Sync";
+            this.settingsMenu.Id = 76;
+            this.settingsMenu.ImageOptions.Image = global::PELDEBEX.Client.Main.Shell.Properties.Resources.profile;
+            this.settingsMenu.ImageOptions.LargeImage = global::PELDEBEX.Client.Main.Shell.Properties.Resources.profile;
+            this.settingsMenu.LinksPersistInfo.AddRange(new DevExpress.XtraBars.LinkPersistInfo[] {
+            new DevExpress.XtraBars.LinkPersistInfo(this.btnProfile),
+            new DevExpress.XtraBars.LinkPersistInfo(this.btnPreferences),
+            new DevExpress.XtraBars.LinkPersistInfo(this.btnImport),
+            new DevExpress.XtraBars.LinkPersistInfo(this.btnImportExportAll),
+            new DevExpress.XtraBars.LinkPersistInfo(this.btnImportPortfolio),
+            new DevExpress.XtraBars.LinkPersistInfo(this.btnImportCategories)});
+            this.settingsMenu.Name = "m_barSubItemOutLook";
             // 
-            // refreshAllButton
+            // btnImportExportAll
             // 
-            this.refreshAllButton.Caption = StringLookup.StringLookup.Get(27550);
-            this.refreshAllButton.Id = 184;
-            this.refreshAllButton.ImageOptions.Image = global::PELDEBEX.Client.Main.Shell.Properties.Resources.import_export;
-            this.refreshAllButton.Name = StringLookup.StringLookup.Get(27580);
+            this.btnImportExportAll.Caption = StringLookup.StringLookup.Get(27550);
+            this.btnImportExportAll.Id = 184;
+            this.btnImportExportAll.ImageOptions.Image = global::PELDEBEX.Client.Main.Shell.Properties.Resources.import_export;
+            this.btnImportExportAll.Name = StringLookup.StringLookup.Get(27580);
             // 
-            // btnUserRoles
+            // btnImportPortfolio
             // 
-            this.btnUserRoles.Caption = StringLookup.StringLookup.Get(27644);
-            this.btnUserRoles.Id = 90;
-            this.btnUserRoles.ImageOptions.Image = global::PELDEBEX.Client.Main.Shell.Properties.Resources.project;
-            this.btnUserRoles.Name = StringLookup.StringLookup.Get(27680);
+            this.btnImportPortfolio.Caption = StringLookup.StringLookup.Get(27644);
+            this.btnImportPortfolio.Id = 90;
+            this.btnImportPortfolio.ImageOptions.Image = global::PELDEBEX.Client.Main.Shell.Properties.Resources.project;
+            this.btnImportPortfolio.Name = StringLookup.StringLookup.Get(27680);
             // 
-            // btnAuditLog
+            // btnImportCategories
             // 
-            this.btnAuditLog.Caption = StringLookup.StringLookup.Get(27744);
-            this.btnAuditLog.Id = 91;
-            this.btnAuditLog.ImageOptions.Image = global::PELDEBEX.Client.Main.Shell.Properties.Resources.category_root;
-            this.btnAuditLog.Name = StringLookup.StringLookup.Get(27782);
+            this.btnImportCategories.Caption = StringLookup.StringLookup.Get(27744);
+            this.btnImportCategories.Id = 91;
+            this.btnImportCategories.ImageOptions.Image = global::PELDEBEX.Client.Main.Shell.Properties.Resources.category_root;
+            this.btnImportCategories.Name = StringLookup.StringLookup.Get(27782);
             // 
             // dashboardMenu
             // 
@@ -726,85 +726,85 @@ namespace PELDEBEX.Client.Main.Shell
             this.dashboardMenu.ImageOptions.Image = global::PELDEBEX.Client.Main.Shell.Properties.Resources.dashboard;
             this.dashboardMenu.ImageOptions.LargeImage = global::PELDEBEX.Client.Main.Shell.Properties.Resources.dashboard;
             this.dashboardMenu.LinksPersistInfo.AddRange(new DevExpress.XtraBars.LinkPersistInfo[] {
-            new DevExpress.XtraBars.LinkPersistInfo(this.btnSearch),
-            new DevExpress.XtraBars.LinkPersistInfo(this.EditModeBarButton)});
+            new DevExpress.XtraBars.LinkPersistInfo(this.btnAddGadgets),
+            new DevExpress.XtraBars.LinkPersistInfo(this.btnEditGadgets)});
             this.dashboardMenu.Name = StringLookup.StringLookup.Get(27862);
             // 
             // progressEdit
             // 
-            this.progressEdit.Edit = this.repositoryItemProgressBar1;
+            this.progressEdit.Edit = this.progressRepository;
             this.progressEdit.EditWidth = 100;
             this.progressEdit.Id = 77;
             this.progressEdit.Name = StringLookup.StringLookup.Get(27904);
             // 
-            // repositoryItemProgressBar1
+            // progressRepository
             // 
-            this.repositoryItemProgressBar1.Name = StringLookup.StringLookup.Get(27958);
-            this.repositoryItemProgressBar1.ShowTitle = true;
+            this.progressRepository.Name = StringLookup.StringLookup.Get(27958);
+            this.progressRepository.ShowTitle = true;
             // 
-            // btnExportPdf
+            // btnSyncLog
             // 
-            this.btnExportPdf.Caption = "Sync && SMS";
-            this.btnExportPdf.Hint = StringLookup.StringLookup.Get(28048);
-            this.btnExportPdf.Id = 79;
-            this.btnExportPdf.ImageOptions.Image = global::PELDEBEX.Client.Main.Shell.Properties.Resources.email_sync;
-            this.btnExportPdf.Name = "m_btnEmailSync";
-            this.btnExportPdf.Visibility = DevExpress.XtraBars.BarItemVisibility.Never;
+            this.btnSyncLog.Caption = "Sync && SMS";
+            this.btnSyncLog.Hint = StringLookup.StringLookup.Get(28048);
+            this.btnSyncLog.Id = 79;
+            this.btnSyncLog.ImageOptions.Image = global::PELDEBEX.Client.Main.Shell.Properties.Resources.email_sync;
+            this.btnSyncLog.Name = "m_btnEmailSync";
+            this.btnSyncLog.Visibility = DevExpress.XtraBars.BarItemVisibility.Never;
             // 
-            // btnManageUsers
+            // btnPostureDoc
             // 
-            this.btnManageUsers.Caption = "Email && SMS";
-            this.btnManageUsers.Id = 81;
-            this.btnManageUsers.ImageOptions.LargeImage = global::PELDEBEX.Client.Main.Shell.Properties.Resources.PostureDoc;
-            this.btnManageUsers.Name = "m_btnSubItemEmail";
+            this.btnPostureDoc.Caption = "Email && SMS";
+            this.btnPostureDoc.Id = 81;
+            this.btnPostureDoc.ImageOptions.LargeImage = global::PELDEBEX.Client.Main.Shell.Properties.Resources.PostureDoc;
+            this.btnPostureDoc.Name = "m_btnSubItemEmail";
             // 
-            // btnAbout
+            // btnGettingStarted
             // 
-            this.btnAbout.Caption = StringLookup.StringLookup.Get(28196);
-            this.btnAbout.Id = 82;
-            this.btnAbout.ImageOptions.Image = global::PELDEBEX.Client.Main.Shell.Properties.Resources.help;
-            this.btnAbout.ImageOptions.LargeImage = global::PELDEBEX.Client.Main.Shell.Properties.Resources.help;
-            this.btnAbout.Name = StringLookup.StringLookup.Get(28230);
+            this.btnGettingStarted.Caption = StringLookup.StringLookup.Get(28196);
+            this.btnGettingStarted.Id = 82;
+            this.btnGettingStarted.ImageOptions.Image = global::PELDEBEX.Client.Main.Shell.Properties.Resources.help;
+            this.btnGettingStarted.ImageOptions.LargeImage = global::PELDEBEX.Client.Main.Shell.Properties.Resources.help;
+            this.btnGettingStarted.Name = StringLookup.StringLookup.Get(28230);
             // 
-            // btnLogout
+            // btnKnowledgeBase
             // 
-            this.btnLogout.Caption = StringLookup.StringLookup.Get(28292);
-            this.btnLogout.Id = 82;
-            this.btnLogout.ImageOptions.Image = global::PELDEBEX.Client.Main.Shell.Properties.Resources.help;
-            this.btnLogout.ImageOptions.LargeImage = global::PELDEBEX.Client.Main.Shell.Properties.Resources.help;
-            this.btnLogout.Name = StringLookup.StringLookup.Get(28324);
+            this.btnKnowledgeBase.Caption = StringLookup.StringLookup.Get(28292);
+            this.btnKnowledgeBase.Id = 82;
+            this.btnKnowledgeBase.ImageOptions.Image = global::PELDEBEX.Client.Main.Shell.Properties.Resources.help;
+            this.btnKnowledgeBase.ImageOptions.LargeImage = global::PELDEBEX.Client.Main.Shell.Properties.Resources.help;
+            this.btnKnowledgeBase.Name = StringLookup.StringLookup.Get(28324);
             // 
-            // btnOptions
+            // btnReleaseHistory
             // 
-            this.btnOptions.Caption = StringLookup.StringLookup.Get(28384);
-            this.btnOptions.Id = 82;
-            this.btnOptions.ImageOptions.Image = global::PELDEBEX.Client.Main.Shell.Properties.Resources.help;
-            this.btnOptions.ImageOptions.LargeImage = global::PELDEBEX.Client.Main.Shell.Properties.Resources.help;
-            this.btnOptions.Name = StringLookup.StringLookup.Get(28418);
+            this.btnReleaseHistory.Caption = StringLookup.StringLookup.Get(28384);
+            this.btnReleaseHistory.Id = 82;
+            this.btnReleaseHistory.ImageOptions.Image = global::PELDEBEX.Client.Main.Shell.Properties.Resources.help;
+            this.btnReleaseHistory.ImageOptions.LargeImage = global::PELDEBEX.Client.Main.Shell.Properties.Resources.help;
+            this.btnReleaseHistory.Name = StringLookup.StringLookup.Get(28418);
             // 
-            // btnChangePassword
+            // btnOnlineGuides
             // 
-            this.btnChangePassword.Caption = StringLookup.StringLookup.Get(28480);
-            this.btnChangePassword.Id = 82;
-            this.btnChangePassword.ImageOptions.Image = global::PELDEBEX.Client.Main.Shell.Properties.Resources.help;
-            this.btnChangePassword.ImageOptions.LargeImage = global::PELDEBEX.Client.Main.Shell.Properties.Resources.help;
-            this.btnChangePassword.Name = StringLookup.StringLookup.Get(28510);
+            this.btnOnlineGuides.Caption = StringLookup.StringLookup.Get(28480);
+            this.btnOnlineGuides.Id = 82;
+            this.btnOnlineGuides.ImageOptions.Image = global::PELDEBEX.Client.Main.Shell.Properties.Resources.help;
+            this.btnOnlineGuides.ImageOptions.LargeImage = global::PELDEBEX.Client.Main.Shell.Properties.Resources.help;
+            this.btnOnlineGuides.Name = StringLookup.StringLookup.Get(28510);
             // 
-            // btnHelpLink
+            // btnRemoteSupport
             // 
-            this.btnHelpLink.Caption = StringLookup.StringLookup.Get(28566);
-            this.btnHelpLink.Id = 82;
-            this.btnHelpLink.ImageOptions.Image = global::PELDEBEX.Client.Main.Shell.Properties.Resources.help;
-            this.btnHelpLink.ImageOptions.LargeImage = global::PELDEBEX.Client.Main.Shell.Properties.Resources.help;
-            this.btnHelpLink.Name = StringLookup.StringLookup.Get(28598);
+            this.btnRemoteSupport.Caption = StringLookup.StringLookup.Get(28566);
+            this.btnRemoteSupport.Id = 82;
+            this.btnRemoteSupport.ImageOptions.Image = global::PELDEBEX.Client.Main.Shell.Properties.Resources.help;
+            this.btnRemoteSupport.ImageOptions.LargeImage = global::PELDEBEX.Client.Main.Shell.Properties.Resources.help;
+            this.btnRemoteSupport.Name = StringLookup.StringLookup.Get(28598);
             // 
-            // btnRestore
+            // btnFeedback
             // 
-            this.btnRestore.Caption = StringLookup.StringLookup.Get(28658);
-            this.btnRestore.Id = 82;
-            this.btnRestore.ImageOptions.Image = global::PELDEBEX.Client.Main.Shell.Properties.Resources.help;
-            this.btnRestore.ImageOptions.LargeImage = global::PELDEBEX.Client.Main.Shell.Properties.Resources.help;
-            this.btnRestore.Name = StringLookup.StringLookup.Get(28678);
+            this.btnFeedback.Caption = StringLookup.StringLookup.Get(28658);
+            this.btnFeedback.Id = 82;
+            this.btnFeedback.ImageOptions.Image = global::PELDEBEX.Client.Main.Shell.Properties.Resources.help;
+            this.btnFeedback.ImageOptions.LargeImage = global::PELDEBEX.Client.Main.Shell.Properties.Resources.help;
+            this.btnFeedback.Name = StringLookup.StringLookup.Get(28678);
             // 
             // menuHelp
             // 
@@ -813,77 +813,77 @@ namespace PELDEBEX.Client.Main.Shell
             this.menuHelp.ImageOptions.Image = global::PELDEBEX.Client.Main.Shell.Properties.Resources.help;
             this.menuHelp.ImageOptions.LargeImage = global::PELDEBEX.Client.Main.Shell.Properties.Resources.help;
             this.menuHelp.LinksPersistInfo.AddRange(new DevExpress.XtraBars.LinkPersistInfo[] {
+            new DevExpress.XtraBars.LinkPersistInfo(this.btnGettingStarted),
+            new DevExpress.XtraBars.LinkPersistInfo(this.btnKnowledgeBase),
+            new DevExpress.XtraBars.LinkPersistInfo(this.btnReleaseHistory),
+            new DevExpress.XtraBars.LinkPersistInfo(this.btnOnlineGuides),
+            new DevExpress.XtraBars.LinkPersistInfo(this.btnRemoteSupport),
+            new DevExpress.XtraBars.LinkPersistInfo(this.btnFeedback),
             new DevExpress.XtraBars.LinkPersistInfo(this.btnAbout),
-            new DevExpress.XtraBars.LinkPersistInfo(this.btnLogout),
-            new DevExpress.XtraBars.LinkPersistInfo(this.btnOptions),
-            new DevExpress.XtraBars.LinkPersistInfo(this.btnChangePassword),
-            new DevExpress.XtraBars.LinkPersistInfo(this.btnHelpLink),
-            new DevExpress.XtraBars.LinkPersistInfo(this.btnRestore),
-            new DevExpress.XtraBars.LinkPersistInfo(this.btnExportExcel),
-            new DevExpress.XtraBars.LinkPersistInfo(this.btnHelpContents)});
+            new DevExpress.XtraBars.LinkPersistInfo(this.btnLicense)});
             this.menuHelp.Name = StringLookup.StringLookup.Get(28740);
             // 
-            // btnHelpContents
+            // btnLicense
             // 
-            this.btnHelpContents.Caption = StringLookup.StringLookup.Get(3200);
-            this.btnHelpContents.Id = 112;
-            this.btnHelpContents.ImageOptions.Image = global::PELDEBEX.Client.Main.Shell.Properties.Resources.license;
-            this.btnHelpContents.ImageOptions.LargeImage = global::PELDEBEX.Client.Main.Shell.Properties.Resources.license;
-            this.btnHelpContents.ItemAppearance.Disabled.Font = new System.Drawing.Font("Tahoma", 9.25F);
-            this.btnHelpContents.ItemAppearance.Disabled.Options.UseFont = true;
-            this.btnHelpContents.Name = StringLookup.StringLookup.Get(28776);
+            this.btnLicense.Caption = StringLookup.StringLookup.Get(3200);
+            this.btnLicense.Id = 112;
+            this.btnLicense.ImageOptions.Image = global::PELDEBEX.Client.Main.Shell.Properties.Resources.license;
+            this.btnLicense.ImageOptions.LargeImage = global::PELDEBEX.Client.Main.Shell.Properties.Resources.license;
+            this.btnLicense.ItemAppearance.Disabled.Font = new System.Drawing.Font("Tahoma", 9.25F);
+            this.btnLicense.ItemAppearance.Disabled.Options.UseFont = true;
+            this.btnLicense.Name = StringLookup.StringLookup.Get(28776);
             // 
-            // QuickBooksSyncBarButton
+            // btnCancelSync
             // 
-            this.QuickBooksSyncBarButton.Caption = StringLookup.StringLookup.Get(28824);
-            this.QuickBooksSyncBarButton.Id = 83;
-            this.QuickBooksSyncBarButton.ImageOptions.Image = global::PELDEBEX.Client.Main.Shell.Properties.Resources.delete;
-            this.QuickBooksSyncBarButton.Name = StringLookup.StringLookup.Get(28850);
-            this.QuickBooksSyncBarButton.PaintStyle = DevExpress.XtraBars.BarItemPaintStyle.CaptionGlyph;
+            this.btnCancelSync.Caption = StringLookup.StringLookup.Get(28824);
+            this.btnCancelSync.Id = 83;
+            this.btnCancelSync.ImageOptions.Image = global::PELDEBEX.Client.Main.Shell.Properties.Resources.delete;
+            this.btnCancelSync.Name = StringLookup.StringLookup.Get(28850);
+            this.btnCancelSync.PaintStyle = DevExpress.XtraBars.BarItemPaintStyle.CaptionGlyph;
             // 
-            // btnClose
+            // btnQuickBooksSyncLog
             // 
-            this.btnClose.Caption = StringLookup.StringLookup.Get(28904);
-            this.btnClose.Id = 100;
-            this.btnClose.ImageOptions.Image = global::PELDEBEX.Client.Main.Shell.Properties.Resources.email_sync;
-            this.btnClose.Name = StringLookup.StringLookup.Get(28940);
+            this.btnQuickBooksSyncLog.Caption = StringLookup.StringLookup.Get(28904);
+            this.btnQuickBooksSyncLog.Id = 100;
+            this.btnQuickBooksSyncLog.ImageOptions.Image = global::PELDEBEX.Client.Main.Shell.Properties.Resources.email_sync;
+            this.btnQuickBooksSyncLog.Name = StringLookup.StringLookup.Get(28940);
             // 
-            // btnExit
+            // btnCancelQuickBooksSync
             // 
-            this.btnExit.Caption = StringLookup.StringLookup.Get(28992);
-            this.btnExit.Id = 101;
-            this.btnExit.ImageOptions.Image = global::PELDEBEX.Client.Main.Shell.Properties.Resources.delete;
-            this.btnExit.Name = StringLookup.StringLookup.Get(29024);
-            this.btnExit.PaintStyle = DevExpress.XtraBars.BarItemPaintStyle.CaptionGlyph;
-            this.btnExit.Visibility = DevExpress.XtraBars.BarItemVisibility.Never;
+            this.btnCancelQuickBooksSync.Caption = StringLookup.StringLookup.Get(28992);
+            this.btnCancelQuickBooksSync.Id = 101;
+            this.btnCancelQuickBooksSync.ImageOptions.Image = global::PELDEBEX.Client.Main.Shell.Properties.Resources.delete;
+            this.btnCancelQuickBooksSync.Name = StringLookup.StringLookup.Get(29024);
+            this.btnCancelQuickBooksSync.PaintStyle = DevExpress.XtraBars.BarItemPaintStyle.CaptionGlyph;
+            this.btnCancelQuickBooksSync.Visibility = DevExpress.XtraBars.BarItemVisibility.Never;
             // 
             // syncAllProgressItem
             // 
-            this.syncAllProgressItem.Edit = this.repositoryItemProgressBar1_ServerTask;
+            this.syncAllProgressItem.Edit = this.syncAllProgressRepository;
             this.syncAllProgressItem.EditWidth = 100;
             this.syncAllProgressItem.Id = 106;
             this.syncAllProgressItem.Name = StringLookup.StringLookup.Get(29074);
             this.syncAllProgressItem.Visibility = DevExpress.XtraBars.BarItemVisibility.Never;
             // 
-            // repositoryItemProgressBar1_ServerTask
+            // syncAllProgressRepository
             // 
-            this.repositoryItemProgressBar1_ServerTask.Name = StringLookup.StringLookup.Get(29136);
-            this.repositoryItemProgressBar1_ServerTask.ShowTitle = true;
+            this.syncAllProgressRepository.Name = StringLookup.StringLookup.Get(29136);
+            this.syncAllProgressRepository.ShowTitle = true;
             // 
-            // exitAllButton
+            // btnBuy
             // 
-            this.exitAllButton.Caption = StringLookup.StringLookup.Get(29208);
-            this.exitAllButton.Id = 124;
-            this.exitAllButton.ImageOptions.Image = global::PELDEBEX.Client.Main.Shell.Properties.Resources.Buy;
-            this.exitAllButton.ImageOptions.LargeImage = global::PELDEBEX.Client.Main.Shell.Properties.Resources.Buy;
-            this.exitAllButton.Name = StringLookup.StringLookup.Get(29218);
+            this.btnBuy.Caption = StringLookup.StringLookup.Get(29208);
+            this.btnBuy.Id = 124;
+            this.btnBuy.ImageOptions.Image = global::PELDEBEX.Client.Main.Shell.Properties.Resources.Buy;
+            this.btnBuy.ImageOptions.LargeImage = global::PELDEBEX.Client.Main.Shell.Properties.Resources.Buy;
+            this.btnBuy.Name = StringLookup.StringLookup.Get(29218);
             // 
-            // LanguageBarButton
+            // btnLineSetup
             // 
-            this.LanguageBarButton.Caption = StringLookup.StringLookup.Get(29270);
-            this.LanguageBarButton.Id = 183;
-            this.LanguageBarButton.ImageOptions.Image = global::PELDEBEX.Client.Main.Shell.Properties.Resources.phone;
-            this.LanguageBarButton.Name = StringLookup.StringLookup.Get(29294);
+            this.btnLineSetup.Caption = StringLookup.StringLookup.Get(29270);
+            this.btnLineSetup.Id = 183;
+            this.btnLineSetup.ImageOptions.Image = global::PELDEBEX.Client.Main.Shell.Properties.Resources.phone;
+            this.btnLineSetup.Name = StringLookup.StringLookup.Get(29294);
             // 
             // btnNewSms
             // 
@@ -904,92 +904,92 @@ namespace PELDEBEX.Client.Main.Shell
             // mainRibbonPage
             // 
             this.mainRibbonPage.Groups.AddRange(new DevExpress.XtraBars.Ribbon.RibbonPageGroup[] {
-            this.fileGroup,
-            this.groupCreate,
+            this.groupNew,
             this.groupEdit,
-            this.dataGroup,
             this.groupTools,
-            this.adminGroup,
-            this.groupImport,
-            this.accountGroup,
-            this.groupView,
+            this.groupGadgets,
+            this.groupSearch,
+            this.groupSync,
+            this.groupAccount,
+            this.groupPostureDoc,
+            this.groupBuy,
             this.groupHelp});
             this.mainRibbonPage.Name = "m_ribbonPage";
             this.mainRibbonPage.Text = "Home";
             // 
-            // fileGroup
+            // groupNew
             // 
-            this.fileGroup.ItemLinks.Add(this.btnNewContact);
-            this.fileGroup.ItemLinks.Add(this.btnNewCompany);
-            this.fileGroup.ItemLinks.Add(this.btnNewCategory);
-            this.fileGroup.ItemLinks.Add(this.aboutButton);
-            this.fileGroup.Name = "m_ribbonPageGroupNew";
-            this.fileGroup.Text = "New";
-            // 
-            // groupCreate
-            // 
-            this.groupCreate.ItemLinks.Add(this.debugButton);
-            this.groupCreate.ItemLinks.Add(this.deleteButton);
-            this.groupCreate.Name = StringLookup.StringLookup.Get(29606);
-            this.groupCreate.Text = "Edit";
+            this.groupNew.ItemLinks.Add(this.btnNewContact);
+            this.groupNew.ItemLinks.Add(this.btnNewCompany);
+            this.groupNew.ItemLinks.Add(this.btnNewCategory);
+            this.groupNew.ItemLinks.Add(this.btnNewProject);
+            this.groupNew.Name = "m_ribbonPageGroupNew";
+            this.groupNew.Text = "New";
             // 
             // groupEdit
             // 
-            this.groupEdit.ItemLinks.Add(this.btnNewFile);
-            this.groupEdit.ItemLinks.Add(this.btnNewSms);
-            this.groupEdit.ItemLinks.Add(this.btnNewNamedItem);
-            this.groupEdit.ItemLinks.Add(this.btnNewEvent);
-            this.groupEdit.ItemLinks.Add(this.btnNewTask, true);
-            this.groupEdit.ItemLinks.Add(this.archiveButton);
-            this.groupEdit.ItemLinks.Add(this.backupButton, true);
-            this.groupEdit.ItemLinks.Add(this.btnNewInvoice);
-            this.groupEdit.ItemLinks.Add(this.btnNewPayment);
-            this.groupEdit.ItemLinks.Add(this.aboutButton2);
-            this.groupEdit.ItemLinks.Add(this.btnNewOrder, true);
-            this.groupEdit.ItemLinks.Add(this.btnNewShipment);
-            this.groupEdit.ItemLinks.Add(this.btnNewQuote);
-            this.groupEdit.ItemLinks.Add(this.btnNewNote);
-            this.groupEdit.ItemLinks.Add(this.btnSettings);
-            this.groupEdit.ItemLinks.Add(this.m_roster, true);
-            this.groupEdit.ItemLinks.Add(this.btnNewLinkedRecord);
-            this.groupEdit.Name = "m_ribbonPageGroupTools";
-            this.groupEdit.Text = "Tools";
-            // 
-            // dataGroup
-            // 
-            this.dataGroup.ItemLinks.Add(this.dashboardMenu);
-            this.dataGroup.Name = StringLookup.StringLookup.Get(29734);
-            this.dataGroup.Text = StringLookup.StringLookup.Get(27844);
+            this.groupEdit.ItemLinks.Add(this.btnEdit);
+            this.groupEdit.ItemLinks.Add(this.btnDelete);
+            this.groupEdit.Name = StringLookup.StringLookup.Get(29606);
+            this.groupEdit.Text = "Edit";
             // 
             // groupTools
             // 
-            this.groupTools.ItemLinks.Add(this.btnProperties);
-            this.groupTools.Name = "m_ribbonPageGroupSearch";
-            this.groupTools.Text = "Text Search";
+            this.groupTools.ItemLinks.Add(this.btnNewEmail);
+            this.groupTools.ItemLinks.Add(this.btnNewSms);
+            this.groupTools.ItemLinks.Add(this.btnNewCalendarEntry);
+            this.groupTools.ItemLinks.Add(this.btnNewNote);
+            this.groupTools.ItemLinks.Add(this.btnNewTask, true);
+            this.groupTools.ItemLinks.Add(this.btnNewOpportunity);
+            this.groupTools.ItemLinks.Add(this.btnNewEstimate, true);
+            this.groupTools.ItemLinks.Add(this.btnNewInvoice);
+            this.groupTools.ItemLinks.Add(this.btnNewWaybill);
+            this.groupTools.ItemLinks.Add(this.btnNewTicket);
+            this.groupTools.ItemLinks.Add(this.btnNewBulkEmail, true);
+            this.groupTools.ItemLinks.Add(this.btnNewShipment);
+            this.groupTools.ItemLinks.Add(this.btnNewTemplate);
+            this.groupTools.ItemLinks.Add(this.btnNewCall);
+            this.groupTools.ItemLinks.Add(this.btnShowMap);
+            this.groupTools.ItemLinks.Add(this.m_roster, true);
+            this.groupTools.ItemLinks.Add(this.btnRosterAdd);
+            this.groupTools.Name = "m_ribbonPageGroupTools";
+            this.groupTools.Text = "Tools";
             // 
-            // adminGroup
+            // groupGadgets
             // 
-            this.adminGroup.ItemLinks.Add(this.accountSyncMenu);
-            this.adminGroup.Name = "m_ribbonPageGroupAdminFunc";
-            this.adminGroup.Text = "Sync && SMS";
+            this.groupGadgets.ItemLinks.Add(this.dashboardMenu);
+            this.groupGadgets.Name = StringLookup.StringLookup.Get(29734);
+            this.groupGadgets.Text = StringLookup.StringLookup.Get(27844);
             // 
-            // groupImport
+            // groupSearch
             // 
-            this.groupImport.ItemLinks.Add(this.helpMenu);
-            this.groupImport.Name = "m_ribbonPageGroupAccount";
-            this.groupImport.Text = "Account";
+            this.groupSearch.ItemLinks.Add(this.btnAdvancedSearch);
+            this.groupSearch.Name = "m_ribbonPageGroupSearch";
+            this.groupSearch.Text = "Text Search";
             // 
-            // accountGroup
+            // groupSync
             // 
-            this.accountGroup.ItemLinks.Add(this.btnManageUsers);
-            this.accountGroup.Name = StringLookup.StringLookup.Get(29968);
-            this.accountGroup.Text = "Email && SMS";
+            this.groupSync.ItemLinks.Add(this.accountSyncMenu);
+            this.groupSync.Name = "m_ribbonPageGroupAdminFunc";
+            this.groupSync.Text = "Sync && SMS";
             // 
-            // groupView
+            // groupAccount
             // 
-            this.groupView.ItemLinks.Add(this.exitAllButton);
-            this.groupView.Name = StringLookup.StringLookup.Get(30026);
-            this.groupView.Text = StringLookup.StringLookup.Get(29208);
+            this.groupAccount.ItemLinks.Add(this.settingsMenu);
+            this.groupAccount.Name = "m_ribbonPageGroupAccount";
+            this.groupAccount.Text = "Account";
+            // 
+            // groupPostureDoc
+            // 
+            this.groupPostureDoc.ItemLinks.Add(this.btnPostureDoc);
+            this.groupPostureDoc.Name = StringLookup.StringLookup.Get(29968);
+            this.groupPostureDoc.Text = "Email && SMS";
+            // 
+            // groupBuy
+            // 
+            this.groupBuy.ItemLinks.Add(this.btnBuy);
+            this.groupBuy.Name = StringLookup.StringLookup.Get(30026);
+            this.groupBuy.Text = StringLookup.StringLookup.Get(29208);
             // 
             // groupHelp
             // 
@@ -1002,14 +1002,14 @@ namespace PELDEBEX.Client.Main.Shell
             this.ribbonStatusBar.ItemLinks.Add(this.ConnectionStatusButton, true);
             this.ribbonStatusBar.ItemLinks.Add(this.StatusCaptionItem, true);
             this.ribbonStatusBar.ItemLinks.Add(this.clockStatusItem);
-            this.ribbonStatusBar.ItemLinks.Add(this.btnExportPdf, true);
+            this.ribbonStatusBar.ItemLinks.Add(this.btnSyncLog, true);
             this.ribbonStatusBar.ItemLinks.Add(this.progressEdit);
-            this.ribbonStatusBar.ItemLinks.Add(this.QuickBooksSyncBarButton);
-            this.ribbonStatusBar.ItemLinks.Add(this.btnClose, true);
+            this.ribbonStatusBar.ItemLinks.Add(this.btnCancelSync);
+            this.ribbonStatusBar.ItemLinks.Add(this.btnQuickBooksSyncLog, true);
             this.ribbonStatusBar.ItemLinks.Add(this.syncAllProgressItem);
-            this.ribbonStatusBar.ItemLinks.Add(this.btnExit);
-            this.ribbonStatusBar.ItemLinks.Add(this.LanguageBarButton);
-            this.ribbonStatusBar.ItemLinks.Add(this.accountButton, true);
+            this.ribbonStatusBar.ItemLinks.Add(this.btnCancelQuickBooksSync);
+            this.ribbonStatusBar.ItemLinks.Add(this.btnLineSetup);
+            this.ribbonStatusBar.ItemLinks.Add(this.btnPhone, true);
             this.ribbonStatusBar.ItemLinks.Add(this.ContactCaptionItem, true);
             this.ribbonStatusBar.ItemLinks.Add(this.timeStatusItem, true);
             this.ribbonStatusBar.ItemLinks.Add(this.versionStatusItem, true);
@@ -1049,7 +1049,7 @@ namespace PELDEBEX.Client.Main.Shell
             // 
             // m_navBarControl
             // 
-            this.m_navBarControl.ActiveGroup = this.InvoicesGroupOld;
+            this.m_navBarControl.ActiveGroup = this.ReportsGroup;
             this.m_navBarControl.Appearance.GroupHeader.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold);
             this.m_navBarControl.Appearance.GroupHeader.Options.UseFont = true;
             this.m_navBarControl.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.NoBorder;
@@ -1061,53 +1061,53 @@ namespace PELDEBEX.Client.Main.Shell
             this.CompaniesGroup,
             this.CategoriesGroup,
             this.ProjectGroup,
-            this.EmailGroup2,
-            this.DocumentsGroup,
+            this.EmailGroup,
+            this.RosterGroup,
             this.BulkEmailGroup,
             this.CalendarGroup,
-            this.EmailGroup,
+            this.NotesGroup,
             this.TasksGroup,
-            this.AdditionalGroup,
-            this.AccountingGroup,
-            this.PaymentsGroup,
-            this.ExpensesGroup,
-            this.LeadsGroup,
+            this.OpportunitiesGroup,
+            this.InvoicesGroup,
+            this.WaybillGroup,
+            this.TicketGroup,
+            this.PhonesGroup,
             this.SmsGroup,
             this.MapGroup,
             this.SearchGroup,
-            this.InvoicesGroupOld,
-            this.OrdersGroup,
-            this.NotesGroup});
+            this.ReportsGroup,
+            this.ScanGroup,
+            this.MyComputerGroup});
             this.m_navBarControl.Items.AddRange(new DevExpress.XtraNavBar.NavBarItem[] {
-            this.ContactsMenuItem,
+            this.TiledViewItem,
             this.ContactItem,
             this.CompaniesListItem,
             this.CategoriesListItem,
             this.ProjectItem,
             this.EmailItem,
             this.DocumentsListItem,
-            this.DocumentsArchiveItem,
+            this.RosterItem,
             this.m_navBarItemCalendar,
-            this.EmailListItem,
+            this.NotesItem,
             this.TaskItem,
-            this.LeadsListItem,
+            this.PhonesItem,
             this.MapItem,
-            this.OrdersListItem,
-            this.ContractsListItem,
-            this.InvoicesListItem,
+            this.ScanDocumentsItem,
+            this.SearchFormItem,
+            this.ReportItem1,
             this.DepotItem,
-            this.NotesArchiveItem,
-            this.DashboardFullItem,
+            this.MyComputerItem,
+            this.MergedViewItem,
             this.BulkEmailItem,
-            this.AdditionalItem,
+            this.OpportunityItem,
             this.ReportItem2,
             this.InvoiceItem,
-            this.PaymentsListItem,
-            this.ExpensesListItem,
-            this.BudgetsListItem,
-            this.MessagesListItem,
+            this.WaybillItem,
+            this.TicketItem,
+            this.PurchaseOrderItem,
+            this.ReportItem3,
             this.ReportItem4,
-            this.ReminderListItem,
+            this.ReportItem5,
             this.SavedSearchPluralItem,
             this.SmsItem,
             this.ReportItem6,
@@ -1130,51 +1130,51 @@ namespace PELDEBEX.Client.Main.Shell
             this.m_navBarControl.TabIndex = 0;
             this.m_navBarControl.Text = "SideBar";
             // 
-            // InvoicesGroupOld
+            // ReportsGroup
             // 
-            this.InvoicesGroupOld.Caption = "Main";
-            this.InvoicesGroupOld.Expanded = true;
-            this.InvoicesGroupOld.GroupCaptionUseImage = DevExpress.XtraNavBar.NavBarImage.Large;
-            this.InvoicesGroupOld.ItemLinks.AddRange(new DevExpress.XtraNavBar.NavBarItemLink[] {
-            new DevExpress.XtraNavBar.NavBarItemLink(this.InvoicesListItem),
+            this.ReportsGroup.Caption = "Main";
+            this.ReportsGroup.Expanded = true;
+            this.ReportsGroup.GroupCaptionUseImage = DevExpress.XtraNavBar.NavBarImage.Large;
+            this.ReportsGroup.ItemLinks.AddRange(new DevExpress.XtraNavBar.NavBarItemLink[] {
+            new DevExpress.XtraNavBar.NavBarItemLink(this.ReportItem1),
             new DevExpress.XtraNavBar.NavBarItemLink(this.ReportItem2),
-            new DevExpress.XtraNavBar.NavBarItemLink(this.MessagesListItem),
+            new DevExpress.XtraNavBar.NavBarItemLink(this.ReportItem3),
             new DevExpress.XtraNavBar.NavBarItemLink(this.ReportItem4),
-            new DevExpress.XtraNavBar.NavBarItemLink(this.ReminderListItem),
+            new DevExpress.XtraNavBar.NavBarItemLink(this.ReportItem5),
             new DevExpress.XtraNavBar.NavBarItemLink(this.ReportItem6),
             new DevExpress.XtraNavBar.NavBarItemLink(this.ReportItem7),
             new DevExpress.XtraNavBar.NavBarItemLink(this.ReportItem10),
             new DevExpress.XtraNavBar.NavBarItemLink(this.ReportItem9),
             new DevExpress.XtraNavBar.NavBarItemLink(this.ReportItem8),
             new DevExpress.XtraNavBar.NavBarItemLink(this.ReportItem11)});
-            this.InvoicesGroupOld.Name = "m_navBarGroupMain";
-            this.InvoicesGroupOld.SelectedLinkIndex = 0;
-            this.InvoicesGroupOld.TopVisibleLinkIndex = 2;
+            this.ReportsGroup.Name = "m_navBarGroupMain";
+            this.ReportsGroup.SelectedLinkIndex = 0;
+            this.ReportsGroup.TopVisibleLinkIndex = 2;
             // 
-            // InvoicesListItem
+            // ReportItem1
             // 
-            this.InvoicesListItem.Caption = "Main";
-            this.InvoicesListItem.Name = "m_navBarItemWebsite";
+            this.ReportItem1.Caption = "Main";
+            this.ReportItem1.Name = "m_navBarItemWebsite";
             // 
             // ReportItem2
             // 
             this.ReportItem2.Caption = "Website";
             this.ReportItem2.Name = "m_navBarItemCompany";
             // 
-            // MessagesListItem
+            // ReportItem3
             // 
-            this.MessagesListItem.Caption = "Contact";
-            this.MessagesListItem.Name = "m_navBarItemContact";
+            this.ReportItem3.Caption = "Contact";
+            this.ReportItem3.Name = "m_navBarItemContact";
             // 
             // ReportItem4
             // 
             this.ReportItem4.Caption = "Phone";
             this.ReportItem4.Name = "m_navBarItemPhone";
             // 
-            // ReminderListItem
+            // ReportItem5
             // 
-            this.ReminderListItem.Caption = "Network";
-            this.ReminderListItem.Name = "m_navBarItemProject";
+            this.ReportItem5.Caption = "Network";
+            this.ReportItem5.Name = "m_navBarItemProject";
             // 
             // ReportItem6
             // 
@@ -1211,20 +1211,20 @@ namespace PELDEBEX.Client.Main.Shell
             this.DashboardGroup.Caption = StringLookup.StringLookup.Get(31374);
             this.DashboardGroup.GroupCaptionUseImage = DevExpress.XtraNavBar.NavBarImage.Large;
             this.DashboardGroup.ItemLinks.AddRange(new DevExpress.XtraNavBar.NavBarItemLink[] {
-            new DevExpress.XtraNavBar.NavBarItemLink(this.DashboardFullItem),
-            new DevExpress.XtraNavBar.NavBarItemLink(this.ContactsMenuItem)});
+            new DevExpress.XtraNavBar.NavBarItemLink(this.MergedViewItem),
+            new DevExpress.XtraNavBar.NavBarItemLink(this.TiledViewItem)});
             this.DashboardGroup.Name = StringLookup.StringLookup.Get(31396);
             this.DashboardGroup.SelectedLinkIndex = 0;
             // 
-            // DashboardFullItem
+            // MergedViewItem
             // 
-            this.DashboardFullItem.Caption = StringLookup.StringLookup.Get(31434);
-            this.DashboardFullItem.Name = StringLookup.StringLookup.Get(31460);
+            this.MergedViewItem.Caption = StringLookup.StringLookup.Get(31434);
+            this.MergedViewItem.Name = StringLookup.StringLookup.Get(31460);
             // 
-            // ContactsMenuItem
+            // TiledViewItem
             // 
-            this.ContactsMenuItem.Caption = StringLookup.StringLookup.Get(31508);
-            this.ContactsMenuItem.Name = StringLookup.StringLookup.Get(31532);
+            this.TiledViewItem.Caption = StringLookup.StringLookup.Get(31508);
+            this.TiledViewItem.Name = StringLookup.StringLookup.Get(31532);
             // 
             // ContactsGroup
             // 
@@ -1282,34 +1282,34 @@ namespace PELDEBEX.Client.Main.Shell
             this.ProjectItem.Caption = StringLookup.StringLookup.Get(32054);
             this.ProjectItem.Name = StringLookup.StringLookup.Get(32080);
             // 
-            // EmailGroup2
+            // EmailGroup
             // 
-            this.EmailGroup2.Caption = StringLookup.StringLookup.Get(32122);
-            this.EmailGroup2.GroupCaptionUseImage = DevExpress.XtraNavBar.NavBarImage.Large;
-            this.EmailGroup2.ItemLinks.AddRange(new DevExpress.XtraNavBar.NavBarItemLink[] {
+            this.EmailGroup.Caption = StringLookup.StringLookup.Get(32122);
+            this.EmailGroup.GroupCaptionUseImage = DevExpress.XtraNavBar.NavBarImage.Large;
+            this.EmailGroup.ItemLinks.AddRange(new DevExpress.XtraNavBar.NavBarItemLink[] {
             new DevExpress.XtraNavBar.NavBarItemLink(this.EmailItem)});
-            this.EmailGroup2.Name = StringLookup.StringLookup.Get(32138);
-            this.EmailGroup2.SelectedLinkIndex = 0;
+            this.EmailGroup.Name = StringLookup.StringLookup.Get(32138);
+            this.EmailGroup.SelectedLinkIndex = 0;
             // 
             // EmailItem
             // 
             this.EmailItem.Caption = StringLookup.StringLookup.Get(32178);
             this.EmailItem.Name = StringLookup.StringLookup.Get(32200);
             // 
-            // DocumentsGroup
+            // RosterGroup
             // 
-            this.DocumentsGroup.Caption = "Document";
-            this.DocumentsGroup.GroupCaptionUseImage = DevExpress.XtraNavBar.NavBarImage.Large;
-            this.DocumentsGroup.ItemLinks.AddRange(new DevExpress.XtraNavBar.NavBarItemLink[] {
-            new DevExpress.XtraNavBar.NavBarItemLink(this.DocumentsArchiveItem),
+            this.RosterGroup.Caption = "Document";
+            this.RosterGroup.GroupCaptionUseImage = DevExpress.XtraNavBar.NavBarImage.Large;
+            this.RosterGroup.ItemLinks.AddRange(new DevExpress.XtraNavBar.NavBarItemLink[] {
+            new DevExpress.XtraNavBar.NavBarItemLink(this.RosterItem),
             new DevExpress.XtraNavBar.NavBarItemLink(this.DocumentsListItem)});
-            this.DocumentsGroup.Name = "m_navBarGroupDocument";
-            this.DocumentsGroup.SelectedLinkIndex = 0;
+            this.RosterGroup.Name = "m_navBarGroupDocument";
+            this.RosterGroup.SelectedLinkIndex = 0;
             // 
-            // DocumentsArchiveItem
+            // RosterItem
             // 
-            this.DocumentsArchiveItem.Caption = StringLookup.StringLookup.Get(32294);
-            this.DocumentsArchiveItem.Name = StringLookup.StringLookup.Get(32328);
+            this.RosterItem.Caption = StringLookup.StringLookup.Get(32294);
+            this.RosterItem.Name = StringLookup.StringLookup.Get(32328);
             // 
             // DocumentsListItem
             // 
@@ -1344,19 +1344,19 @@ namespace PELDEBEX.Client.Main.Shell
             this.m_navBarItemCalendar.Caption = "Calendar";
             this.m_navBarItemCalendar.Name = "m_navBarItemCalendar";
             // 
-            // EmailGroup
+            // NotesGroup
             // 
-            this.EmailGroup.Caption = StringLookup.StringLookup.Get(32706);
-            this.EmailGroup.GroupCaptionUseImage = DevExpress.XtraNavBar.NavBarImage.Large;
-            this.EmailGroup.ItemLinks.AddRange(new DevExpress.XtraNavBar.NavBarItemLink[] {
-            new DevExpress.XtraNavBar.NavBarItemLink(this.EmailListItem)});
-            this.EmailGroup.Name = StringLookup.StringLookup.Get(32720);
-            this.EmailGroup.SelectedLinkIndex = 0;
+            this.NotesGroup.Caption = StringLookup.StringLookup.Get(32706);
+            this.NotesGroup.GroupCaptionUseImage = DevExpress.XtraNavBar.NavBarImage.Large;
+            this.NotesGroup.ItemLinks.AddRange(new DevExpress.XtraNavBar.NavBarItemLink[] {
+            new DevExpress.XtraNavBar.NavBarItemLink(this.NotesItem)});
+            this.NotesGroup.Name = StringLookup.StringLookup.Get(32720);
+            this.NotesGroup.SelectedLinkIndex = 0;
             // 
-            // EmailListItem
+            // NotesItem
             // 
-            this.EmailListItem.Caption = StringLookup.StringLookup.Get(32758);
-            this.EmailListItem.Name = StringLookup.StringLookup.Get(32778);
+            this.NotesItem.Caption = StringLookup.StringLookup.Get(32758);
+            this.NotesItem.Name = StringLookup.StringLookup.Get(32778);
             // 
             // TasksGroup
             // 
@@ -1372,79 +1372,79 @@ namespace PELDEBEX.Client.Main.Shell
             this.TaskItem.Caption = "Task";
             this.TaskItem.Name = "m_navBarItemTask";
             // 
-            // AdditionalGroup
+            // OpportunitiesGroup
             // 
-            this.AdditionalGroup.Caption = StringLookup.StringLookup.Get(32922);
-            this.AdditionalGroup.GroupCaptionUseImage = DevExpress.XtraNavBar.NavBarImage.Large;
-            this.AdditionalGroup.ItemLinks.AddRange(new DevExpress.XtraNavBar.NavBarItemLink[] {
-            new DevExpress.XtraNavBar.NavBarItemLink(this.AdditionalItem)});
-            this.AdditionalGroup.Name = StringLookup.StringLookup.Get(32952);
-            this.AdditionalGroup.SelectedLinkIndex = 0;
+            this.OpportunitiesGroup.Caption = StringLookup.StringLookup.Get(32922);
+            this.OpportunitiesGroup.GroupCaptionUseImage = DevExpress.XtraNavBar.NavBarImage.Large;
+            this.OpportunitiesGroup.ItemLinks.AddRange(new DevExpress.XtraNavBar.NavBarItemLink[] {
+            new DevExpress.XtraNavBar.NavBarItemLink(this.OpportunityItem)});
+            this.OpportunitiesGroup.Name = StringLookup.StringLookup.Get(32952);
+            this.OpportunitiesGroup.SelectedLinkIndex = 0;
             // 
-            // AdditionalItem
+            // OpportunityItem
             // 
-            this.AdditionalItem.Caption = StringLookup.StringLookup.Get(33004);
-            this.AdditionalItem.Name = StringLookup.StringLookup.Get(33040);
+            this.OpportunityItem.Caption = StringLookup.StringLookup.Get(33004);
+            this.OpportunityItem.Name = StringLookup.StringLookup.Get(33040);
             // 
-            // AccountingGroup
+            // InvoicesGroup
             // 
-            this.AccountingGroup.Caption = StringLookup.StringLookup.Get(33090);
-            this.AccountingGroup.GroupCaptionUseImage = DevExpress.XtraNavBar.NavBarImage.Large;
-            this.AccountingGroup.ItemLinks.AddRange(new DevExpress.XtraNavBar.NavBarItemLink[] {
+            this.InvoicesGroup.Caption = StringLookup.StringLookup.Get(33090);
+            this.InvoicesGroup.GroupCaptionUseImage = DevExpress.XtraNavBar.NavBarImage.Large;
+            this.InvoicesGroup.ItemLinks.AddRange(new DevExpress.XtraNavBar.NavBarItemLink[] {
             new DevExpress.XtraNavBar.NavBarItemLink(this.InvoiceItem),
-            new DevExpress.XtraNavBar.NavBarItemLink(this.BudgetsListItem)});
-            this.AccountingGroup.Name = StringLookup.StringLookup.Get(33110);
-            this.AccountingGroup.SelectedLinkIndex = 0;
+            new DevExpress.XtraNavBar.NavBarItemLink(this.PurchaseOrderItem)});
+            this.InvoicesGroup.Name = StringLookup.StringLookup.Get(33110);
+            this.InvoicesGroup.SelectedLinkIndex = 0;
             // 
             // InvoiceItem
             // 
             this.InvoiceItem.Caption = StringLookup.StringLookup.Get(33160);
             this.InvoiceItem.Name = StringLookup.StringLookup.Get(33178);
             // 
-            // BudgetsListItem
+            // PurchaseOrderItem
             // 
-            this.BudgetsListItem.Caption = StringLookup.StringLookup.Get(33220);
-            this.BudgetsListItem.Name = StringLookup.StringLookup.Get(33252);
+            this.PurchaseOrderItem.Caption = StringLookup.StringLookup.Get(33220);
+            this.PurchaseOrderItem.Name = StringLookup.StringLookup.Get(33252);
             // 
-            // PaymentsGroup
+            // WaybillGroup
             // 
-            this.PaymentsGroup.Caption = StringLookup.StringLookup.Get(33306);
-            this.PaymentsGroup.ItemLinks.AddRange(new DevExpress.XtraNavBar.NavBarItemLink[] {
-            new DevExpress.XtraNavBar.NavBarItemLink(this.PaymentsListItem)});
-            this.PaymentsGroup.Name = StringLookup.StringLookup.Get(33324);
-            this.PaymentsGroup.SelectedLinkIndex = 0;
+            this.WaybillGroup.Caption = StringLookup.StringLookup.Get(33306);
+            this.WaybillGroup.ItemLinks.AddRange(new DevExpress.XtraNavBar.NavBarItemLink[] {
+            new DevExpress.XtraNavBar.NavBarItemLink(this.WaybillItem)});
+            this.WaybillGroup.Name = StringLookup.StringLookup.Get(33324);
+            this.WaybillGroup.SelectedLinkIndex = 0;
             // 
-            // PaymentsListItem
+            // WaybillItem
             // 
-            this.PaymentsListItem.Caption = StringLookup.StringLookup.Get(33306);
-            this.PaymentsListItem.Name = StringLookup.StringLookup.Get(33368);
+            this.WaybillItem.Caption = StringLookup.StringLookup.Get(33306);
+            this.WaybillItem.Name = StringLookup.StringLookup.Get(33368);
             // 
-            // ExpensesGroup
+            // TicketGroup
             // 
-            this.ExpensesGroup.Caption = StringLookup.StringLookup.Get(33410);
-            this.ExpensesGroup.ItemLinks.AddRange(new DevExpress.XtraNavBar.NavBarItemLink[] {
-            new DevExpress.XtraNavBar.NavBarItemLink(this.ExpensesListItem)});
-            this.ExpensesGroup.Name = StringLookup.StringLookup.Get(33426);
-            this.ExpensesGroup.SelectedLinkIndex = 0;
+            this.TicketGroup.Caption = StringLookup.StringLookup.Get(33410);
+            this.TicketGroup.ItemLinks.AddRange(new DevExpress.XtraNavBar.NavBarItemLink[] {
+            new DevExpress.XtraNavBar.NavBarItemLink(this.TicketItem)});
+            this.TicketGroup.Name = StringLookup.StringLookup.Get(33426);
+            this.TicketGroup.SelectedLinkIndex = 0;
             // 
-            // ExpensesListItem
+            // TicketItem
             // 
-            this.ExpensesListItem.Caption = StringLookup.StringLookup.Get(33410);
-            this.ExpensesListItem.Name = StringLookup.StringLookup.Get(33468);
+            this.TicketItem.Caption = StringLookup.StringLookup.Get(33410);
+            this.TicketItem.Name = StringLookup.StringLookup.Get(33468);
             // 
-            // LeadsGroup
+            // PhonesGroup
             // 
-            this.LeadsGroup.Caption = StringLookup.StringLookup.Get(33508);
-            this.LeadsGroup.GroupCaptionUseImage = DevExpress.XtraNavBar.NavBarImage.Large;
-            this.LeadsGroup.ItemLinks.AddRange(new DevExpress.XtraNavBar.NavBarItemLink[] {
-            new DevExpress.XtraNavBar.NavBarItemLink(this.LeadsListItem)});
-            this.LeadsGroup.Name = StringLookup.StringLookup.Get(33524);
-            this.LeadsGroup.SelectedLinkIndex = 0;
+            this.PhonesGroup.Caption = StringLookup.StringLookup.Get(33508);
+            this.PhonesGroup.GroupCaptionUseImage = DevExpress.XtraNavBar.NavBarImage.Large;
+            this.PhonesGroup.ItemLinks.AddRange(new DevExpress.XtraNavBar.NavBarItemLink[] {
+            new DevExpress.XtraNavBar.NavBarItemLink(this.PhonesItem)});
+            this.PhonesGroup.Name = StringLookup.StringLookup.Get(33524);
+            this.PhonesGroup.SelectedLinkIndex = 0;
             // 
-            // LeadsListItem
+            // PhonesItem
             // 
-            this.LeadsListItem.Caption = StringLookup.StringLookup.Get(33564);
-            this.LeadsListItem.Name = StringLookup.StringLookup.Get(33586);
+            this.PhonesItem.Caption = StringLookup.StringLookup.Get(33564);
+            this.PhonesItem.Name = StringLookup.StringLookup.Get(33586);
             // 
             // SmsGroup
             // 
@@ -1478,68 +1478,68 @@ namespace PELDEBEX.Client.Main.Shell
             this.SearchGroup.Caption = "Text Search";
             this.SearchGroup.GroupCaptionUseImage = DevExpress.XtraNavBar.NavBarImage.Large;
             this.SearchGroup.ItemLinks.AddRange(new DevExpress.XtraNavBar.NavBarItemLink[] {
-            new DevExpress.XtraNavBar.NavBarItemLink(this.ContractsListItem),
+            new DevExpress.XtraNavBar.NavBarItemLink(this.SearchFormItem),
             new DevExpress.XtraNavBar.NavBarItemLink(this.SavedSearchPluralItem)});
             this.SearchGroup.Name = StringLookup.StringLookup.Get(33818);
             this.SearchGroup.SelectedLinkIndex = 0;
             // 
-            // ContractsListItem
+            // SearchFormItem
             // 
-            this.ContractsListItem.Caption = StringLookup.StringLookup.Get(33860);
-            this.ContractsListItem.Name = StringLookup.StringLookup.Get(33886);
+            this.SearchFormItem.Caption = StringLookup.StringLookup.Get(33860);
+            this.SearchFormItem.Name = StringLookup.StringLookup.Get(33886);
             // 
             // SavedSearchPluralItem
             // 
             this.SavedSearchPluralItem.Caption = StringLookup.StringLookup.Get(33926);
             this.SavedSearchPluralItem.Name = StringLookup.StringLookup.Get(33954);
             // 
-            // OrdersGroup
+            // ScanGroup
             // 
-            this.OrdersGroup.Caption = StringLookup.StringLookup.Get(34004);
-            this.OrdersGroup.GroupCaptionUseImage = DevExpress.XtraNavBar.NavBarImage.Large;
-            this.OrdersGroup.ItemLinks.AddRange(new DevExpress.XtraNavBar.NavBarItemLink[] {
-            new DevExpress.XtraNavBar.NavBarItemLink(this.OrdersListItem)});
-            this.OrdersGroup.Name = StringLookup.StringLookup.Get(34016);
-            this.OrdersGroup.SelectedLinkIndex = 0;
+            this.ScanGroup.Caption = StringLookup.StringLookup.Get(34004);
+            this.ScanGroup.GroupCaptionUseImage = DevExpress.XtraNavBar.NavBarImage.Large;
+            this.ScanGroup.ItemLinks.AddRange(new DevExpress.XtraNavBar.NavBarItemLink[] {
+            new DevExpress.XtraNavBar.NavBarItemLink(this.ScanDocumentsItem)});
+            this.ScanGroup.Name = StringLookup.StringLookup.Get(34016);
+            this.ScanGroup.SelectedLinkIndex = 0;
             // 
-            // OrdersListItem
+            // ScanDocumentsItem
             // 
-            this.OrdersListItem.Caption = StringLookup.StringLookup.Get(34054);
-            this.OrdersListItem.Name = StringLookup.StringLookup.Get(34076);
+            this.ScanDocumentsItem.Caption = StringLookup.StringLookup.Get(34054);
+            this.ScanDocumentsItem.Name = StringLookup.StringLookup.Get(34076);
             // 
-            // NotesGroup
+            // MyComputerGroup
             // 
-            this.NotesGroup.Caption = StringLookup.StringLookup.Get(34128);
-            this.NotesGroup.GroupCaptionUseImage = DevExpress.XtraNavBar.NavBarImage.Large;
-            this.NotesGroup.ItemLinks.AddRange(new DevExpress.XtraNavBar.NavBarItemLink[] {
-            new DevExpress.XtraNavBar.NavBarItemLink(this.NotesArchiveItem),
+            this.MyComputerGroup.Caption = StringLookup.StringLookup.Get(34128);
+            this.MyComputerGroup.GroupCaptionUseImage = DevExpress.XtraNavBar.NavBarImage.Large;
+            this.MyComputerGroup.ItemLinks.AddRange(new DevExpress.XtraNavBar.NavBarItemLink[] {
+            new DevExpress.XtraNavBar.NavBarItemLink(this.MyComputerItem),
             new DevExpress.XtraNavBar.NavBarItemLink(this.DepotItem)});
-            this.NotesGroup.Name = StringLookup.StringLookup.Get(34154);
-            this.NotesGroup.SelectedLinkIndex = 0;
+            this.MyComputerGroup.Name = StringLookup.StringLookup.Get(34154);
+            this.MyComputerGroup.SelectedLinkIndex = 0;
             // 
-            // NotesArchiveItem
+            // MyComputerItem
             // 
-            this.NotesArchiveItem.Caption = StringLookup.StringLookup.Get(34128);
-            this.NotesArchiveItem.Name = StringLookup.StringLookup.Get(34204);
+            this.MyComputerItem.Caption = StringLookup.StringLookup.Get(34128);
+            this.MyComputerItem.Name = StringLookup.StringLookup.Get(34204);
             // 
             // DepotItem
             // 
             this.DepotItem.Caption = StringLookup.StringLookup.Get(34252);
             this.DepotItem.Name = StringLookup.StringLookup.Get(34272);
             // 
-            // SavedSearchesGroup
+            // WordPressSyncGroup
             // 
-            this.SavedSearchesGroup.Caption = StringLookup.StringLookup.Get(34314);
-            this.SavedSearchesGroup.GroupCaptionUseImage = DevExpress.XtraNavBar.NavBarImage.Large;
-            this.SavedSearchesGroup.ItemLinks.AddRange(new DevExpress.XtraNavBar.NavBarItemLink[] {
-            new DevExpress.XtraNavBar.NavBarItemLink(this.SavedSearchesItem)});
-            this.SavedSearchesGroup.Name = StringLookup.StringLookup.Get(34346);
-            this.SavedSearchesGroup.SelectedLinkIndex = 0;
+            this.WordPressSyncGroup.Caption = StringLookup.StringLookup.Get(34314);
+            this.WordPressSyncGroup.GroupCaptionUseImage = DevExpress.XtraNavBar.NavBarImage.Large;
+            this.WordPressSyncGroup.ItemLinks.AddRange(new DevExpress.XtraNavBar.NavBarItemLink[] {
+            new DevExpress.XtraNavBar.NavBarItemLink(this.WordPressSyncItem)});
+            this.WordPressSyncGroup.Name = StringLookup.StringLookup.Get(34346);
+            this.WordPressSyncGroup.SelectedLinkIndex = 0;
             // 
-            // SavedSearchesItem
+            // WordPressSyncItem
             // 
-            this.SavedSearchesItem.Caption = StringLookup.StringLookup.Get(34402);
-            this.SavedSearchesItem.Name = StringLookup.StringLookup.Get(34440);
+            this.WordPressSyncItem.Caption = StringLookup.StringLookup.Get(34402);
+            this.WordPressSyncItem.Name = StringLookup.StringLookup.Get(34440);
             // 
             // m_panelControlContent
             // 
@@ -1572,9 +1572,9 @@ namespace PELDEBEX.Client.Main.Shell
             this.Text = "FrmMain";
             ((System.ComponentModel.ISupportInitialize)(this.m_ribbonControl)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.appMenu)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.browseEdit)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.repositoryItemProgressBar1)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.repositoryItemProgressBar1_ServerTask)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.searchEditRepository)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.progressRepository)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.syncAllProgressRepository)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.m_pnlNavigationBar)).EndInit();
             this.m_pnlNavigationBar.ResumeLayout(false);
             this.contentScroller.ResumeLayout(false);

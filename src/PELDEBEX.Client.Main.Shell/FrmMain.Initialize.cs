@@ -41,48 +41,48 @@ namespace PELDEBEX.Client.Main.Shell
 
                 barButtons = new List<BarButtonItem>()
                                               {
-                                                   btnNewCompany, btnNewContact, btnNewCategory, aboutButton, btnNewFile, btnNewSms,
-                                                   btnNewOrder, btnNewShipment, btnNewNote, btnNewNamedItem, btnNewEvent, m_roster,
-                                                   btnNewLinkedRecord, archiveButton, btnNewTask, backupButton, btnNewInvoice, btnNewPayment,
-                                                   aboutButton2, btnNewQuote, calendarButton, noticeButton, messageButton, btnSettings,
-                                                   debugButton, deleteButton
+                                                   btnNewCompany, btnNewContact, btnNewCategory, btnNewProject, btnNewEmail, btnNewSms,
+                                                   btnNewBulkEmail, btnNewShipment, btnNewCall, btnNewCalendarEntry, btnNewNote, m_roster,
+                                                   btnRosterAdd, btnNewOpportunity, btnNewTask, btnNewEstimate, btnNewInvoice, btnNewWaybill,
+                                                   btnNewTicket, btnNewTemplate, btnFacebook, btnTwitter, btnLinkedIn, btnShowMap,
+                                                   btnEdit, btnDelete
                                                };
 
                 btnNewCategory.Enabled = PermissionDB.IsAuthorized(new OwnerEntity(EntityType.License, Global.Global.LoginUserId), AccessRight.View);
                 btnNewCompany.Enabled = PermissionDB.IsAuthorized(new OwnerEntity(EntityType.Account, Global.Global.LoginUserId), AccessRight.View);
                 btnNewContact.Enabled = PermissionDB.IsAuthorized(new OwnerEntity(EntityType.Opportunity, Global.Global.LoginUserId), AccessRight.View);
-                aboutButton.Enabled = PermissionDB.IsAuthorized(new OwnerEntity(EntityType.Category, Global.Global.LoginUserId), AccessRight.View);
+                btnNewProject.Enabled = PermissionDB.IsAuthorized(new OwnerEntity(EntityType.Category, Global.Global.LoginUserId), AccessRight.View);
 
-                debugButton.Enabled = false;
-                deleteButton.Enabled = false;
+                btnEdit.Enabled = false;
+                btnDelete.Enabled = false;
 
-                btnNewFile.Enabled = PermissionDB.IsAuthorized(new OwnerItem(ItemType.Email, Global.Global.LoginUserId), AccessRight.View);
+                btnNewEmail.Enabled = PermissionDB.IsAuthorized(new OwnerItem(ItemType.Email, Global.Global.LoginUserId), AccessRight.View);
                 btnNewSms.Enabled = PermissionDB.IsAuthorized(new OwnerItem(ItemType.PBXCallLog, Global.Global.LoginUserId), AccessRight.View);
-                btnNewNamedItem.Enabled = PermissionDB.IsAuthorized(new OwnerItem(ItemType.Client, Global.Global.LoginUserId), AccessRight.View);
-                btnNewEvent.Enabled = PermissionDB.IsAuthorized(new OwnerItem(ItemType.SMSMessage, Global.Global.LoginUserId), AccessRight.View);
+                btnNewCalendarEntry.Enabled = PermissionDB.IsAuthorized(new OwnerItem(ItemType.Client, Global.Global.LoginUserId), AccessRight.View);
+                btnNewNote.Enabled = PermissionDB.IsAuthorized(new OwnerItem(ItemType.SMSMessage, Global.Global.LoginUserId), AccessRight.View);
 
                 m_roster.Enabled = false;
-                btnNewLinkedRecord.Enabled = false;
+                btnRosterAdd.Enabled = false;
 
-                archiveButton.Enabled = PermissionDB.IsAuthorized(new OwnerItem(ItemType.Scan, Global.Global.LoginUserId), AccessRight.View);
+                btnNewOpportunity.Enabled = PermissionDB.IsAuthorized(new OwnerItem(ItemType.Scan, Global.Global.LoginUserId), AccessRight.View);
                 btnNewTask.Enabled = PermissionDB.IsAuthorized(new OwnerItem(ItemType.Task, Global.Global.LoginUserId), AccessRight.View);
-                btnNewPayment.Enabled = PermissionDB.IsAuthorized(new OwnerItem(ItemType.Ticket, Global.Global.LoginUserId), AccessRight.View);
+                btnNewWaybill.Enabled = PermissionDB.IsAuthorized(new OwnerItem(ItemType.Ticket, Global.Global.LoginUserId), AccessRight.View);
 
-                backupButton.Enabled = false;
+                btnNewEstimate.Enabled = false;
                 btnNewInvoice.Enabled = false;
-                btnNewPayment.Enabled = false;
-                aboutButton2.Enabled = false;
-                btnNewOrder.Enabled = false;
+                btnNewWaybill.Enabled = false;
+                btnNewTicket.Enabled = false;
+                btnNewBulkEmail.Enabled = false;
                 btnNewShipment.Enabled = false;
-                btnNewQuote.Enabled = false;
+                btnNewTemplate.Enabled = false;
 
                 navItems = new List<NavBarItem>()
                                               {
-                                                   ContactsMenuItem, DashboardFullItem, ContactItem, CompaniesListItem, CategoriesListItem,
-                                                   ProjectItem, EmailItem, DocumentsListItem, DocumentsArchiveItem, InvoiceItem,
-                                                   PaymentsListItem, ExpensesListItem, BudgetsListItem, m_navBarItemCalendar, EmailListItem,
-                                                   TaskItem, LeadsListItem, MapItem, OrdersListItem, ContractsListItem,
-                                                   DepotItem, NotesArchiveItem, BulkEmailItem, AdditionalItem, SavedSearchesItem, SmsItem
+                                                   TiledViewItem, MergedViewItem, ContactItem, CompaniesListItem, CategoriesListItem,
+                                                   ProjectItem, EmailItem, DocumentsListItem, RosterItem, InvoiceItem,
+                                                   WaybillItem, TicketItem, PurchaseOrderItem, m_navBarItemCalendar, NotesItem,
+                                                   TaskItem, PhonesItem, MapItem, ScanDocumentsItem, SearchFormItem,
+                                                   DepotItem, MyComputerItem, BulkEmailItem, OpportunityItem, WordPressSyncItem, SmsItem
                                                };
 
                 foreach (NavBarGroup group in m_navBarControl.Groups)
@@ -91,7 +91,7 @@ namespace PELDEBEX.Client.Main.Shell
                         continue;
                     group.SelectedLink = group.ItemLinks[0];
                 }
-                auditButton.Visibility =
+                btnImport.Visibility =
                                    PermissionDB.IsAuthorized(new OwnerEntity(EntityType.Category, Global.Global.LoginUserId), AccessRight.Update)
                                    && PermissionDB.IsAuthorized(new OwnerEntity(EntityType.Account, Global.Global.LoginUserId), AccessRight.Update)
                                    && PermissionDB.IsAuthorized(new OwnerEntity(EntityType.License, Global.Global.LoginUserId), AccessRight.Update)
@@ -122,8 +122,8 @@ namespace PELDEBEX.Client.Main.Shell
                 
                 SerializableAppearanceObject serializableAppearanceAdvancedObject = new SerializableAppearanceObject();
 
-                browseEdit.Buttons.Clear();
-                browseEdit.Buttons.Add(editorButton);
+                searchEditRepository.Buttons.Clear();
+                searchEditRepository.Buttons.Add(editorButton);
 
                 if (Global.Global.IsEnabled(ClientFeatureType.AdvancedSearch))
                 {
@@ -132,12 +132,12 @@ namespace PELDEBEX.Client.Main.Shell
                     {
                         Tag = ControlIconList.SearchAdvanced
                     };
-                    browseEdit.Buttons.Add(editorButtonAdvanced);
+                    searchEditRepository.Buttons.Add(editorButtonAdvanced);
                 }
 
                 progressEdit.Visibility =
-                QuickBooksSyncBarButton.Visibility = BarItemVisibility.Never;
-                btnNewPayment.Visibility = BarItemVisibility.Never;
+                btnCancelSync.Visibility = BarItemVisibility.Never;
+                btnNewWaybill.Visibility = BarItemVisibility.Never;
 
                 ApplyLicenseVisibility();
             }
@@ -152,55 +152,55 @@ namespace PELDEBEX.Client.Main.Shell
             btnNewCategory.Tag = ItemButtonType.License;
             btnNewCompany.Tag = ItemButtonType.Account;
             btnNewContact.Tag = ItemButtonType.Opportunity;
-            aboutButton.Tag = ItemButtonType.Category;
-            btnNewFile.Tag = ItemButtonType.Email;
+            btnNewProject.Tag = ItemButtonType.Category;
+            btnNewEmail.Tag = ItemButtonType.Email;
             btnNewSms.Tag = ItemButtonType.PBXCallLog;
-            btnNewQuote.Tag = ItemButtonType.Quote;
-            btnNewOrder.Tag = ItemButtonType.Order;
+            btnNewTemplate.Tag = ItemButtonType.Quote;
+            btnNewBulkEmail.Tag = ItemButtonType.Order;
             btnNewShipment.Tag = ItemButtonType.Shipment;
-            btnNewNote.Tag = ItemButtonType.Note;
-            btnNewNamedItem.Tag = ItemButtonType.Client;
-            btnNewEvent.Tag = ItemButtonType.SMSMessage;
+            btnNewCall.Tag = ItemButtonType.Note;
+            btnNewCalendarEntry.Tag = ItemButtonType.Client;
+            btnNewNote.Tag = ItemButtonType.SMSMessage;
             m_roster.Tag = ItemButtonType.StorageDevice;
-            btnNewLinkedRecord.Tag = ItemButtonType.StorageMedium;
-            archiveButton.Tag = ItemButtonType.Scan;
-            backupButton.Tag = ItemButtonType.Backup;
+            btnRosterAdd.Tag = ItemButtonType.StorageMedium;
+            btnNewOpportunity.Tag = ItemButtonType.Scan;
+            btnNewEstimate.Tag = ItemButtonType.Backup;
             btnNewInvoice.Tag = ItemButtonType.Invoice;
-            btnNewPayment.Tag = ItemButtonType.Ticket;
-            aboutButton2.Tag = ItemButtonType.FormBuilder;
+            btnNewWaybill.Tag = ItemButtonType.Ticket;
+            btnNewTicket.Tag = ItemButtonType.FormBuilder;
             btnNewTask.Tag = ItemButtonType.Task;
-            calendarButton.Tag = ItemButtonType.Calendar;
-            noticeButton.Tag = ItemButtonType.Notice;
-            messageButton.Tag = ItemButtonType.Message;
-            btnSettings.Tag = ItemButtonType.Settings;
-            debugButton.Tag = ItemButtonType.Debug;
-            deleteButton.Tag = ItemButtonType.Delete;
+            btnFacebook.Tag = ItemButtonType.Calendar;
+            btnTwitter.Tag = ItemButtonType.Notice;
+            btnLinkedIn.Tag = ItemButtonType.Message;
+            btnShowMap.Tag = ItemButtonType.Settings;
+            btnEdit.Tag = ItemButtonType.Debug;
+            btnDelete.Tag = ItemButtonType.Delete;
 
             //nav bar item tag
-            ContactsMenuItem.Tag = NavBarItemType.Account;
-            DashboardFullItem.Tag = NavBarItemType.ExportSetting;
+            TiledViewItem.Tag = NavBarItemType.Account;
+            MergedViewItem.Tag = NavBarItemType.ExportSetting;
             ContactItem.Tag = NavBarItemType.Opportunity;
             CompaniesListItem.Tag = NavBarItemType.Category;
             CategoriesListItem.Tag = NavBarItemType.Employee;
             ProjectItem.Tag = NavBarItemType.ProfileTagField;
             EmailItem.Tag = NavBarItemType.Log;
             DocumentsListItem.Tag = NavBarItemType.Attachment;
-            DocumentsArchiveItem.Tag = NavBarItemType.License;
+            RosterItem.Tag = NavBarItemType.License;
             InvoiceItem.Tag = NavBarItemType.ProfileTag;
-            PaymentsListItem.Tag = NavBarItemType.ExportScheme;
-            ExpensesListItem.Tag = NavBarItemType.StoreSetting;
-            BudgetsListItem.Tag = NavBarItemType.PageHierarchy;
+            WaybillItem.Tag = NavBarItemType.ExportScheme;
+            TicketItem.Tag = NavBarItemType.StoreSetting;
+            PurchaseOrderItem.Tag = NavBarItemType.PageHierarchy;
             m_navBarItemCalendar.Tag = NavBarItemType.XMLScheme;
-            EmailListItem.Tag = NavBarItemType.ShippingSetting;
-            LeadsListItem.Tag = NavBarItemType.AdvancedSearch;
+            NotesItem.Tag = NavBarItemType.ShippingSetting;
+            PhonesItem.Tag = NavBarItemType.AdvancedSearch;
             MapItem.Tag = NavBarItemType.Email;
-            OrdersListItem.Tag = NavBarItemType.ServerLog;
-            ContractsListItem.Tag = NavBarItemType.CompanyRole;
-            InvoicesListItem.Tag = NavBarItemType.Client;
+            ScanDocumentsItem.Tag = NavBarItemType.ServerLog;
+            SearchFormItem.Tag = NavBarItemType.CompanyRole;
+            ReportItem1.Tag = NavBarItemType.Client;
             ReportItem2.Tag = NavBarItemType.StorageDevice;
-            MessagesListItem.Tag = NavBarItemType.StorageMedium;
+            ReportItem3.Tag = NavBarItemType.StorageMedium;
             ReportItem4.Tag = NavBarItemType.EmployeeRole;
-            ReminderListItem.Tag = NavBarItemType.Department;
+            ReportItem5.Tag = NavBarItemType.Department;
             ReportItem6.Tag = NavBarItemType.TaskCategory;
             ReportItem7.Tag = NavBarItemType.TaskPriority;
             ReportItem8.Tag = NavBarItemType.TaskProgress;
@@ -208,11 +208,11 @@ namespace PELDEBEX.Client.Main.Shell
             ReportItem10.Tag = NavBarItemType.Ticket;
             ReportItem11.Tag = NavBarItemType.Task;
             DepotItem.Tag = NavBarItemType.ServerFolder;
-            NotesArchiveItem.Tag = NavBarItemType.DevConsole;
+            MyComputerItem.Tag = NavBarItemType.DevConsole;
             TaskItem.Tag = NavBarItemType.ScanLog;
             BulkEmailItem.Tag = NavBarItemType.PBXCallLog;
-            AdditionalItem.Tag = NavBarItemType.SMSMessage;
-            SavedSearchesItem.Tag = NavBarItemType.Birthdays;
+            OpportunityItem.Tag = NavBarItemType.SMSMessage;
+            WordPressSyncItem.Tag = NavBarItemType.Birthdays;
             SavedSearchPluralItem.Tag = NavBarItemType.CallLog;
             SmsItem.Tag = NavBarItemType.Backup;
 

@@ -20,41 +20,41 @@ namespace PELDEBEX.Client.Main.Shell
 
         private void ApplyLicenseVisibility()
         {
-            ContractsListItem.Visible = true;
+            SearchFormItem.Visible = true;
             SearchGroup.Visible = true;
 
-            foreach (var item in ContractsListItem.Links)
+            foreach (var item in SearchFormItem.Links)
                 ((NavBarItemLink)item).Visible = true;
 
-            groupTools.Visible = Global.Global.IsEnabled(ClientFeatureType.AllowAccessUpdateManager);
-            btnNewFile.Visibility = !Global.Global.IsEnabled(ClientFeatureType.Activity) ? BarItemVisibility.Never : BarItemVisibility.Always;
-            btnNewNamedItem.Visibility = !Global.Global.IsEnabled(ClientFeatureType.Calendar) ? BarItemVisibility.Never : BarItemVisibility.Always;
+            groupSearch.Visible = Global.Global.IsEnabled(ClientFeatureType.AllowAccessUpdateManager);
+            btnNewEmail.Visibility = !Global.Global.IsEnabled(ClientFeatureType.Activity) ? BarItemVisibility.Never : BarItemVisibility.Always;
+            btnNewCalendarEntry.Visibility = !Global.Global.IsEnabled(ClientFeatureType.Calendar) ? BarItemVisibility.Never : BarItemVisibility.Always;
 
-            btnNewQuote.Visibility = BarItemVisibility.Always;
+            btnNewTemplate.Visibility = BarItemVisibility.Always;
 
             if (!Global.Global.IsEnabled(ClientFeatureType.Phone))
             {
-                btnNewNote.Visibility = BarItemVisibility.Never;
-                accountButton.Visibility = BarItemVisibility.Never;
-                LanguageBarButton.Visibility = BarItemVisibility.Never;
+                btnNewCall.Visibility = BarItemVisibility.Never;
+                btnPhone.Visibility = BarItemVisibility.Never;
+                btnLineSetup.Visibility = BarItemVisibility.Never;
             }
             else
             {
                 if (SoftPhoneConfig.InstanceOf().Enable)
                 {
-                    btnNewNote.Visibility = BarItemVisibility.Always;
-                    accountButton.Visibility = BarItemVisibility.Always;
-                    LanguageBarButton.Visibility = PermissionDB.AllowSystemConfig() ? BarItemVisibility.Always : BarItemVisibility.Never;
+                    btnNewCall.Visibility = BarItemVisibility.Always;
+                    btnPhone.Visibility = BarItemVisibility.Always;
+                    btnLineSetup.Visibility = PermissionDB.AllowSystemConfig() ? BarItemVisibility.Always : BarItemVisibility.Never;
 
-                    btnNewNote.Enabled = false;
-                    accountButton.Enabled = false;
-                    LanguageBarButton.Enabled = false;
+                    btnNewCall.Enabled = false;
+                    btnPhone.Enabled = false;
+                    btnLineSetup.Enabled = false;
                 }
                 else
                 {
-                    btnNewNote.Visibility = BarItemVisibility.Never;
-                    accountButton.Visibility = BarItemVisibility.Never;
-                    LanguageBarButton.Visibility = BarItemVisibility.Never;
+                    btnNewCall.Visibility = BarItemVisibility.Never;
+                    btnPhone.Visibility = BarItemVisibility.Never;
+                    btnLineSetup.Visibility = BarItemVisibility.Never;
                 }
             }
 
@@ -62,7 +62,7 @@ namespace PELDEBEX.Client.Main.Shell
             {
                 ProjectGroup.Visible = false;
                 ProjectItem.Visible = false;
-                aboutButton.Visibility = BarItemVisibility.Never;
+                btnNewProject.Visibility = BarItemVisibility.Never;
             }
             else
             {
@@ -72,16 +72,16 @@ namespace PELDEBEX.Client.Main.Shell
                 foreach (var item in ProjectItem.Links)
                     ((NavBarItemLink)item).Visible = true;
 
-                aboutButton.Visibility = BarItemVisibility.Always;
+                btnNewProject.Visibility = BarItemVisibility.Always;
             }
             if (!Global.Global.IsEnabled(ClientFeatureType.Activity))
             {
-                EmailGroup2.Visible = false;
+                EmailGroup.Visible = false;
                 EmailItem.Visible = false;  
             }
             else
             {
-                EmailGroup2.Visible = true;
+                EmailGroup.Visible = true;
                 EmailItem.Visible = true;
 
                 foreach (var item in EmailItem.Links)
@@ -90,18 +90,18 @@ namespace PELDEBEX.Client.Main.Shell
 
             if (!Global.Global.IsEnabled(ClientFeatureType.Ticket))
             {
-                this.DocumentsGroup.Visible = false;
-                this.DocumentsArchiveItem.Visible = false;
+                this.RosterGroup.Visible = false;
+                this.RosterItem.Visible = false;
                 this.DocumentsListItem.Visible = false;
-                this.m_roster.Visibility = this.btnNewLinkedRecord.Visibility = BarItemVisibility.Never;
+                this.m_roster.Visibility = this.btnRosterAdd.Visibility = BarItemVisibility.Never;
             }
             else
             {
-                this.DocumentsGroup.Visible = true;
-                this.DocumentsArchiveItem.Visible = true;
-                foreach (var item in this.DocumentsArchiveItem.Links)
+                this.RosterGroup.Visible = true;
+                this.RosterItem.Visible = true;
+                foreach (var item in this.RosterItem.Links)
                     ((NavBarItemLink)item).Visible = true;
-                this.m_roster.Visibility = this.btnNewLinkedRecord.Visibility = BarItemVisibility.Always;
+                this.m_roster.Visibility = this.btnRosterAdd.Visibility = BarItemVisibility.Always;
                 if (Global.Global.IsEnabled(ClientFeatureType.TicketSatisfactionSurvey))
                 {
                     this.DocumentsListItem.Visible = true;
@@ -113,43 +113,43 @@ namespace PELDEBEX.Client.Main.Shell
             }
             if (!Global.Global.IsEnabled(ClientFeatureType.Financials))
             {
-                this.AccountingGroup.Visible = false;
+                this.InvoicesGroup.Visible = false;
                 this.InvoiceItem.Visible = false;
-                this.BudgetsListItem.Visible = false;
+                this.PurchaseOrderItem.Visible = false;
             }
             else
             {
-                this.AccountingGroup.Visible = true;
+                this.InvoicesGroup.Visible = true;
                 this.InvoiceItem.Visible = true;
                 foreach (var item in this.InvoiceItem.Links)
                     ((NavBarItemLink)item).Visible = true;
-                this.BudgetsListItem.Visible = false;
+                this.PurchaseOrderItem.Visible = false;
             }
             if (!Global.Global.IsEnabled(ClientFeatureType.Payroll))
             {
-                this.PaymentsGroup.Visible = false;
-                this.PaymentsListItem.Visible = false;
+                this.WaybillGroup.Visible = false;
+                this.WaybillItem.Visible = false;
             }
             else
             {
-                this.PaymentsGroup.Visible = true;
-                this.PaymentsListItem.Visible = true;
-                foreach (var item in this.PaymentsListItem.Links)
+                this.WaybillGroup.Visible = true;
+                this.WaybillItem.Visible = true;
+                foreach (var item in this.WaybillItem.Links)
                     ((NavBarItemLink)item).Visible = true;
             }
             if (!Global.Global.IsEnabled(ClientFeatureType.TimeTrack))
             {
-                this.ExpensesGroup.Visible = false;
-                this.ExpensesListItem.Visible = false;
-                this.aboutButton2.Visibility = BarItemVisibility.Never;
+                this.TicketGroup.Visible = false;
+                this.TicketItem.Visible = false;
+                this.btnNewTicket.Visibility = BarItemVisibility.Never;
             }
             else
             {
-                this.ExpensesGroup.Visible = true;
-                this.ExpensesListItem.Visible = true;
-                foreach (var item in this.ExpensesListItem.Links)
+                this.TicketGroup.Visible = true;
+                this.TicketItem.Visible = true;
+                foreach (var item in this.TicketItem.Links)
                     ((NavBarItemLink)item).Visible = true;
-                this.aboutButton2.Visibility = BarItemVisibility.Always;
+                this.btnNewTicket.Visibility = BarItemVisibility.Always;
             }
             if (!Global.Global.IsEnabled(ClientFeatureType.HumanResource))
             {
@@ -165,26 +165,26 @@ namespace PELDEBEX.Client.Main.Shell
             }
             if (!Global.Global.IsEnabled(ClientFeatureType.Messaging))
             {
-                this.EmailListItem.Visible = false;
-                this.EmailGroup.Visible = false;
+                this.NotesItem.Visible = false;
+                this.NotesGroup.Visible = false;
             }
             else
             {
-                this.EmailGroup.Visible = true;
-                this.EmailListItem.Visible = true;
-                foreach (var item in this.EmailListItem.Links)
+                this.NotesGroup.Visible = true;
+                this.NotesItem.Visible = true;
+                foreach (var item in this.NotesItem.Links)
                     ((NavBarItemLink)item).Visible = true;
             }
             if (!Global.Global.IsEnabled(ClientFeatureType.Phone))
             {
-                this.LeadsListItem.Visible = false;
-                this.LeadsGroup.Visible = false;
+                this.PhonesItem.Visible = false;
+                this.PhonesGroup.Visible = false;
             }
             else
             {
-                this.LeadsGroup.Visible = true;
-                this.LeadsListItem.Visible = true;
-                foreach (var item in this.LeadsListItem.Links)
+                this.PhonesGroup.Visible = true;
+                this.PhonesItem.Visible = true;
+                foreach (var item in this.PhonesItem.Links)
                     ((NavBarItemLink)item).Visible = true;
             }
             if (!Global.Global.IsEnabled(ClientFeatureType.Scan))
@@ -201,49 +201,49 @@ namespace PELDEBEX.Client.Main.Shell
             }
             if (!Global.Global.IsEnabled(ClientFeatureType.FileManager))
             {
-                this.OrdersListItem.Visible = false;
+                this.ScanDocumentsItem.Visible = false;
             }
             else
             {
-                this.OrdersListItem.Visible = true;
-                foreach (var item in this.OrdersListItem.Links)
+                this.ScanDocumentsItem.Visible = true;
+                foreach (var item in this.ScanDocumentsItem.Links)
                     ((NavBarItemLink)item).Visible = true;
             }
-            this.OrdersGroup.Visible = this.OrdersListItem.Visible;
+            this.ScanGroup.Visible = this.ScanDocumentsItem.Visible;
 
             if (!Global.Global.IsEnabled(ClientFeatureType.Phone))
             {
-                this.LeadsListItem.Visible = false;
-                this.LeadsListItem.Visible = false;
+                this.PhonesItem.Visible = false;
+                this.PhonesItem.Visible = false;
             }
             else
             {
-                this.LeadsListItem.Visible = true;
-                this.LeadsListItem.Visible = true;
-                foreach (var item in this.LeadsListItem.Links)
+                this.PhonesItem.Visible = true;
+                this.PhonesItem.Visible = true;
+                foreach (var item in this.PhonesItem.Links)
                     ((NavBarItemLink)item).Visible = true;
             }
-            this.btnNewEvent.Visibility = !Global.Global.IsEnabled(ClientFeatureType.Messaging) ? BarItemVisibility.Never : BarItemVisibility.Always;
-            this.btnProperties.Visibility = !Global.Global.IsEnabled(ClientFeatureType.AllowAccessUpdateManager) ? BarItemVisibility.Never : BarItemVisibility.Always;
+            this.btnNewNote.Visibility = !Global.Global.IsEnabled(ClientFeatureType.Messaging) ? BarItemVisibility.Never : BarItemVisibility.Always;
+            this.btnAdvancedSearch.Visibility = !Global.Global.IsEnabled(ClientFeatureType.AllowAccessUpdateManager) ? BarItemVisibility.Never : BarItemVisibility.Always;
             this.TasksGroup.Visible = true;
             this.TaskItem.Visible = true;
             foreach (var item in this.TaskItem.Links)
                 ((NavBarItemLink)item).Visible = true;           
             btnNewTask.Visibility = BarItemVisibility.Always;
-            this.AdditionalGroup.Visible = true;
-            this.AdditionalItem.Visible = true;
-            foreach (var item in this.AdditionalItem.Links)
+            this.OpportunitiesGroup.Visible = true;
+            this.OpportunityItem.Visible = true;
+            foreach (var item in this.OpportunityItem.Links)
                 ((NavBarItemLink)item).Visible = true;
-            this.archiveButton.Visibility = BarItemVisibility.Always;
+            this.btnNewOpportunity.Visibility = BarItemVisibility.Always;
 
             if (!Global.Global.IsEnabled(ClientFeatureType.Document))
             {
-                this.InvoicesGroupOld.Visible = false;
-                this.InvoicesListItem.Visible = false;
+                this.ReportsGroup.Visible = false;
+                this.ReportItem1.Visible = false;
                 this.ReportItem2.Visible = false;
-                this.MessagesListItem.Visible = false;
+                this.ReportItem3.Visible = false;
                 this.ReportItem4.Visible = false;
-                this.ReminderListItem.Visible = false;
+                this.ReportItem5.Visible = false;
                 this.ReportItem6.Visible = false;
                 this.ReportItem7.Visible = false;
                 this.ReportItem8.Visible = false;
@@ -253,14 +253,14 @@ namespace PELDEBEX.Client.Main.Shell
             }
             else
             {
-                this.InvoicesGroupOld.Visible = true;
-                this.InvoicesListItem.Visible = true;
-                foreach (var item in this.InvoicesListItem.Links)
+                this.ReportsGroup.Visible = true;
+                this.ReportItem1.Visible = true;
+                foreach (var item in this.ReportItem1.Links)
                     ((NavBarItemLink)item).Visible = true;
                 this.ReportItem2.Visible = Global.Global.ShowTaskWithLatestActivitiesReport && PermissionDB.AllowSystemConfig();
-                this.MessagesListItem.Visible = Global.Global.ShowContact1Report && PermissionDB.AllowSystemConfig();
+                this.ReportItem3.Visible = Global.Global.ShowContact1Report && PermissionDB.AllowSystemConfig();
                 this.ReportItem4.Visible = Global.Global.ShowContact2Report && PermissionDB.AllowSystemConfig();
-                this.ReminderListItem.Visible = Global.Global.ShowContact3Report;
+                this.ReportItem5.Visible = Global.Global.ShowContact3Report;
                 this.ReportItem6.Visible = Global.Global.ShowProjectReport && PermissionDB.AllowSystemConfig();
                 this.ReportItem7.Visible = Global.Global.ShowContactReport && PermissionDB.AllowSystemConfig();
                 this.ReportItem8.Visible = Global.Global.ShowInfoFloInvoiceReport && PermissionDB.AllowSystemConfig();
@@ -297,80 +297,80 @@ namespace PELDEBEX.Client.Main.Shell
             }
             if (!Global.Global.IsEnabled(ClientFeatureType.Server))
             {
-                accountGroup.Visible = false;
-                this.btnManageUsers.Visibility = BarItemVisibility.Never;
+                groupPostureDoc.Visible = false;
+                this.btnPostureDoc.Visibility = BarItemVisibility.Never;
             }
             else
             {
-                accountGroup.Visible = true;
-                this.btnManageUsers.Visibility = BarItemVisibility.Always;
+                groupPostureDoc.Visible = true;
+                this.btnPostureDoc.Visibility = BarItemVisibility.Always;
             }
             if (!Global.Global.IsEnabled(ClientFeatureType.PortfolioInvestment) && !Global.Global.IsEnabled(ClientFeatureType.PortfolioProposal))
             {
-                applyFilterButton.Visibility = BarItemVisibility.Never;
-                btnClose.Visibility = BarItemVisibility.Never;
-                this.btnExit.Visibility = this.syncAllProgressItem.Visibility = BarItemVisibility.Never;
+                btnSyncQuickBooks.Visibility = BarItemVisibility.Never;
+                btnQuickBooksSyncLog.Visibility = BarItemVisibility.Never;
+                this.btnCancelQuickBooksSync.Visibility = this.syncAllProgressItem.Visibility = BarItemVisibility.Never;
             }
             else
             {
-                applyFilterButton.Visibility = BarItemVisibility.Always;
-                btnClose.Visibility = BarItemVisibility.Always;
+                btnSyncQuickBooks.Visibility = BarItemVisibility.Always;
+                btnQuickBooksSyncLog.Visibility = BarItemVisibility.Always;
             }
             if (!Global.Global.IsEnabled(ClientFeatureType.Question))
             {
-                accountsMenuItem.Visibility = BarItemVisibility.Never;
-                btnExportPdf.Visibility = BarItemVisibility.Never;
+                btnSyncOutlook.Visibility = BarItemVisibility.Never;
+                btnSyncLog.Visibility = BarItemVisibility.Never;
             }
             else
             {
-                accountsMenuItem.Visibility = BarItemVisibility.Always;
-                btnExportPdf.Visibility = BarItemVisibility.Always;
+                btnSyncOutlook.Visibility = BarItemVisibility.Always;
+                btnSyncLog.Visibility = BarItemVisibility.Always;
             }
-            if ((accountsMenuItem.Visibility == BarItemVisibility.Never) && (applyFilterButton.Visibility == BarItemVisibility.Never))
+            if ((btnSyncOutlook.Visibility == BarItemVisibility.Never) && (btnSyncQuickBooks.Visibility == BarItemVisibility.Never))
             {
-                adminGroup.Visible = false;
+                groupSync.Visible = false;
                 this.accountSyncMenu.Visibility = BarItemVisibility.Never;
 
             }
             else
             {
-                adminGroup.Visible = true;
+                groupSync.Visible = true;
                 this.accountSyncMenu.Visibility = BarItemVisibility.Always;
             }
             if (PermissionDB.AllowSystemConfig() && Global.Global.ImportPortfolio)
             {
-                this.btnUserRoles.Visibility = BarItemVisibility.Always;
-                this.btnAuditLog.Visibility = BarItemVisibility.Always;
+                this.btnImportPortfolio.Visibility = BarItemVisibility.Always;
+                this.btnImportCategories.Visibility = BarItemVisibility.Always;
             }
             else
             {
-                this.btnUserRoles.Visibility = BarItemVisibility.Never;
-                this.btnAuditLog.Visibility = BarItemVisibility.Never;
+                this.btnImportPortfolio.Visibility = BarItemVisibility.Never;
+                this.btnImportCategories.Visibility = BarItemVisibility.Never;
             }
             if(Global.Global.ShowContactToCompanyDateRange)
-                this.refreshAllButton.Visibility = BarItemVisibility.Always;
+                this.btnImportExportAll.Visibility = BarItemVisibility.Always;
             else
-                this.refreshAllButton.Visibility = BarItemVisibility.Never;
+                this.btnImportExportAll.Visibility = BarItemVisibility.Never;
             if (!Global.Global.IsEnabled(ClientFeatureType.IndividualProduction))
             {
-                this.SavedSearchesGroup.Visible = false;
-                this.SavedSearchesItem.Visible = false;
+                this.WordPressSyncGroup.Visible = false;
+                this.WordPressSyncItem.Visible = false;
                 
             }
             else
             {
-                this.SavedSearchesGroup.Visible = true;
-                this.SavedSearchesItem.Visible = true;
+                this.WordPressSyncGroup.Visible = true;
+                this.WordPressSyncItem.Visible = true;
                 
-                foreach (var item in this.SavedSearchesItem.Links)
+                foreach (var item in this.WordPressSyncItem.Links)
                     ((NavBarItemLink)item).Visible = true;
             }
-            this.backupButton.Visibility = !Global.Global.IsEnabled(ClientFeatureType.Financials) ? BarItemVisibility.Never : BarItemVisibility.Always;
+            this.btnNewEstimate.Visibility = !Global.Global.IsEnabled(ClientFeatureType.Financials) ? BarItemVisibility.Never : BarItemVisibility.Always;
             this.btnNewInvoice.Visibility = !Global.Global.IsEnabled(ClientFeatureType.Financials) ? BarItemVisibility.Never : BarItemVisibility.Always;
-            this.btnNewOrder.Visibility = !Global.Global.IsEnabled(ClientFeatureType.Order) ? BarItemVisibility.Never : BarItemVisibility.Always;
+            this.btnNewBulkEmail.Visibility = !Global.Global.IsEnabled(ClientFeatureType.Order) ? BarItemVisibility.Never : BarItemVisibility.Always;
             this.btnNewShipment.Visibility = !Global.Global.IsEnabled(ClientFeatureType.Shipment) ? BarItemVisibility.Never : BarItemVisibility.Always;
-            this.btnHelpLink.Visibility = BarItemVisibility.Never;
-            this.btnRestore.Visibility = BarItemVisibility.Never;
+            this.btnRemoteSupport.Visibility = BarItemVisibility.Never;
+            this.btnFeedback.Visibility = BarItemVisibility.Never;
         }
 
         private void RefreshNavigation()

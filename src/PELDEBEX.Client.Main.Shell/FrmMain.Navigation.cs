@@ -32,7 +32,7 @@ namespace PELDEBEX.Client.Main.Shell
 
             try
             {
-                if (e.Item == btnCopy)
+                if (e.Item == btnPreferences)
                 {
                     ShowModuleUI();
                 }
@@ -40,63 +40,63 @@ namespace PELDEBEX.Client.Main.Shell
                 {
                     TriggerSyncAction();
                 }
-                else if (e.Item == btnImportFile)
+                else if (e.Item == btnExit)
                 {
                     Close();
                 }
-                else if (e.Item == auditButton)
+                else if (e.Item == btnImport)
                 {
                     OpenSecondModuleWindow();
                 }
-                else if (e.Item == m_btnOpPanelBackGroud)
+                else if (e.Item == btnConsole)
                 {
                     ShowOrActivateSecondaryModule();
                 }
-                else if (e.Item == btnPrint)
+                else if (e.Item == btnClipboard)
                 {
                     ShowOrActivateMainModule();
                 }
-                else if (e.Item == btnCut)
+                else if (e.Item == btnProfile)
                 {
                     ShowPrimaryModuleUI2();
                 }
-                else if (e.Item == btnSave)
+                else if (e.Item == btnBandwidthTest)
                 {
                     FocusOrCreateModule();
                 }
-                else if (e.Item == accountButton)
+                else if (e.Item == btnPhone)
                 {
                     PerformFirstAction();
                 }
-                else if (e.Item == LanguageBarButton)
+                else if (e.Item == btnLineSetup)
                 {
                     PerformSecondAction();
                 }
-                else if (e.Item == btnExportExcel)
+                else if (e.Item == btnAbout)
                 {
                     ShowAboutDialog();
                 }
-                else if (e.Item == accountsMenuItem)
+                else if (e.Item == btnSyncOutlook)
                 {
                     StartSync();
                 }
-                else if (e.Item == applyFilterButton)
+                else if (e.Item == btnSyncQuickBooks)
                 {
                     ForceQuickBooksSync();
                 }
-                else if (e.Item == btnExportPdf)
+                else if (e.Item == btnSyncLog)
                 {
                     ShowSecondaryForm();
                 }
-                else if (e.Item == btnClose)
+                else if (e.Item == btnQuickBooksSyncLog)
                 {
                     ShowSecondarySyncLogForm();
                 }
-                else if (e.Item == QuickBooksSyncBarButton)
+                else if (e.Item == btnCancelSync)
                 {
                     DisableAndOpenSyncModule();
                 }
-                else if (e.Item == btnExit)
+                else if (e.Item == btnCancelQuickBooksSync)
                 {
                     CancelQuickBooksSync();
                 }
@@ -112,63 +112,63 @@ namespace PELDEBEX.Client.Main.Shell
                 {
                     CancelAccountSync(ItemsById.First(x => x.Key.ToString() == e.Item.Name).Key);
                 }
-                else if (e.Item == btnProperties)
+                else if (e.Item == btnAdvancedSearch)
                 {
                     RunReportsAction();
                 }
-                else if (e.Item == btnSearch)
+                else if (e.Item == btnAddGadgets)
                 {
                     ShowPrimaryModuleUI();
                 }
-                else if (e.Item == EditModeBarButton)
+                else if (e.Item == btnEditGadgets)
                 {
                     SwitchEditMode();
                 }
-                else if (e.Item == btnManageUsers)
+                else if (e.Item == btnPostureDoc)
                 {
                     ShowPostureDocument();
                 }
-                else if (e.Item == btnAbout)
+                else if (e.Item == btnGettingStarted)
                 {
                     OpenModuleWindow();
                 }
-                else if (e.Item == btnLogout)
+                else if (e.Item == btnKnowledgeBase)
                 {
                     menuToggleReminderForm();
                 }
-                else if (e.Item == btnOptions)
+                else if (e.Item == btnReleaseHistory)
                 {
                     LaunchReleaseNotes();
                 }
-                else if (e.Item == btnChangePassword)
+                else if (e.Item == btnOnlineGuides)
                 {
                     LaunchOnlineLink();
                 }
-                else if (e.Item == btnHelpLink)
+                else if (e.Item == btnRemoteSupport)
                 {
                     NoOpHandlerOne();
                 }
-                else if (e.Item == btnRestore)
+                else if (e.Item == btnFeedback)
                 {
                     NoOpHandlerTwo();
                 }
-                else if (e.Item == btnUserRoles)
+                else if (e.Item == btnImportPortfolio)
                 {
                     OpenThirdModuleWindow();
                 }
-                else if (e.Item == btnAuditLog)
+                else if (e.Item == btnImportCategories)
                 {
                     OpenFourthModuleWindow();
                 }
-                else if (e.Item == refreshAllButton)
+                else if (e.Item == btnImportExportAll)
                 {
                     OpenFifthModuleWindow();
                 }
-                else if (e.Item == btnHelpContents)
+                else if (e.Item == btnLicense)
                 {
                     ShowLicenseList();
                 }
-                else if (e.Item == exitAllButton)
+                else if (e.Item == btnBuy)
                 {
                     OpenTutorialLink();
                 }
@@ -288,12 +288,12 @@ namespace PELDEBEX.Client.Main.Shell
 
         private void OnNavBarLinkClicked(object sender, NavBarLinkEventArgs e)
         {
-            if (sender == ContactsMenuItem)
+            if (sender == TiledViewItem)
             {
                 OpenHomePage();
                 RaiseNavigationChanged(NavigationType.PaneHomePanel);
             }
-            else if (sender == DashboardFullItem)
+            else if (sender == MergedViewItem)
             {
                 ShowBusinessPanel();
                 RaiseNavigationChanged(NavigationType.PaneLayout);
@@ -328,7 +328,7 @@ namespace PELDEBEX.Client.Main.Shell
                 ShowNewItemPanel(ItemType.Recurrence);
                 RaiseNavigationChanged(NavigationType.PaneEventSeries);
             }
-            else if (sender == DocumentsArchiveItem)
+            else if (sender == RosterItem)
             {
                 ShowNewItemPanel(ItemType.Task);
                 RaiseNavigationChanged(NavigationType.PaneTask);
@@ -338,27 +338,27 @@ namespace PELDEBEX.Client.Main.Shell
                 ShowNewItemPanel(ItemType.SalesOrder);
                 RaiseNavigationChanged(NavigationType.PaneMarket);
             }
-            else if (sender == PaymentsListItem)
+            else if (sender == WaybillItem)
             {
                 ShowNewItemPanel(ItemType.PhoneNote);
                 RaiseNavigationChanged(NavigationType.PanePhoneNote);
             }
-            else if (sender == ExpensesListItem)
+            else if (sender == TicketItem)
             {
                 ShowNewItemPanel(ItemType.Ticket);
                 RaiseNavigationChanged(NavigationType.PaneEmail);
             }
-            else if (sender == BudgetsListItem)
+            else if (sender == PurchaseOrderItem)
             {
                 ShowNewItemPanel(ItemType.Document);
                 RaiseNavigationChanged(NavigationType.PaneDocument);
             }
-            else if (sender == EmailListItem)
+            else if (sender == NotesItem)
             {
                 ShowNewItemPanel(ItemType.Folder);
                 RaiseNavigationChanged(NavigationType.PaneFolder);
             }
-            else if (sender == LeadsListItem)
+            else if (sender == PhonesItem)
             {
                 ShowNewItemPanel(ItemType.Category);
                 RaiseNavigationChanged(NavigationType.PaneCategories);
@@ -369,7 +369,7 @@ namespace PELDEBEX.Client.Main.Shell
                 
                 RaiseNavigationChanged(NavigationType.PaneCalendar);              
             }
-            else if (sender == OrdersListItem)
+            else if (sender == ScanDocumentsItem)
             {
                 OpenContactsView();
                 RaiseNavigationChanged(NavigationType.PaneContactsView);
@@ -379,12 +379,12 @@ namespace PELDEBEX.Client.Main.Shell
                 OpenCategoriesView();
                 RaiseNavigationChanged(NavigationType.PaneCategoriesView);
             }
-            else if (sender == ContractsListItem)
+            else if (sender == SearchFormItem)
             {
                 OpenProjectsView();
                 RaiseNavigationChanged(NavigationType.PaneProjectsView);
             }
-            else if (sender == InvoicesListItem)
+            else if (sender == ReportItem1)
             {
                 OpenDocumentsView();
                 RaiseNavigationChanged(NavigationType.PaneDocumentsView);
@@ -394,7 +394,7 @@ namespace PELDEBEX.Client.Main.Shell
                 OpenAdditionalView();
                 RaiseNavigationChanged(NavigationType.None);
             }
-            else if (sender == MessagesListItem)
+            else if (sender == ReportItem3)
             {
                 OpenOtherView();
                 RaiseNavigationChanged(NavigationType.None);
@@ -404,7 +404,7 @@ namespace PELDEBEX.Client.Main.Shell
                 OpenTasksView();
                 RaiseNavigationChanged(NavigationType.None);
             }
-            else if (sender == ReminderListItem)
+            else if (sender == ReportItem5)
             {
                 OpenLeadsView();
                 RaiseNavigationChanged(NavigationType.None);
@@ -444,7 +444,7 @@ namespace PELDEBEX.Client.Main.Shell
                 OpenLeadAndOpportunityViews();
                 RaiseNavigationChanged(NavigationType.PaneLeadsAndOpportunities);
             }
-            else if (sender == NotesArchiveItem)
+            else if (sender == MyComputerItem)
             {
                 PerformLeadModuleActions();
                 RaiseNavigationChanged(NavigationType.PaneNotesArchive);
@@ -459,12 +459,12 @@ namespace PELDEBEX.Client.Main.Shell
                 OpenSettingsModule();
                 RaiseNavigationChanged(NavigationType.PaneSettings);
             }
-            else if (sender == AdditionalItem)
+            else if (sender == OpportunityItem)
             {
                 ShowNewItemPanel(ItemType.Opportunity);
                 RaiseNavigationChanged(NavigationType.PaneShortcut);
             }
-            else if (sender == SavedSearchesItem)
+            else if (sender == WordPressSyncItem)
             {
                 OpenCompaniesView();
                 RaiseNavigationChanged(NavigationType.PaneCompaniesView);
@@ -581,7 +581,7 @@ namespace PELDEBEX.Client.Main.Shell
             Actions.PerformAction(StringLookup.StringLookup.Get(8366), StringLookup.StringLookup.Get(620), this, new ShowTabPageArgs(true));
             Actions.PerformAction(StringLookup.StringLookup.Get(8366), StringLookup.StringLookup.Get(712), this, new NewItemTabPageArgs(true));
 
-            groupCreate.Visible = true;
+            groupEdit.Visible = true;
         }
 
         /// <summary>
@@ -593,7 +593,7 @@ namespace PELDEBEX.Client.Main.Shell
             currentModule.PerformAction(StringLookup.StringLookup.Get(434), this, null);
             ModulePanelManager.ShowModule(StringLookup.StringLookup.Get(8366));
             Actions.PerformAction(StringLookup.StringLookup.Get(8366), StringLookup.StringLookup.Get(620), this, new ShowTabPageArgs(false, p_eViewType));
-            groupCreate.Visible = true;
+            groupEdit.Visible = true;
         }
 
         /// <summary>
@@ -605,7 +605,7 @@ namespace PELDEBEX.Client.Main.Shell
             currentModule.PerformAction(StringLookup.StringLookup.Get(532), this, null);
             ModulePanelManager.ShowModule(StringLookup.StringLookup.Get(8366));
             Actions.PerformAction(StringLookup.StringLookup.Get(8366), StringLookup.StringLookup.Get(712), this, new NewItemTabPageArgs(false, p_eViewType));
-            groupCreate.Visible = false;
+            groupEdit.Visible = false;
         }
 
         /// <summary>

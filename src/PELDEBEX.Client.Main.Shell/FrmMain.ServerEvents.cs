@@ -267,41 +267,41 @@ namespace PELDEBEX.Client.Main.Shell
             switch (args.Type)
             {
                 case EntityType.Person:
-                    debugButton.Tag = ItemButtonType.Contact;
-                    debugButton.Caption = string.Format(LanguageService.GetString("StandardMenuItemFileNew"),
+                    btnEdit.Tag = ItemButtonType.Contact;
+                    btnEdit.Caption = string.Format(LanguageService.GetString("StandardMenuItemFileNew"),
                         EntityName.Contact);
-                    deleteButton.Tag = ItemButtonType.ContactSelect;
-                    deleteButton.Caption = args.IsLeft
+                    btnDelete.Tag = ItemButtonType.ContactSelect;
+                    btnDelete.Caption = args.IsLeft
                         ? string.Format(LanguageService.GetString("BusinessContact_SelectUnSelect"), EntityName.Contact)
                         : LanguageService.GetString("COMMON_COLUMNCHOICE");
                     break;
 
                 case EntityType.Organization:
-                    debugButton.Tag = ItemButtonType.Company;
-                    debugButton.Caption = string.Format(LanguageService.GetString("StandardMenuItemFileNew"),
+                    btnEdit.Tag = ItemButtonType.Company;
+                    btnEdit.Caption = string.Format(LanguageService.GetString("StandardMenuItemFileNew"),
                         EntityName.Company);
-                    deleteButton.Tag = ItemButtonType.CompanySelect;
-                    deleteButton.Caption = args.IsLeft
+                    btnDelete.Tag = ItemButtonType.CompanySelect;
+                    btnDelete.Caption = args.IsLeft
                         ? string.Format(LanguageService.GetString("BusinessContact_SelectUnSelect"), EntityName.Company)
                         : LanguageService.GetString("COMMON_COLUMNCHOICE");
                     break;
 
                 case EntityType.Category:
-                    debugButton.Tag = ItemButtonType.Category;
-                    debugButton.Caption = string.Format(LanguageService.GetString("StandardMenuItemFileNew"),
+                    btnEdit.Tag = ItemButtonType.Category;
+                    btnEdit.Caption = string.Format(LanguageService.GetString("StandardMenuItemFileNew"),
                         EntityName.Category);
-                    deleteButton.Tag = ItemButtonType.CategorySelect;
-                    deleteButton.Caption = args.IsLeft
+                    btnDelete.Tag = ItemButtonType.CategorySelect;
+                    btnDelete.Caption = args.IsLeft
                         ? string.Format(LanguageService.GetString("BusinessContact_SelectUnSelect"), EntityName.Category)
                         : LanguageService.GetString("COMMON_COLUMNCHOICE");
                     break;
 
                 case EntityType.Project:
-                    debugButton.Tag = ItemButtonType.Project;
-                    debugButton.Caption = string.Format(LanguageService.GetString("StandardMenuItemFileNew"),
+                    btnEdit.Tag = ItemButtonType.Project;
+                    btnEdit.Caption = string.Format(LanguageService.GetString("StandardMenuItemFileNew"),
                         EntityName.Project);
-                    deleteButton.Tag = ItemButtonType.ProjectSelect;
-                    deleteButton.Caption = args.IsLeft
+                    btnDelete.Tag = ItemButtonType.ProjectSelect;
+                    btnDelete.Caption = args.IsLeft
                         ? string.Format(LanguageService.GetString("BusinessContact_SelectUnSelect"), EntityName.Project)
                         : LanguageService.GetString("COMMON_COLUMNCHOICE");
                     break;
@@ -366,7 +366,7 @@ namespace PELDEBEX.Client.Main.Shell
         {
             if (name != PublicName.ContactModule)
             {
-                groupCreate.Visible = false;
+                groupEdit.Visible = false;
             }
         }
 
@@ -544,18 +544,18 @@ namespace PELDEBEX.Client.Main.Shell
             LineStatusArgs args = (LineStatusArgs) e;
             if (args.IfEnabled)
             {
-                btnNewNote.Visibility = BarItemVisibility.Always;
-                accountButton.Visibility = BarItemVisibility.Always;
-                LanguageBarButton.Visibility = PermissionDB.AllowSystemConfig() ? BarItemVisibility.Always : BarItemVisibility.Never;
-                accountButton.Enabled = args.IfConnected;
-                accountButton.Caption = args.IfConnected ? args.Account : string.Empty;
-                LanguageBarButton.Enabled = args.IfConnected;
+                btnNewCall.Visibility = BarItemVisibility.Always;
+                btnPhone.Visibility = BarItemVisibility.Always;
+                btnLineSetup.Visibility = PermissionDB.AllowSystemConfig() ? BarItemVisibility.Always : BarItemVisibility.Never;
+                btnPhone.Enabled = args.IfConnected;
+                btnPhone.Caption = args.IfConnected ? args.Account : string.Empty;
+                btnLineSetup.Enabled = args.IfConnected;
             }
             else
             {
-                btnNewNote.Visibility = BarItemVisibility.Never;
-                accountButton.Visibility = BarItemVisibility.Never;
-                LanguageBarButton.Visibility = BarItemVisibility.Never;
+                btnNewCall.Visibility = BarItemVisibility.Never;
+                btnPhone.Visibility = BarItemVisibility.Never;
+                btnLineSetup.Visibility = BarItemVisibility.Never;
             }
             return EventArgs.Empty;
         }

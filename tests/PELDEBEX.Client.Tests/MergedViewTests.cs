@@ -76,7 +76,7 @@ namespace PELDEBEX.Client.Tests
             FrmMain main = MainWindow.StartAs("admin", "admin", ClientFeatureType.Ticket, ClientFeatureType.TicketSatisfactionSurvey, ClientFeatureType.HumanResource);
             try
             {
-                Open(main, "DashboardFullItem");
+                Open(main, "MergedViewItem");
                 Assert.True(Part(main, "m_pnlDatabase").Visible && Part(main, "m_pnlLog").Visible);
                 Part(main, "m_pnlDatabase").Height = 200;
 
@@ -93,28 +93,28 @@ namespace PELDEBEX.Client.Tests
                 Open(main, "ContactItem");
                 Assert.Equal(300, Part(main, "m_pnlBusinessRelations").Width);
 
-                Open(main, "DocumentsArchiveItem"); // the link the main window shows tasks for (ItemType.Task)
+                Open(main, "RosterItem"); // the link the main window shows tasks for (ItemType.Task)
                 Assert.False(Part(main, "m_pnlDatabase").Visible);
                 Assert.True(Part(main, "m_pnlLog").Visible);
                 Assert.Equal(ServerProvider.Server.TaskDB.LoadAll().Select(t => t.Subject), Names((ListBox)Part(main, "lstItems")));
                 Part(main, "m_pnlNewItems").Width = 350;
                 Open(main, "DocumentsListItem"); // recurrences
                 Part(main, "m_pnlNewItems").Width = 250;
-                Open(main, "DocumentsArchiveItem");
+                Open(main, "RosterItem");
                 Assert.Equal(350, Part(main, "m_pnlNewItems").Width);
                 Open(main, "DocumentsListItem");
                 Assert.Equal(250, Part(main, "m_pnlNewItems").Width);
 
                 // back to both halves, after another view: the merged view is the one the main window keeps
-                Open(main, "ContactsMenuItem");
-                Open(main, "DashboardFullItem");
+                Open(main, "TiledViewItem");
+                Open(main, "MergedViewItem");
                 Assert.True(Part(main, "m_pnlDatabase").Visible && Part(main, "m_pnlLog").Visible);
                 Assert.Equal(200, Part(main, "m_pnlDatabase").Height);
 
                 // the calendar is a control of its own: the merged view it replaces is kept for the way back
                 Control database = Part(main, "m_pnlDatabase");
                 Open(main, "m_navBarItemCalendar");
-                Open(main, "DashboardFullItem");
+                Open(main, "MergedViewItem");
                 Assert.Same(database, Part(main, "m_pnlDatabase"));
             }
             finally
@@ -130,8 +130,8 @@ namespace PELDEBEX.Client.Tests
             FrmMain main = MainWindow.StartAs("admin", "admin", ClientFeatureType.TimeSegment, ClientFeatureType.Email);
             try
             {
-                Open(main, "DashboardFullItem");
-                Open(main, "ContactsMenuItem");
+                Open(main, "MergedViewItem");
+                Open(main, "TiledViewItem");
                 Open(main, "CompaniesListItem");
                 ListBox companies = Records(main);
                 Assert.Equal(ServerProvider.Server.EntityDB.LoadCompanies().Select(c => c.Name), Names(companies));
@@ -230,7 +230,7 @@ namespace PELDEBEX.Client.Tests
             FrmMain main = MainWindow.StartAs("admin", "admin");
             try
             {
-                Open(main, "DashboardFullItem");
+                Open(main, "MergedViewItem");
                 Select(Records(main), "Nancy Davolio");
                 DateTime due = DateTime.Now.AddDays(2);
                 using (new Ui().When(f => f.Text == "New Task", f =>
@@ -297,7 +297,7 @@ namespace PELDEBEX.Client.Tests
             try
             {
                 IClientImpl server = ServerProvider.Server;
-                Open(main, "DashboardFullItem");
+                Open(main, "MergedViewItem");
                 Select(Records(main), "Nancy Davolio");
                 Answer(main, "New Email", "New Email – Nancy Davolio", f =>
                 {
@@ -357,7 +357,7 @@ namespace PELDEBEX.Client.Tests
                 {
                     Assert.False(MainWindow.Command(main, command).Enabled, command);
                 }
-                Open(main, "DashboardFullItem");
+                Open(main, "MergedViewItem");
                 Select(Records(main), "Nancy Davolio");
                 foreach (string command in activities)
                 {
@@ -386,7 +386,7 @@ namespace PELDEBEX.Client.Tests
                 server.TicketDB.Save(new TicketListView { Id = Guid.NewGuid(), Subject = "Login fails" });
                 Open(main, "EmailItem");
                 Assert.Equal(new[] { "Renewal offer" }, Names(Items(main)));
-                Open(main, "ExpensesListItem");
+                Open(main, "TicketItem");
                 Assert.Equal(new[] { "Login fails" }, Names(Items(main)));
                 Open(main, "InvoiceItem");
                 Assert.Equal(server.InvoiceDB.LoadAll().Select(i => i.Number), Names(Items(main)));
@@ -405,7 +405,7 @@ namespace PELDEBEX.Client.Tests
             {
                 Open(main, "TaskItem");
                 Assert.Equal(ServerProvider.Server.TaskDB.LoadAll().Select(t => t.Subject), Names(Items(main)));
-                Open(main, "AdditionalItem");
+                Open(main, "OpportunityItem");
                 Assert.Equal(ServerProvider.Server.OpportunityDB.LoadAll().Select(o => o.Name), Names(Items(main)));
             }
             finally
@@ -422,7 +422,7 @@ namespace PELDEBEX.Client.Tests
             {
                 ServerProvider.Server.AccountDB.SendEmail("nancy.davolio@northwind.example", "Renewal offer", "");
                 ServerProvider.Server.AccountDB.SendEmail("luis.ortega@contoso.example", "Meeting notes", "");
-                Open(main, "DashboardFullItem");
+                Open(main, "MergedViewItem");
                 Select(Records(main), "Nancy Davolio");
                 Assert.Equal(new[] { "Call Nancy about the renewal" }, Names(Items(main)));
                 Open(main, "SmsItem");
@@ -433,10 +433,10 @@ namespace PELDEBEX.Client.Tests
                 Assert.Equal(new[] { "Renewal meeting with Northwind" }, Names(Items(main)));
                 Open(main, "InvoiceItem"); // her company's
                 Assert.Equal(new[] { "2029-112" }, Names(Items(main)));
-                Open(main, "DashboardFullItem");
+                Open(main, "MergedViewItem");
                 Select(Records(main), "Pieter de Vries");
                 Assert.Empty(Items(main).Items);
-                Open(main, "AdditionalItem");
+                Open(main, "OpportunityItem");
                 Assert.Equal(new[] { "Contoso ERP licences" }, Names(Items(main)));
             }
             finally

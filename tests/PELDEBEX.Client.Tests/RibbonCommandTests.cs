@@ -47,9 +47,9 @@ namespace PELDEBEX.Client.Tests
                 (main => MainWindow.Click(main, "Import Categories"), ModuleName.FrmVisualStudio),
                 (main => MainWindow.Click(main, "Getting Started"), ModuleName.FrmUser),
                 (main => MainWindow.Click(main, "PostureDoc"), "PostureDoc.Modules.FrmPostureDoc"),
-                (main => MainWindow.RaiseItemClick(main, "btnPrint"), ModuleName.FrmServerList),
-                (main => MainWindow.RaiseItemClick(main, "btnSave"), ModuleName.FrmCompany),
-                (main => MainWindow.RaiseItemClick(main, "m_btnOpPanelBackGroud"), ModuleName.FrmWebsiteList),
+                (main => MainWindow.RaiseItemClick(main, "btnClipboard"), ModuleName.FrmServerList),
+                (main => MainWindow.RaiseItemClick(main, "btnBandwidthTest"), ModuleName.FrmCompany),
+                (main => MainWindow.RaiseItemClick(main, "btnConsole"), ModuleName.FrmWebsiteList),
                 (main => MainWindow.RaiseItemClick(main, "btnBackgroundManager"), ReleaseNoteModuleInfoItem.ReleaseNote)
             };
             MainWindow.WriteUserConfig("admin", "{ \"Welcome\": { \"IfHideOnStartup\": true } }");
