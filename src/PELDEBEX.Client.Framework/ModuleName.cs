@@ -5,27 +5,27 @@ namespace PELDEBEX.Client.Framework
     public static class ModuleName
     {
         // Bandwidth test.
-        public const string FrmCompany = "BandwidthTest.Modules.frmBandwidthTest";
+        public const string BandwidthTest = "BandwidthTest.Modules.frmBandwidthTest";
 
         // Getting started; also opened at start-up unless the user chose otherwise.
-        public const string FrmUser = "Welcome.Modules.GetStarted";
+        public const string GetStarted = "Welcome.Modules.GetStarted";
 
         // Import wizard.
-        public const string FrmCalendar = "Import.frmImportWizard";
+        public const string ImportWizard = "Import.frmImportWizard";
 
         // Portfolio import.
-        public const string FrmMap = "Import.Modules.FrmImportPortfolio";
+        public const string ImportPortfolio = "Import.Modules.FrmImportPortfolio";
 
         // Category import.
-        public const string FrmVisualStudio = "Import.Modules.FrmImportCategory";
+        public const string ImportCategory = "Import.Modules.FrmImportCategory";
 
         // Import and export of everything.
-        public const string FrmAndroidStudio = "Import.Modules.FrmImportExportAll";
+        public const string ImportExportAll = "Import.Modules.FrmImportExportAll";
 
         // Clipboard viewer.
-        public const string FrmServerList = "ClipboardViewer.Modules.ClipboardViewer";
+        public const string ClipboardViewer = "ClipboardViewer.Modules.ClipboardViewer";
 
         // Console viewer.
-        public const string FrmWebsiteList = "ConsoleViewer.Modules.frmConsoleViewer";
+        public const string ConsoleViewer = "ConsoleViewer.Modules.frmConsoleViewer";
     }
 }

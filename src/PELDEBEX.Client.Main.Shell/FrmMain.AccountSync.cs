@@ -439,7 +439,7 @@ namespace PELDEBEX.Client.Main.Shell
         {
             if ((int)e.Button.Tag == ControlIconList.SearchAdvanced)
             {
-                RunReportsAction();
+                OpenAdvancedSearch();
             }
             else
             {
@@ -458,19 +458,19 @@ namespace PELDEBEX.Client.Main.Shell
             }
         }
 
-        private void ShowModuleUI()
+        private void ShowPreferences()
         {
             var mod = ModuleInfoCollection.InstanceOf()[FrmContent.ModuleName].PrimaryModule ?? ModuleInfoCollection.InstanceOf()[FrmContent.ModuleName].CreateModule(this, true);
             mod.ShowUI(false, this, true);
         }
 
-        private void TriggerSyncAction()
+        private void ShowBackgroundManager()
         {
             PELDEBEX.Client.Framework.Actions.PerformAction(ModuleInfoCollection.InstanceOf()[ReleaseNoteModuleInfoItem.ReleaseNote].Xml, ModuleInfoCollection.InstanceOf()[ReleaseNoteModuleInfoItem.ReleaseNote].Model,
                    this, null);
         }
 
-        private void ShowPrimaryModuleUI2()
+        private void ShowProfile()
         {
             var frmAbout = ModuleInfoCollection.InstanceOf()[AboutModuleInfoItem.UcAbout].PrimaryModule ?? ModuleInfoCollection.InstanceOf()[AboutModuleInfoItem.UcAbout].CreateModule(true);
             frmAbout.ShowUI(false, this, true);

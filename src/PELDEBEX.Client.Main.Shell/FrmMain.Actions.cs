@@ -29,101 +29,101 @@ namespace PELDEBEX.Client.Main.Shell
             ModulePanelManager.ShowControl(((PELDEBEX.Client.Framework.Main.Shell.EventArgs.UserControlArgs)module.PerformAction(StringLookup.StringLookup.Get(12970), this, EventArgs.Empty)).UserControl);
         }
 
-        private static void OpenContactsView()
+        private static void OpenScanStation()
         {
             ModulePanelManager.ShowModule(StringLookup.StringLookup.Get(17578));
         }
 
-        private static void OpenCompaniesView()
+        private static void OpenWordPressSync()
         {
             ModulePanelManager.ShowModule(StringLookup.StringLookup.Get(17662));
         }
 
-        private static void OpenCategoriesView()
+        private static void OpenMap()
         {
             ModulePanelManager.ShowModule(StringLookup.StringLookup.Get(17726));
         }
 
-        private void OpenProjectsView()
+        private void OpenSearch()
         {
             ModulePanelManager.ShowModule(StringLookup.StringLookup.Get(14108));
         }
 
-        private void RunReportsAction()
+        private void OpenAdvancedSearch()
         {
             PELDEBEX.Client.Framework.Actions.PerformAction(StringLookup.StringLookup.Get(14108), StringLookup.StringLookup.Get(17770), this, null);
         }
 
-        private void OpenDocumentsView()
+        private void OpenReporting()
         {
             ModulePanelManager.ShowModule(StringLookup.StringLookup.Get(17844));
         }
 
-        private void OpenAdditionalView()
+        private void OpenTaskWithLatestActivitiesReport()
         {
             ModulePanelManager.ShowModule(StringLookup.StringLookup.Get(17910));
         }
 
-        private void OpenOtherView()
+        private void OpenContact1Report()
         {
             ModulePanelManager.ShowModule(StringLookup.StringLookup.Get(18010));
         }
 
-        private void OpenTasksView()
+        private void OpenContact2Report()
         {
             ModulePanelManager.ShowModule(StringLookup.StringLookup.Get(18078));
         }
 
-        private void OpenLeadsView()
+        private void OpenContact3Report()
         {
             ModulePanelManager.ShowModule(StringLookup.StringLookup.Get(18146));
         }
 
-        private void OpenQuotesView()
+        private void OpenProjectReport()
         {
             ModulePanelManager.ShowModule(StringLookup.StringLookup.Get(18214));
         }
 
-        private void OpenOrdersView()
+        private void OpenContactReport()
         {
             ModulePanelManager.ShowModule(StringLookup.StringLookup.Get(18280));
         }
 
-        private void OpenContractsView()
+        private void OpenInfoFloInvoiceReport()
         {
             ModulePanelManager.ShowModule(StringLookup.StringLookup.Get(18346));
         }
 
-        private void OpenInvoicesView()
+        private void OpenTaskReport()
         {
             ModulePanelManager.ShowModule(StringLookup.StringLookup.Get(18426));
         }
 
-        private void OpenNotesView()
+        private void OpenInvoiceReport()
         {
             ModulePanelManager.ShowModule(StringLookup.StringLookup.Get(18486));
         }
 
-        private void OpenLeadAndOpportunityViews()
+        private void OpenMyDepot()
         {
             PELDEBEX.Client.Framework.IModule module = ModulePanelManager.ShowModule(StringLookup.StringLookup.Get(18552));
             module.PerformAction(StringLookup.StringLookup.Get(18650), this, null);
             module.PerformAction(StringLookup.StringLookup.Get(18750), this, null);
         }
 
-        private void OpenSettingsModule()
+        private void OpenBulkEmailLog()
         {
             ModulePanelManager.ShowModule(StringLookup.StringLookup.Get(18850)).PerformAction(StringLookup.StringLookup.Get(18932), this, null);
         }
 
-        private void PerformLeadModuleActions()
+        private void OpenMyComputer()
         {
             PELDEBEX.Client.Framework.IModule module = ModulePanelManager.ShowModule(StringLookup.StringLookup.Get(18552));
             module.PerformAction(StringLookup.StringLookup.Get(19020), this, null);
             module.PerformAction(StringLookup.StringLookup.Get(19126), this, null);
         }
 
-        private void ShowPrimaryModuleUI()
+        private void ShowAddGadgets()
         {
             (PELDEBEX.Client.Framework.ModuleInfoCollection.InstanceOf()[StringLookup.StringLookup.Get(19226)].PrimaryModule ?? PELDEBEX.Client.Framework.ModuleInfoCollection.InstanceOf()[StringLookup.StringLookup.Get(19226)].CreateModule(true)).ShowUI(true, this, true);
         }
@@ -154,7 +154,7 @@ namespace PELDEBEX.Client.Main.Shell
             PELDEBEX.Client.Access.Proxy.ServerProvider.Server.QuickBooksSyncDB.Cancel();
         }
 
-        private void DisableAndOpenSyncModule()
+        private void CancelSync()
         {
             btnCancelSync.Enabled = false;
             (PELDEBEX.Client.Framework.ModuleInfoCollection.InstanceOf()[StringLookup.StringLookup.Get(19366)].PrimaryModule ?? PELDEBEX.Client.Framework.ModuleInfoCollection.InstanceOf()[StringLookup.StringLookup.Get(19366)].CreateModule(true)).PerformAction(StringLookup.StringLookup.Get(19424), this, null);
@@ -193,7 +193,7 @@ namespace PELDEBEX.Client.Main.Shell
             PELDEBEX.Client.Access.Proxy.ServerProvider.Server.AccountSyncDB.Cancel(accountId);
         }
 
-        private void OnConnectionStateChanged(object sender, string state)
+        private void OnLanguageChanged(object sender, string state)
         {
             if (this.InvokeRequired)
             {

@@ -110,7 +110,7 @@ namespace PELDEBEX.Client.Main.Shell
 			SmsItem.LinkClicked += OnNavBarLinkClicked;
 			ReportItem11.LinkClicked += OnNavBarLinkClicked;
 			m_navBarControl.ActiveGroupChanged += OnNavBarGroupClicked;
-			LanguageService.LanguageChanged += OnConnectionStateChanged;
+			LanguageService.LanguageChanged += OnLanguageChanged;
 		}
 
 		private void OnPowerModeChanged(object sender, PowerModeChangedEventArgs e)
@@ -205,7 +205,7 @@ namespace PELDEBEX.Client.Main.Shell
 			Global.Global.FrmStartup = null;
 			if (!Welcome.InstanceOf().IfHideOnStartup)
 			{
-				OpenModuleWindow();
+				ShowGettingStarted();
 			}
 			if (PermissionDB.AllowSystemConfig() && Global.Global.ClientUserLicense.IsPartialBackupLicense)
 			{

@@ -248,7 +248,7 @@ namespace PELDEBEX.Client.Main.Shell
             pollTimer.Start();
 
             autoSaveTimer.Interval = 1000;
-            autoSaveTimer.Tick += (sender, e) => RunAllSessions();
+            autoSaveTimer.Tick += (sender, e) => RefreshAccountSyncs();
             autoSaveTimer.Start();
 
 

@@ -4,22 +4,22 @@ namespace PELDEBEX.Client.Main.Shell
     {
         // The keys under which RegisterHandlers (FrmMain.Events.cs) subscribes the handlers that
         // DisposeModule (FrmMain.Menu.cs) removes, and the phone module's name and actions.
-        private const string EVENT_CONTACT_NEW = "ConnectionStatusChanged";
-        private const string EVENT_PERSON_UPDATE = "NotificationAlert";
-        private const string EVENT_PERSON_NEW = "NetworkConnectionChanged";
-        private const string EVENT_CLIENT_UPDATEFORM = "Logout_SetStatus";
-        private const string EVENT_CLIENT_UPDATELIST = "Logout_RestartClent";
-        private const string EVENT_CLIENT_NEW = "Logout_CheckUpdate";
-        private const string EVENT_CASE_UPDATE = "Logout_CheckUpdateResult";
-        private const string EVENT_CASE_UPDATELIST = "Logout_InitOutlookCategories";
-        private const string EVENT_CASE_NEW = "Step_Start";
-        private const string EVENT_ORDER_NEW = "Step_Success";
-        private const string EVENT_ORDER_COMPLETED = "Step_Failed";
-        private const string EVENT_PASSWORD_CHANGED = "Step_ReconnectDone";
+        private const string EVENT_RELOGIN_REQUESTED = "ConnectionStatusChanged";
+        private const string EVENT_CONNECTION_STATUS_CHANGED = "NotificationAlert";
+        private const string EVENT_MODULE_CREATED = "NetworkConnectionChanged";
+        private const string EVENT_LICENSE_UPDATED = "Logout_SetStatus";
+        private const string EVENT_BACKUP_STATUS_UPDATED = "Logout_RestartClent";
+        private const string EVENT_NEW_VERSION_AVAILABLE = "Logout_CheckUpdate";
+        private const string EVENT_SYNCHRONIZE_CALENDAR = "Logout_CheckUpdateResult";
+        private const string EVENT_ACCOUNTS_CHANGED = "Logout_InitOutlookCategories";
+        private const string EVENT_ACCOUNT_SYNC_STARTED = "Step_Start";
+        private const string EVENT_ACCOUNT_SYNC_PROGRESS = "Step_Success";
+        private const string EVENT_ACCOUNT_SYNC_FAILED = "Step_Failed";
+        private const string EVENT_ACCOUNT_SYNC_DONE = "Step_ReconnectDone";
         private const string EVENT_SAMECOMPUTER_NEW = "SameComputerNew";
-        private const string ACTION_INTERACTIONSTRACKER = "GetGroupClickEvent";
-        private const string EVENT_COMMON_EXECUTEACTION = "LineUserClicked";
-        private const string ACTION_PROJECTS = "Phone.LineManager.SupportedKeys.ShowPhonePanel";
-        private const string ACTION_ORDERSQUOTES = "Phone.LineManager.SupportedKeys.ShowLineStatus";
+        private const string MODULE_PHONE_LINE_MANAGER = "GetGroupClickEvent";
+        private const string EVENT_LINE_USER_CLICKED = "LineUserClicked";
+        private const string ACTION_SHOW_PHONE_PANEL = "Phone.LineManager.SupportedKeys.ShowPhonePanel";
+        private const string ACTION_SHOW_LINE_STATUS = "Phone.LineManager.SupportedKeys.ShowLineStatus";
     }
 }

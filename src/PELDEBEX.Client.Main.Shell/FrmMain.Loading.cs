@@ -92,7 +92,7 @@ namespace PELDEBEX.Client.Main.Shell
             }
         }
 
-        private void RunAllSessions()
+        private void RefreshAccountSyncs()
         {
             foreach (var key in ItemsById.Keys)
             {

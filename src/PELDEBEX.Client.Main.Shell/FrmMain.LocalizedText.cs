@@ -102,7 +102,7 @@ public sealed partial class FrmMain : BaseForm
       //Unsubscribe from language service
       if(disposing)
       {
-         LanguageService.LanguageChanged -= OnConnectionStateChanged;
+         LanguageService.LanguageChanged -= OnLanguageChanged;
 
          if(components != null)
          {

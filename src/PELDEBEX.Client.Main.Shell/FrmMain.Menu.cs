@@ -39,19 +39,19 @@ namespace PELDEBEX.Client.Main.Shell
         protected override void DisposeModule()
         {
             ClientEvent.Instance.Stop();
-            ModuleInfoCollection.DefaultModule.RemoveSupportedEvent(EVENT_CONTACT_NEW, OnReloginRequested);
-            ModuleInfoCollection.DefaultModule.RemoveSupportedEvent(EVENT_PERSON_UPDATE, OnConnectionStatusChanged);
-            ModuleInfoCollection.DefaultModule.RemoveSupportedEvent(EVENT_PERSON_NEW, OnModuleCreated);
-            ModuleInfoCollection.DefaultModule.RemoveSupportedEvent(EVENT_CLIENT_UPDATEFORM, OnLicenseUpdated);
-            ModuleInfoCollection.DefaultModule.RemoveSupportedEvent(EVENT_CLIENT_UPDATELIST, OnBackupStatusUpdated);
-            ModuleInfoCollection.DefaultModule.RemoveSupportedEvent(EVENT_CLIENT_NEW, OnNewVersionAvailable);
-            ModuleInfoCollection.DefaultModule.RemoveSupportedEvent(EVENT_CASE_UPDATE, OnSynchronizeCalendar);
-            ModuleInfoCollection.DefaultModule.RemoveSupportedEvent(EVENT_CASE_UPDATELIST, OnAccountsChanged);
-            ModuleInfoCollection.DefaultModule.RemoveSupportedEvent(EVENT_CASE_NEW, OnAccountSyncStarted);
-            ModuleInfoCollection.DefaultModule.RemoveSupportedEvent(EVENT_ORDER_NEW, OnAccountSyncProgress);
-            ModuleInfoCollection.DefaultModule.RemoveSupportedEvent(EVENT_ORDER_COMPLETED, OnAccountSyncFailed);
-            ModuleInfoCollection.DefaultModule.RemoveSupportedEvent(EVENT_PASSWORD_CHANGED, OnAccountSyncDone);
-            Framework.Events.RemoveSupportedEvent(ACTION_INTERACTIONSTRACKER, EVENT_COMMON_EXECUTEACTION, OnLineStatusChanged);
+            ModuleInfoCollection.DefaultModule.RemoveSupportedEvent(EVENT_RELOGIN_REQUESTED, OnReloginRequested);
+            ModuleInfoCollection.DefaultModule.RemoveSupportedEvent(EVENT_CONNECTION_STATUS_CHANGED, OnConnectionStatusChanged);
+            ModuleInfoCollection.DefaultModule.RemoveSupportedEvent(EVENT_MODULE_CREATED, OnModuleCreated);
+            ModuleInfoCollection.DefaultModule.RemoveSupportedEvent(EVENT_LICENSE_UPDATED, OnLicenseUpdated);
+            ModuleInfoCollection.DefaultModule.RemoveSupportedEvent(EVENT_BACKUP_STATUS_UPDATED, OnBackupStatusUpdated);
+            ModuleInfoCollection.DefaultModule.RemoveSupportedEvent(EVENT_NEW_VERSION_AVAILABLE, OnNewVersionAvailable);
+            ModuleInfoCollection.DefaultModule.RemoveSupportedEvent(EVENT_SYNCHRONIZE_CALENDAR, OnSynchronizeCalendar);
+            ModuleInfoCollection.DefaultModule.RemoveSupportedEvent(EVENT_ACCOUNTS_CHANGED, OnAccountsChanged);
+            ModuleInfoCollection.DefaultModule.RemoveSupportedEvent(EVENT_ACCOUNT_SYNC_STARTED, OnAccountSyncStarted);
+            ModuleInfoCollection.DefaultModule.RemoveSupportedEvent(EVENT_ACCOUNT_SYNC_PROGRESS, OnAccountSyncProgress);
+            ModuleInfoCollection.DefaultModule.RemoveSupportedEvent(EVENT_ACCOUNT_SYNC_FAILED, OnAccountSyncFailed);
+            ModuleInfoCollection.DefaultModule.RemoveSupportedEvent(EVENT_ACCOUNT_SYNC_DONE, OnAccountSyncDone);
+            Framework.Events.RemoveSupportedEvent(MODULE_PHONE_LINE_MANAGER, EVENT_LINE_USER_CLICKED, OnLineStatusChanged);
             ModuleInfoCollection.DefaultModule.RemoveSupportedEvent(EVENT_SAMECOMPUTER_NEW);
 
             Login.Startup.Login.ShowTrialNotification();
@@ -69,15 +69,15 @@ namespace PELDEBEX.Client.Main.Shell
         /// <summary>
         /// Brings the module to front or creates it.
         /// </summary>
-        private void FocusOrCreateModule()
+        private void ShowBandwidthTest()
         {
             // Try to bring the module to front
-            if (ModuleInfoCollection.InstanceOf()[ModuleName.FrmCompany].NumItems != 0)
+            if (ModuleInfoCollection.InstanceOf()[ModuleName.BandwidthTest].NumItems != 0)
             {
                 try
                 {
                     // Get module and restore it
-                    IModule m = ModuleInfoCollection.InstanceOf()[ModuleName.FrmCompany][0];
+                    IModule m = ModuleInfoCollection.InstanceOf()[ModuleName.BandwidthTest][0];
                     if (((Form)m).WindowState == FormWindowState.Minimized)
                         ((Form)m).WindowState = FormWindowState.Normal;
                     ((Form)m).BringToFront();
@@ -85,30 +85,30 @@ namespace PELDEBEX.Client.Main.Shell
                 catch (System.ObjectDisposedException objDisEx)
                 {
                     logger.LogError(objDisEx, "Unable to bring the module to front.");
-                    ModuleInfoCollection.InstanceOf()[ModuleName.FrmCompany].CreateModule().ShowUI(false, null, true);
+                    ModuleInfoCollection.InstanceOf()[ModuleName.BandwidthTest].CreateModule().ShowUI(false, null, true);
                 }
             }
             else
             {
                 // Create new one
-                ModuleInfoCollection.InstanceOf()[ModuleName.FrmCompany].CreateModule().ShowUI(false, null, true);
+                ModuleInfoCollection.InstanceOf()[ModuleName.BandwidthTest].CreateModule().ShowUI(false, null, true);
             }
         }
 
-        private void OpenModuleWindow()
+        private void ShowGettingStarted()
         {
             try
             {
-                if (ModuleInfoCollection.InstanceOf()[ModuleName.FrmUser].NumItems != 0)
+                if (ModuleInfoCollection.InstanceOf()[ModuleName.GetStarted].NumItems != 0)
                 {
-                    IModule m = ModuleInfoCollection.InstanceOf()[ModuleName.FrmUser][0];
+                    IModule m = ModuleInfoCollection.InstanceOf()[ModuleName.GetStarted][0];
                     if (((Form)m).WindowState == FormWindowState.Minimized)
                         ((Form)m).WindowState = FormWindowState.Normal;
                     ((Form)m).BringToFront();
                 }
                 else
                 {
-                    IModule m = ModuleInfoCollection.InstanceOf()[ModuleName.FrmUser].CreateModule();
+                    IModule m = ModuleInfoCollection.InstanceOf()[ModuleName.GetStarted].CreateModule();
                     ((Form)m).TopMost = true;
                     ((Form)m).Show(this);
                     ((Form)m).TopMost = false;
@@ -122,7 +122,7 @@ namespace PELDEBEX.Client.Main.Shell
             }
         }
 
-        private void menuToggleReminderForm()
+        private void OpenKnowledgeBase()
         {
             ThreadProcess.LaunchShell(LanguageService.GetString(LanguageConstants.TOOLS_REMINDERS));
         }
@@ -132,33 +132,33 @@ namespace PELDEBEX.Client.Main.Shell
             ThreadProcess.LaunchShell(LanguageService.GetString(LanguageConstants.TOOLS_REPORTS));
         }
 
-        private void LaunchOnlineLink()
+        private void OpenOnlineGuides()
         {
             ThreadProcess.LaunchShell(LanguageService.GetString(LanguageConstants.TOOLS_CUSTOMIZE));
         }
 
-        private void NoOpHandlerOne()
+        private void StartRemoteSupport()
         {
         }
 
-        private void NoOpHandlerTwo()
+        private void SubmitFeedback()
         {
         }
 
-        private void OpenSecondModuleWindow()
+        private void ShowImportWizard()
         {
             try
             {
-                if (ModuleInfoCollection.InstanceOf()[ModuleName.FrmCalendar].NumItems != 0)
+                if (ModuleInfoCollection.InstanceOf()[ModuleName.ImportWizard].NumItems != 0)
                 {
-                    IModule m = ModuleInfoCollection.InstanceOf()[ModuleName.FrmCalendar][0];
+                    IModule m = ModuleInfoCollection.InstanceOf()[ModuleName.ImportWizard][0];
                     if (((Form)m).WindowState == FormWindowState.Minimized)
                         ((Form)m).WindowState = FormWindowState.Normal;
                     ((Form)m).BringToFront();
                 }
                 else
                 {
-                    IModule m = ModuleInfoCollection.InstanceOf()[ModuleName.FrmCalendar].CreateModule();
+                    IModule m = ModuleInfoCollection.InstanceOf()[ModuleName.ImportWizard].CreateModule();
                     ((Form)m).TopMost = true;
                     ((Form)m).Show(this);
                     ((Form)m).TopMost = false;
@@ -172,20 +172,20 @@ namespace PELDEBEX.Client.Main.Shell
             }
         }
 
-        private void OpenThirdModuleWindow()
+        private void ShowImportPortfolio()
         {
             try
             {
-                if (ModuleInfoCollection.InstanceOf()[ModuleName.FrmMap].NumItems != 0)
+                if (ModuleInfoCollection.InstanceOf()[ModuleName.ImportPortfolio].NumItems != 0)
                 {
-                    IModule m = ModuleInfoCollection.InstanceOf()[ModuleName.FrmMap][0];
+                    IModule m = ModuleInfoCollection.InstanceOf()[ModuleName.ImportPortfolio][0];
                     if (((Form)m).WindowState == FormWindowState.Minimized)
                         ((Form)m).WindowState = FormWindowState.Normal;
                     ((Form)m).BringToFront();
                 }
                 else
                 {
-                    IModule m = ModuleInfoCollection.InstanceOf()[ModuleName.FrmMap].CreateModule();
+                    IModule m = ModuleInfoCollection.InstanceOf()[ModuleName.ImportPortfolio].CreateModule();
                     ((Form)m).TopMost = true;
                     ((Form)m).Show(this);
                     ((Form)m).TopMost = false;
@@ -199,20 +199,20 @@ namespace PELDEBEX.Client.Main.Shell
             }
         }
 
-        private void OpenFourthModuleWindow()
+        private void ShowImportCategory()
         {
             try
             {
-                if (ModuleInfoCollection.InstanceOf()[ModuleName.FrmVisualStudio].NumItems != 0)
+                if (ModuleInfoCollection.InstanceOf()[ModuleName.ImportCategory].NumItems != 0)
                 {
-                    IModule m = ModuleInfoCollection.InstanceOf()[ModuleName.FrmVisualStudio][0];
+                    IModule m = ModuleInfoCollection.InstanceOf()[ModuleName.ImportCategory][0];
                     if (((Form)m).WindowState == FormWindowState.Minimized)
                         ((Form)m).WindowState = FormWindowState.Normal;
                     ((Form)m).BringToFront();
                 }
                 else
                 {
-                    IModule m = ModuleInfoCollection.InstanceOf()[ModuleName.FrmVisualStudio].CreateModule();
+                    IModule m = ModuleInfoCollection.InstanceOf()[ModuleName.ImportCategory].CreateModule();
                     ((Form)m).TopMost = true;
                     ((Form)m).Show(this);
                     ((Form)m).TopMost = false;
@@ -226,20 +226,20 @@ namespace PELDEBEX.Client.Main.Shell
             }
         }
 
-        private void OpenFifthModuleWindow()
+        private void ShowImportExportAll()
         {
             try
             {
-                if (ModuleInfoCollection.InstanceOf()[ModuleName.FrmAndroidStudio].NumItems != 0)
+                if (ModuleInfoCollection.InstanceOf()[ModuleName.ImportExportAll].NumItems != 0)
                 {
-                    IModule m = ModuleInfoCollection.InstanceOf()[ModuleName.FrmAndroidStudio][0];
+                    IModule m = ModuleInfoCollection.InstanceOf()[ModuleName.ImportExportAll][0];
                     if (((Form)m).WindowState == FormWindowState.Minimized)
                         ((Form)m).WindowState = FormWindowState.Normal;
                     ((Form)m).BringToFront();
                 }
                 else
                 {
-                    IModule m = ModuleInfoCollection.InstanceOf()[ModuleName.FrmAndroidStudio].CreateModule();
+                    IModule m = ModuleInfoCollection.InstanceOf()[ModuleName.ImportExportAll].CreateModule();
                     ((Form)m).TopMost = true;
                     ((Form)m).Show(this);
                     ((Form)m).TopMost = false;
@@ -253,14 +253,14 @@ namespace PELDEBEX.Client.Main.Shell
             }
         }
 
-        private void PerformFirstAction()
+        private void ShowPhonePanel()
         {
-            Actions.PerformAction(ACTION_INTERACTIONSTRACKER, ACTION_PROJECTS, this, null);
+            Actions.PerformAction(MODULE_PHONE_LINE_MANAGER, ACTION_SHOW_PHONE_PANEL, this, null);
         }
 
-        private void PerformSecondAction()
+        private void ShowLineStatus()
         {
-            Actions.PerformAction(ACTION_INTERACTIONSTRACKER, ACTION_ORDERSQUOTES, this, null);
+            Actions.PerformAction(MODULE_PHONE_LINE_MANAGER, ACTION_SHOW_LINE_STATUS, this, null);
         }
 
         private void ShowAboutDialog()
@@ -272,33 +272,33 @@ namespace PELDEBEX.Client.Main.Shell
             }
         }
 
-        private static void ShowOrActivateMainModule()
+        private static void ShowClipboardViewer()
         {
-            if (ModuleInfoCollection.InstanceOf()[ModuleName.FrmServerList].NumItems == 0)
+            if (ModuleInfoCollection.InstanceOf()[ModuleName.ClipboardViewer].NumItems == 0)
             {
-                Form f = (Form)ModuleInfoCollection.InstanceOf()[ModuleName.FrmServerList].CreateModule(true);
+                Form f = (Form)ModuleInfoCollection.InstanceOf()[ModuleName.ClipboardViewer].CreateModule(true);
                 Common.CenterFormStartPosition(f, Global.Global.FrmMain);
                 f.Show();
             }
             else
             {
-                Form frm = (Form)ModuleInfoCollection.InstanceOf()[ModuleName.FrmServerList].PrimaryModule;
+                Form frm = (Form)ModuleInfoCollection.InstanceOf()[ModuleName.ClipboardViewer].PrimaryModule;
                 if (frm.WindowState == FormWindowState.Minimized) frm.WindowState = FormWindowState.Normal;
                 frm.BringToFront();
             }
         }
 
-        private static void ShowOrActivateSecondaryModule()
+        private static void ShowConsoleViewer()
         {
-            if (ModuleInfoCollection.InstanceOf()[ModuleName.FrmWebsiteList].NumItems == 0)
+            if (ModuleInfoCollection.InstanceOf()[ModuleName.ConsoleViewer].NumItems == 0)
             {
-                Form f = (Form)ModuleInfoCollection.InstanceOf()[ModuleName.FrmWebsiteList].CreateModule(true);
+                Form f = (Form)ModuleInfoCollection.InstanceOf()[ModuleName.ConsoleViewer].CreateModule(true);
                 Common.CenterFormStartPosition(f, Global.Global.FrmMain);
                 f.Show();
             }
             else
             {
-                Form frm = (Form)ModuleInfoCollection.InstanceOf()[ModuleName.FrmWebsiteList].PrimaryModule;
+                Form frm = (Form)ModuleInfoCollection.InstanceOf()[ModuleName.ConsoleViewer].PrimaryModule;
                 if (frm.WindowState == FormWindowState.Minimized) frm.WindowState = FormWindowState.Normal;
                 frm.BringToFront();
             }
@@ -318,7 +318,7 @@ namespace PELDEBEX.Client.Main.Shell
             }
         }
 
-        private void OpenTutorialLink()
+        private void OpenBuyOnline()
         {
             ThreadProcess.LaunchShell(LanguageService.GetString(LanguageConstants.TOOLS_SOCIALLOGIN));
         }

@@ -34,11 +34,11 @@ namespace PELDEBEX.Client.Main.Shell
             {
                 if (e.Item == btnPreferences)
                 {
-                    ShowModuleUI();
+                    ShowPreferences();
                 }
                 else if (e.Item == btnBackgroundManager)
                 {
-                    TriggerSyncAction();
+                    ShowBackgroundManager();
                 }
                 else if (e.Item == btnExit)
                 {
@@ -46,31 +46,31 @@ namespace PELDEBEX.Client.Main.Shell
                 }
                 else if (e.Item == btnImport)
                 {
-                    OpenSecondModuleWindow();
+                    ShowImportWizard();
                 }
                 else if (e.Item == btnConsole)
                 {
-                    ShowOrActivateSecondaryModule();
+                    ShowConsoleViewer();
                 }
                 else if (e.Item == btnClipboard)
                 {
-                    ShowOrActivateMainModule();
+                    ShowClipboardViewer();
                 }
                 else if (e.Item == btnProfile)
                 {
-                    ShowPrimaryModuleUI2();
+                    ShowProfile();
                 }
                 else if (e.Item == btnBandwidthTest)
                 {
-                    FocusOrCreateModule();
+                    ShowBandwidthTest();
                 }
                 else if (e.Item == btnPhone)
                 {
-                    PerformFirstAction();
+                    ShowPhonePanel();
                 }
                 else if (e.Item == btnLineSetup)
                 {
-                    PerformSecondAction();
+                    ShowLineStatus();
                 }
                 else if (e.Item == btnAbout)
                 {
@@ -94,7 +94,7 @@ namespace PELDEBEX.Client.Main.Shell
                 }
                 else if (e.Item == btnCancelSync)
                 {
-                    DisableAndOpenSyncModule();
+                    CancelSync();
                 }
                 else if (e.Item == btnCancelQuickBooksSync)
                 {
@@ -114,11 +114,11 @@ namespace PELDEBEX.Client.Main.Shell
                 }
                 else if (e.Item == btnAdvancedSearch)
                 {
-                    RunReportsAction();
+                    OpenAdvancedSearch();
                 }
                 else if (e.Item == btnAddGadgets)
                 {
-                    ShowPrimaryModuleUI();
+                    ShowAddGadgets();
                 }
                 else if (e.Item == btnEditGadgets)
                 {
@@ -130,11 +130,11 @@ namespace PELDEBEX.Client.Main.Shell
                 }
                 else if (e.Item == btnGettingStarted)
                 {
-                    OpenModuleWindow();
+                    ShowGettingStarted();
                 }
                 else if (e.Item == btnKnowledgeBase)
                 {
-                    menuToggleReminderForm();
+                    OpenKnowledgeBase();
                 }
                 else if (e.Item == btnReleaseHistory)
                 {
@@ -142,27 +142,27 @@ namespace PELDEBEX.Client.Main.Shell
                 }
                 else if (e.Item == btnOnlineGuides)
                 {
-                    LaunchOnlineLink();
+                    OpenOnlineGuides();
                 }
                 else if (e.Item == btnRemoteSupport)
                 {
-                    NoOpHandlerOne();
+                    StartRemoteSupport();
                 }
                 else if (e.Item == btnFeedback)
                 {
-                    NoOpHandlerTwo();
+                    SubmitFeedback();
                 }
                 else if (e.Item == btnImportPortfolio)
                 {
-                    OpenThirdModuleWindow();
+                    ShowImportPortfolio();
                 }
                 else if (e.Item == btnImportCategories)
                 {
-                    OpenFourthModuleWindow();
+                    ShowImportCategory();
                 }
                 else if (e.Item == btnImportExportAll)
                 {
-                    OpenFifthModuleWindow();
+                    ShowImportExportAll();
                 }
                 else if (e.Item == btnLicense)
                 {
@@ -170,7 +170,7 @@ namespace PELDEBEX.Client.Main.Shell
                 }
                 else if (e.Item == btnBuy)
                 {
-                    OpenTutorialLink();
+                    OpenBuyOnline();
                 }
             }
             finally
@@ -371,67 +371,67 @@ namespace PELDEBEX.Client.Main.Shell
             }
             else if (sender == ScanDocumentsItem)
             {
-                OpenContactsView();
+                OpenScanStation();
                 RaiseNavigationChanged(NavigationType.PaneContactsView);
             }
             else if (sender == MapItem)
             {
-                OpenCategoriesView();
+                OpenMap();
                 RaiseNavigationChanged(NavigationType.PaneCategoriesView);
             }
             else if (sender == SearchFormItem)
             {
-                OpenProjectsView();
+                OpenSearch();
                 RaiseNavigationChanged(NavigationType.PaneProjectsView);
             }
             else if (sender == ReportItem1)
             {
-                OpenDocumentsView();
+                OpenReporting();
                 RaiseNavigationChanged(NavigationType.PaneDocumentsView);
             }
             else if (sender == ReportItem2)
             {
-                OpenAdditionalView();
+                OpenTaskWithLatestActivitiesReport();
                 RaiseNavigationChanged(NavigationType.None);
             }
             else if (sender == ReportItem3)
             {
-                OpenOtherView();
+                OpenContact1Report();
                 RaiseNavigationChanged(NavigationType.None);
             }
             else if (sender == ReportItem4)
             {
-                OpenTasksView();
+                OpenContact2Report();
                 RaiseNavigationChanged(NavigationType.None);
             }
             else if (sender == ReportItem5)
             {
-                OpenLeadsView();
+                OpenContact3Report();
                 RaiseNavigationChanged(NavigationType.None);
             }
             else if (sender == ReportItem6)
             {
-                OpenQuotesView();
+                OpenProjectReport();
                 RaiseNavigationChanged(NavigationType.None);
             }
             else if (sender == ReportItem7)
             {
-                OpenOrdersView();
+                OpenContactReport();
                 RaiseNavigationChanged(NavigationType.None);
             }
             else if (sender == ReportItem8)
             {
-                OpenContractsView();
+                OpenInfoFloInvoiceReport();
                 RaiseNavigationChanged(NavigationType.None);
             }
             else if (sender == ReportItem9)
             {
-                OpenInvoicesView();
+                OpenTaskReport();
                 RaiseNavigationChanged(NavigationType.None);
             }
             else if (sender == ReportItem10)
             {
-                OpenNotesView();
+                OpenInvoiceReport();
                 RaiseNavigationChanged(NavigationType.None);
             }
             else if (sender == ReportItem11)
@@ -441,12 +441,12 @@ namespace PELDEBEX.Client.Main.Shell
             }
             else if (sender == DepotItem)
             {
-                OpenLeadAndOpportunityViews();
+                OpenMyDepot();
                 RaiseNavigationChanged(NavigationType.PaneLeadsAndOpportunities);
             }
             else if (sender == MyComputerItem)
             {
-                PerformLeadModuleActions();
+                OpenMyComputer();
                 RaiseNavigationChanged(NavigationType.PaneNotesArchive);
             }
             else if (sender == TaskItem)
@@ -456,7 +456,7 @@ namespace PELDEBEX.Client.Main.Shell
             }
             else if (sender == BulkEmailItem)
             {
-                OpenSettingsModule();
+                OpenBulkEmailLog();
                 RaiseNavigationChanged(NavigationType.PaneSettings);
             }
             else if (sender == OpportunityItem)
@@ -466,7 +466,7 @@ namespace PELDEBEX.Client.Main.Shell
             }
             else if (sender == WordPressSyncItem)
             {
-                OpenCompaniesView();
+                OpenWordPressSync();
                 RaiseNavigationChanged(NavigationType.PaneCompaniesView);
             }
             else if (sender == SavedSearchPluralItem)

@@ -9,7 +9,7 @@ namespace PELDEBEX.Client.Modules
     /// <summary>
     /// The bandwidth test: times a series of requests for the contacts to the server the client is connected to.
     /// </summary>
-    [Module(ModuleName.FrmCompany)]
+    [Module(ModuleName.BandwidthTest)]
     public class FrmBandwidthTest : RecordWindow
     {
         private const int Requests = 100;

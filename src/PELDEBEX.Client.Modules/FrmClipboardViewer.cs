@@ -9,7 +9,7 @@ namespace PELDEBEX.Client.Modules
     /// <summary>
     /// The clipboard viewer: the text on the clipboard when the window opens, read again whenever it is activated.
     /// </summary>
-    [Module(ModuleName.FrmServerList)]
+    [Module(ModuleName.ClipboardViewer)]
     public class FrmClipboardViewer : RecordWindow
     {
         private readonly MemoEdit _text = new MemoEdit { Dock = DockStyle.Fill };

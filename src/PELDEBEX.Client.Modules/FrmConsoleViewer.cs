@@ -13,7 +13,7 @@ namespace PELDEBEX.Client.Modules
     /// The console viewer: the lines the program has logged since the viewer was first opened, and those it logs
     /// while the viewer is open.
     /// </summary>
-    [Module(ModuleName.FrmWebsiteList)]
+    [Module(ModuleName.ConsoleViewer)]
     public class FrmConsoleViewer : RecordWindow
     {
         private const int MaxLines = 1000;

@@ -11,7 +11,7 @@ namespace PELDEBEX.Client.Modules
     /// <summary>
     /// The getting-started window: welcomes the logged-in user by name and says where to begin.
     /// </summary>
-    [Module(ModuleName.FrmUser)]
+    [Module(ModuleName.GetStarted)]
     public class FrmGetStarted : RecordWindow
     {
         protected override void LoadRecords()

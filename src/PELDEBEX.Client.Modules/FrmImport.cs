@@ -11,10 +11,10 @@ namespace PELDEBEX.Client.Modules
     /// An import window: the records already on the server of the kind it imports (contacts for the import wizard,
     /// companies for the portfolio import, categories, or every kind with its count for import/export of all).
     /// </summary>
-    [Module(ModuleName.FrmCalendar)]
-    [Module(ModuleName.FrmMap)]
-    [Module(ModuleName.FrmVisualStudio)]
-    [Module(ModuleName.FrmAndroidStudio)]
+    [Module(ModuleName.ImportWizard)]
+    [Module(ModuleName.ImportPortfolio)]
+    [Module(ModuleName.ImportCategory)]
+    [Module(ModuleName.ImportExportAll)]
     public class FrmImport : RecordWindow
     {
         protected override void LoadRecords()
@@ -22,13 +22,13 @@ namespace PELDEBEX.Client.Modules
             var server = ServerProvider.Server;
             switch (ModuleInfo.Name)
             {
-                case ModuleName.FrmCalendar:
+                case ModuleName.ImportWizard:
                     ShowRecords(server.ContactDB.LoadAll().Select(contact => new { Name = contact.ToString(), contact.Email }), "Name", "Email");
                     break;
-                case ModuleName.FrmMap:
+                case ModuleName.ImportPortfolio:
                     ShowRecords(server.EntityDB.LoadCompanies(), "Name");
                     break;
-                case ModuleName.FrmVisualStudio:
+                case ModuleName.ImportCategory:
                     ShowRecords(server.EntityDB.LoadCategories(), "Name");
                     break;
                 default:

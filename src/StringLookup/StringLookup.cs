@@ -55,7 +55,7 @@ namespace StringLookup
             { 17442, "Calendar.Main.SupportedKeys.GetUserId" },
 
             // Modules of other parts of the product and their action keys (names as the older frmMain spells them): FrmMain.Actions.cs
-            // OpenContactsView ... SwitchEditMode, DisableAndOpenSyncModule, StartSync; FrmMain.Navigation.cs OpenHomePage,
+            // OpenScanStation ... SwitchEditMode, CancelSync, StartSync; FrmMain.Navigation.cs OpenHomePage,
             // ExecuteSharedCommand and RaiseNavigationChanged (17354, the event key raised on ModuleInfoCollection.DefaultModule).
             { 14108, "Search.Modules.SearchManager" },
             { 17280, "Reporting.Modules.OpportunityReport" },

@@ -41,15 +41,15 @@ namespace PELDEBEX.Client.Tests
             {
                 (main => MainWindow.Click(main, "Preferences"), FrmContent.ModuleName),
                 (main => MainWindow.Click(main, "Profile"), AboutModuleInfoItem.UcAbout),
-                (main => MainWindow.Click(main, "Import"), ModuleName.FrmCalendar),
-                (main => MainWindow.Click(main, "Import/Export"), ModuleName.FrmAndroidStudio),
-                (main => MainWindow.Click(main, "Import Portfolio"), ModuleName.FrmMap),
-                (main => MainWindow.Click(main, "Import Categories"), ModuleName.FrmVisualStudio),
-                (main => MainWindow.Click(main, "Getting Started"), ModuleName.FrmUser),
+                (main => MainWindow.Click(main, "Import"), ModuleName.ImportWizard),
+                (main => MainWindow.Click(main, "Import/Export"), ModuleName.ImportExportAll),
+                (main => MainWindow.Click(main, "Import Portfolio"), ModuleName.ImportPortfolio),
+                (main => MainWindow.Click(main, "Import Categories"), ModuleName.ImportCategory),
+                (main => MainWindow.Click(main, "Getting Started"), ModuleName.GetStarted),
                 (main => MainWindow.Click(main, "PostureDoc"), "PostureDoc.Modules.FrmPostureDoc"),
-                (main => MainWindow.RaiseItemClick(main, "btnClipboard"), ModuleName.FrmServerList),
-                (main => MainWindow.RaiseItemClick(main, "btnBandwidthTest"), ModuleName.FrmCompany),
-                (main => MainWindow.RaiseItemClick(main, "btnConsole"), ModuleName.FrmWebsiteList),
+                (main => MainWindow.RaiseItemClick(main, "btnClipboard"), ModuleName.ClipboardViewer),
+                (main => MainWindow.RaiseItemClick(main, "btnBandwidthTest"), ModuleName.BandwidthTest),
+                (main => MainWindow.RaiseItemClick(main, "btnConsole"), ModuleName.ConsoleViewer),
                 (main => MainWindow.RaiseItemClick(main, "btnBackgroundManager"), ReleaseNoteModuleInfoItem.ReleaseNote)
             };
             MainWindow.WriteUserConfig("admin", "{ \"Welcome\": { \"IfHideOnStartup\": true } }");
@@ -60,7 +60,7 @@ namespace PELDEBEX.Client.Tests
             }
             try
             {
-                Assert.Empty(WindowsOf(ModuleName.FrmUser));
+                Assert.Empty(WindowsOf(ModuleName.GetStarted));
 
                 foreach ((Action<FrmMain> click, string module) in commands)
                 {
@@ -90,7 +90,7 @@ namespace PELDEBEX.Client.Tests
             FrmMain main = MainWindow.StartAs("admin", "admin");
             try
             {
-                Assert.Single(WindowsOf(ModuleName.FrmUser));
+                Assert.Single(WindowsOf(ModuleName.GetStarted));
 
                 string[] about = null;
                 using (new Ui().When(f => f.Name == "frmAbout", f =>
