@@ -42,9 +42,9 @@ namespace PELDEBEX.Client.Main.Shell
       ModuleInfoCollection.DefaultModule.AddSupportedEvent(PELDEBEX.Client.Scan.ScanCustomEvents.NewScanArrived, NewScanArrived, false);
     }
 
-    private EventArgs NewOpportunityArrived(string e, object l, EventArgs m)
+    private EventArgs NewOpportunityArrived(string key, object sender, EventArgs e)
     {
-      ListViewEventArgs<OpportunityListView> lv = m as ListViewEventArgs<OpportunityListView>;
+      ListViewEventArgs<OpportunityListView> lv = e as ListViewEventArgs<OpportunityListView>;
       if (lv == null) return EventArgs.Empty;
       if (NotificationsConfig.InstanceOf().OppNotificationOn)
       {
@@ -70,9 +70,9 @@ namespace PELDEBEX.Client.Main.Shell
       return null;
     }
 
-    private EventArgs NewTaskArrived(string e, object l, EventArgs m)
+    private EventArgs NewTaskArrived(string key, object sender, EventArgs e)
     {
-      ListViewEventArgs<TaskListView> lv = m as ListViewEventArgs<TaskListView>;
+      ListViewEventArgs<TaskListView> lv = e as ListViewEventArgs<TaskListView>;
       if (lv == null) return EventArgs.Empty;
       if (NotificationsConfig.InstanceOf().TaskNotificationOn)
       {
@@ -98,9 +98,9 @@ namespace PELDEBEX.Client.Main.Shell
       return null;
     }
 
-    private EventArgs NewEmailArrived(string e, object l, EventArgs m)
+    private EventArgs NewEmailArrived(string key, object sender, EventArgs e)
     {
-      NewEmailEventArgsList args = m as NewEmailEventArgsList;
+      NewEmailEventArgsList args = e as NewEmailEventArgsList;
       if (args == null) return EventArgs.Empty;
 
       DateTime MaxDays = DateTime.Now.Date.AddDays(-ActivityLog.EmailDaysToKeep);
@@ -125,9 +125,9 @@ namespace PELDEBEX.Client.Main.Shell
       }
       return EventArgs.Empty;
     }
-    private EventArgs NewScanArrived(object e, object l, EventArgs m)
+    private EventArgs NewScanArrived(object key, object sender, EventArgs e)
     {
-      var args = (PELDEBEX.Client.Framework.Scan.LogPanel.EventArgs.ScanEventArgs)m;
+      var args = (PELDEBEX.Client.Framework.Scan.LogPanel.EventArgs.ScanEventArgs)e;
       if (NotificationsConfig.InstanceOf().ScanNotificationOn)
       {
         if (args.Scan.Length <= NotificationsConfig.InstanceOf().ScansMaxNumber)
@@ -147,9 +147,9 @@ namespace PELDEBEX.Client.Main.Shell
       }
       return null;
     }
-    private EventArgs NewTicketArrived(string e, object l, EventArgs m)
+    private EventArgs NewTicketArrived(string key, object sender, EventArgs e)
     {
-      ListViewEventArgs<TicketListView> lv = m as ListViewEventArgs<TicketListView>;
+      ListViewEventArgs<TicketListView> lv = e as ListViewEventArgs<TicketListView>;
       if (lv == null) return EventArgs.Empty;
       if (NotificationsConfig.InstanceOf().TicketNotificationOn)
       {
@@ -171,9 +171,9 @@ namespace PELDEBEX.Client.Main.Shell
       }
       return null;
     }
-    private EventArgs NewSMSArrived(string e, object l, EventArgs m)
+    private EventArgs NewSMSArrived(string key, object sender, EventArgs e)
     {
-      ListViewEventArgs<SMSMainListView> lv = m as ListViewEventArgs<SMSMainListView>;
+      ListViewEventArgs<SMSMainListView> lv = e as ListViewEventArgs<SMSMainListView>;
       if (lv == null) return EventArgs.Empty;
       if (NotificationsConfig.InstanceOf().SMSNotificationOn)
       {

@@ -40,16 +40,16 @@ namespace PELDEBEX.Client.Main.Shell
         public void loadControls(IModule ctrlNewItems, IModule ctrlPreview)
         {
             ((Control)ctrlNewItems).Dock = DockStyle.Fill;
-            ((Control)m_pnlNewItems).Controls.Add((Control)ctrlNewItems);
+            m_pnlNewItems.Controls.Add((Control)ctrlNewItems);
 
             ((Control)ctrlPreview).Dock = DockStyle.Fill;
-            ((Control)m_pnlPreview).Controls.Add((Control)ctrlPreview);
+            m_pnlPreview.Controls.Add((Control)ctrlPreview);
         }
 
         public int NewItemsLogWidth
         {
-            get { return ((Control)m_pnlNewItems).Width; }
-            set { ((Control)m_pnlNewItems).Width = value; }
+            get { return m_pnlNewItems.Width; }
+            set { m_pnlNewItems.Width = value; }
         }
 
 
@@ -98,15 +98,15 @@ namespace PELDEBEX.Client.Main.Shell
             m_itemType = itemType;
             LogLayout layout = LoadLayout();
 
-            ((Control)m_pnlNewItems).Dock = layout.NewItemsDock;
-            ((Control)m_pnlNewItems).Size = layout.NewItemsSize;
+            m_pnlNewItems.Dock = layout.NewItemsDock;
+            m_pnlNewItems.Size = layout.NewItemsSize;
             
-            ((Control)m_pnlPreview).Location = layout.PreviewLocation;
-            ((Control)m_pnlPreview).Size = layout.PreviewSize;
+            m_pnlPreview.Location = layout.PreviewLocation;
+            m_pnlPreview.Size = layout.PreviewSize;
 
-            ((Control)m_splitter).Dock = layout.SplitterDock;
-            ((Control)m_splitter).Location = layout.SplitterLocation;
-            ((Control)m_splitter).Size = layout.SplitterSize;
+            m_splitter.Dock = layout.SplitterDock;
+            m_splitter.Location = layout.SplitterLocation;
+            m_splitter.Size = layout.SplitterSize;
         }
 
         private LogLayout LoadLayout()
@@ -217,13 +217,13 @@ namespace PELDEBEX.Client.Main.Shell
             {
                 XmlDataClass.ToXmlFile(new LogLayout
                 {
-                    NewItemsSize = ((Control)m_pnlNewItems).Size,
-                    NewItemsDock = ((Control)m_pnlNewItems).Dock,
-                    PreviewLocation = ((Control)m_pnlPreview).Location,
-                    PreviewSize = ((Control)m_pnlPreview).Size,
-                    SplitterLocation = ((Control)m_splitter).Location,
-                    SplitterDock = ((Control)m_splitter).Dock,
-                    SplitterSize = ((Control)m_splitter).Size
+                    NewItemsSize = m_pnlNewItems.Size,
+                    NewItemsDock = m_pnlNewItems.Dock,
+                    PreviewLocation = m_pnlPreview.Location,
+                    PreviewSize = m_pnlPreview.Size,
+                    SplitterLocation = m_splitter.Location,
+                    SplitterDock = m_splitter.Dock,
+                    SplitterSize = m_splitter.Size
                 }, Path.Combine(Global.Global.DataPath,
                     string.Format("ctrlLog_{0}.xml", m_itemType.ToString())));
 

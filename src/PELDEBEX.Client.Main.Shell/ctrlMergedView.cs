@@ -85,17 +85,17 @@ namespace PELDEBEX.Client.Main.Shell
 
             m_ctrlDatabase = new ctrlDatabase();
             m_ctrlDatabase.loadControls(m_modBusinessPanel, m_modContentPanel);
-            ((Control)m_ctrlDatabase).Dock = DockStyle.Fill;
+            m_ctrlDatabase.Dock = DockStyle.Fill;
 
             m_ctrlLog = new ctrlLog();
             m_ctrlLog.loadControls(m_modNewItemLog, m_modPreviewPanel);
-            ((Control)m_ctrlLog).Dock = DockStyle.Fill;
+            m_ctrlLog.Dock = DockStyle.Fill;
 
-            ((Control)m_ctrlDatabase).Dock = DockStyle.Fill;
-            ((Control)m_pnlDatabase).Controls.Add((Control)m_ctrlDatabase);
+            m_ctrlDatabase.Dock = DockStyle.Fill;
+            m_pnlDatabase.Controls.Add(m_ctrlDatabase);
 
-            ((Control)m_ctrlLog).Dock = DockStyle.Fill;
-            ((Control)m_pnlLog).Controls.Add((Control)m_ctrlLog);
+            m_ctrlLog.Dock = DockStyle.Fill;
+            m_pnlLog.Controls.Add(m_ctrlLog);
 
         }
 
@@ -148,7 +148,7 @@ namespace PELDEBEX.Client.Main.Shell
                 {
                     m_iSingleWidth = m_ctrlDatabase.BusinessRelationsWidth;
                     int iDoubleWidth = m_ctrlDatabase.BusinessRelationsWidth * 2;
-                    int ioneTenthBarsWidth = Convert.ToInt32(((Control)m_ctrlDatabase).ClientSize.Width * 0.9);
+                    int ioneTenthBarsWidth = Convert.ToInt32(m_ctrlDatabase.ClientSize.Width * 0.9);
                     int iRealWidth = ioneTenthBarsWidth < iDoubleWidth ? ioneTenthBarsWidth : iDoubleWidth;
 
                     m_ctrlDatabase.BusinessRelationsWidth = iRealWidth;
@@ -171,7 +171,7 @@ namespace PELDEBEX.Client.Main.Shell
 
             Controls.Clear();
 
-            ((Control)m_pnlDatabase).Dock = DockStyle.Fill;
+            m_pnlDatabase.Dock = DockStyle.Fill;
             Controls.Add(m_pnlDatabase);
 
             ResumeLayout();
@@ -190,7 +190,7 @@ namespace PELDEBEX.Client.Main.Shell
 
             Controls.Clear();
 
-            ((Control)m_pnlLog).Dock = DockStyle.Fill;
+            m_pnlLog.Dock = DockStyle.Fill;
             Controls.Add(m_pnlLog);
 
             ResumeLayout();
@@ -209,8 +209,8 @@ namespace PELDEBEX.Client.Main.Shell
 
             Controls.Clear();
 
-            ((Control)m_pnlDatabase).Dock = DockStyle.Top;
-            ((Control)m_pnlLog).Dock = DockStyle.Fill;
+            m_pnlDatabase.Dock = DockStyle.Top;
+            m_pnlLog.Dock = DockStyle.Fill;
 
             Controls.Add(m_pnlLog);
             Controls.Add(m_splitter);

@@ -35,7 +35,7 @@ namespace PELDEBEX.Client.Main.Shell
         private void MyProfile()
         {
             IModule module = ModuleInfoCollection.InstanceOf()["Profile.Modules.frmProfile"].CreateModule(this, true);
-            module.ShowUI(true, (Control)this);
+            module.ShowUI(true, this);
         }
 
         private void BandwidthTest()
@@ -444,7 +444,7 @@ namespace PELDEBEX.Client.Main.Shell
         /// </summary>
         private void ShowDashboard()
         {
-            IModule module = NavModules.LoadControl("Dashboard.Modules.Dashboard");
+            NavModules.LoadControl("Dashboard.Modules.Dashboard");
         }
 
         /// <summary>
@@ -480,7 +480,7 @@ namespace PELDEBEX.Client.Main.Shell
         private void ShowActivity(ItemType itemType)
         {
             m_modMergedView.PerformAction("Main.Shell.SupportedKeys.ShowMergedViewLog", this, null);
-            IModule module = NavModules.LoadControl("Main.Shell.Modules.ctrlMergedView");
+            NavModules.LoadControl("Main.Shell.Modules.ctrlMergedView");
             Actions.PerformAction("Main.Shell.Modules.ctrlMergedView", "Main.Shell.SupportedKeys.ShowTabPageLog", this, new PELDEBEX.Client.Framework.Main.NewItemPanel.EventArgs.ShowTabPageArgs(false, itemType));
 
             m_ribbonPageGroupEdit.Visible = false;
@@ -491,7 +491,7 @@ namespace PELDEBEX.Client.Main.Shell
         /// </summary>
         private static void ShowScanBusinessCard()
         {
-            IModule module = NavModules.LoadControl("BusinessCard.Main.Modules.ScannerMain");
+            NavModules.LoadControl("BusinessCard.Main.Modules.ScannerMain");
         }
 
         /// <summary>
@@ -531,7 +531,7 @@ namespace PELDEBEX.Client.Main.Shell
         /// </summary>
         private static void ShowFaxStation()
         {
-            IModule module = NavModules.LoadControl("Workstation.FaxStation.Modules.ctrlMain");
+            NavModules.LoadControl("Workstation.FaxStation.Modules.ctrlMain");
         }
 
         /// <summary>
@@ -539,7 +539,7 @@ namespace PELDEBEX.Client.Main.Shell
         /// </summary>
         private static void ShowScanStation()
         {
-            IModule module = NavModules.LoadControl("Workstation.ScanStation.Modules.ctrlMain");
+            NavModules.LoadControl("Workstation.ScanStation.Modules.ctrlMain");
         }
 
         /// <summary>
@@ -547,7 +547,7 @@ namespace PELDEBEX.Client.Main.Shell
         /// </summary>
         private static void ShowMap()
         {
-            IModule module = NavModules.LoadControl("Map.Modules.ctrlMain");
+            NavModules.LoadControl("Map.Modules.ctrlMain");
         }
 
         /// <summary>
@@ -555,7 +555,7 @@ namespace PELDEBEX.Client.Main.Shell
         /// </summary>
         private void ShowSearch()
         {
-            IModule module = NavModules.LoadControl("Search.Modules.SearchManager");
+            NavModules.LoadControl("Search.Modules.SearchManager");
         }
 
         private void ShowSearchOptions()
@@ -580,7 +580,7 @@ namespace PELDEBEX.Client.Main.Shell
         /// </summary>
         private void ShowReporting()
         {
-            IModule module = NavModules.LoadControl("Reporting.Modules.ReportingMain");
+            NavModules.LoadControl("Reporting.Modules.ReportingMain");
         }
 
         /// <summary>
